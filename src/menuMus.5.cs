@@ -1,0 +1,481 @@
+using UnityEngine;
+using System;
+using System.Collections;
+using UnityEngine.UI;
+
+public partial class menuMus : MonoBehaviour
+{
+	IEnumerator Start ()
+	{
+		// Waits one frame at a time until MusListController.mgl reports ready. Everything below
+		// depends on its data.
+		while (!IsAdShowing) {
+			IsAdShowing = MusListController.mgl ();
+			yield return null;
+		}
+
+		RetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (442977));
+		AdRetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (455500));
+		ScrollIndex = PrefsStore.mmj (EmbeddedStringLoader.GetString (445584));
+
+		// Without permission, a nonzero setting is forced to 2, which the toggle and the list
+		// filter read as off.
+		if (!HasPermission && AdRetryCount != 0) {
+			AdRetryCount = 2;
+		}
+
+		if (RetryCount < 7) { 
+			TrophyGO.GetComponent<Button> ().onClick.AddListener (() => RequestStoragePermission ());
+			SettingsPanelGO.GetComponent<Button> ().onClick.AddListener (() => SkipPermission ());	
+		} else {
+			ScoreGO.SetActive (false);
+		}
+
+		if (RetryCount < 10) {
+			AdFailCount = 1;
+			PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
+		} else {
+			CachedRankText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456902));
+
+			if (CachedRankText != string.Empty) {
+				// If the stored text does not parse, TryParse leaves CacheTimestamp at
+				// DateTime.MinValue, so the age is huge and the first branch gives 0.
+				System.DateTime.TryParse (CachedRankText, out CacheTimestamp);
+				CacheAge = System.DateTime.UtcNow - CacheTimestamp;
+			
+				// Whole hours since the stored UTC stamp. More than 23 hours gives 0, 0 to 23
+				// hours gives 1, and a negative age (a stamp in the future) falls to the last
+				// branch, which rewrites the key and gives 0. Example: 30.5 hours truncates to 30,
+				// which gives 0.
+				if ((int)CacheAge.TotalHours > 23) {
+					AdFailCount = 0;
+				} else if ((int)CacheAge.TotalHours > -1) {
+					AdFailCount = 1; 
+				} else {
+					PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), EmbeddedStringLoader.GetString (452058));
+					AdFailCount = 0;
+				}	
+			}else{
+				AdFailCount = 1;
+				PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
+			}
+		}
+		
+		PrefsStore.mmi (EmbeddedStringLoader.GetString (449295), AdFailCount);
+
+		if (RetryCount < 10) {
+			RankPageIndex = 1;
+			PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
+		} else {
+			RankDataText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456941));
+
+			if (RankDataText != string.Empty) {
+				System.DateTime.TryParse (RankDataText, out RankDataTimestamp);
+				RankDataAge = System.DateTime.UtcNow - RankDataTimestamp;
+			
+				// Same rule as the other window: more than 23 whole hours gives 0, 0 to 23 gives
+				// 1, and a future stamp rewrites the key and gives 0. Each window keeps its own
+				// key, so the two are judged separately.
+				if ((int)RankDataAge.TotalHours > 23) {
+					RankPageIndex = 0;
+				} else if ((int)RankDataAge.TotalHours > -1) {
+					RankPageIndex = 1; 
+				} else {
+					PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), EmbeddedStringLoader.GetString (452058)); 
+					RankPageIndex = 0;
+				}		
+			}else{
+				RankPageIndex = 1;
+				PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
+			}
+		}
+		
+		PrefsStore.mmi (EmbeddedStringLoader.GetString (456928), RankPageIndex);
+
+		// An unset value of 0 is given a default after the first sessions, 1 with permission and 2
+		// without, and then saved.
+		if (RetryCount > 7 && AdRetryCount == 0) {
+			if (HasPermission) { 
+				AdRetryCount = 1;
+			} else {
+				AdRetryCount = 2;
+			}
+			PrefsStore.mmi (EmbeddedStringLoader.GetString (455500), AdRetryCount);
+		}
+
+		if (RetryCount < 13) {
+			GameObject.Find (EmbeddedStringLoader.GetString (446144)).GetComponent<Button> ().interactable = false;
+		}
+
+		GameObject.Find (EmbeddedStringLoader.GetString (455535)).GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (449436));
+		if (AdRetryCount == 2) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454870)).GetComponent<Toggle> ().isOn = false;
+		}
+
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (445584)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = false;
+		} else { 
+			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = true;
+		}
+
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448780)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = true;
+		} else {
+			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = false;
+		}
+		
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448868)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = false; 
+		} else {
+			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = true;
+		}
+
+		if (RetryCount != 0) {
+			// The visible count is capped at the list length. A stored 0 starts the list at 4
+			// rows.
+			if (RetryCount <= MusListController.mgj()) { MusListIndex = RetryCount; 				} else {	MusListIndex = MusListController.mgj();				}
+		} else {
+			MusListIndex = 4;
+		}
+
+		// Sized to the full list, since rows are stored by their index into the list.
+		MusObjects = new GameObject[MusListController.mgj()];
+		
+		StartCoroutine (ReloadRoutine (false, true));
+
+		if(PrefsStore.mmj(EmbeddedStringLoader.GetString (449828)) > 0){
+			GameObject.Find (EmbeddedStringLoader.GetString (455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.mmj (EmbeddedStringLoader.GetString (449828));
+		} 
+
+		PendingText = Application.internetReachability.ToString ();
+		yield return new WaitForSeconds (0.5f);
+
+		VungleRetry = PlayerPrefs.GetInt (EmbeddedStringLoader.GetString (455490));
+		yield return new WaitForSeconds (0.5f);
+
+		StartCoroutine (ShowIntroRoutine ());
+	}
+
+	IEnumerator ReloadRoutine (bool isRebuild, bool animate)
+	{
+		// Auto layout is turned on only while rows are being added, then turned off after a short
+		// wait so that later frames skip the layout cost.
+		AvatarGO.GetComponent<ContentSizeFitter> ().enabled = true;
+		AvatarGO.GetComponent<VerticalLayoutGroup> ().enabled = true;
+
+		bool isLocked = false;
+		int visibleCount;
+		if (!isRebuild) {
+			visibleCount = MusListIndex;
+		} else {
+			visibleCount = RetryCount;
+		}
+
+		for (int scanIndex = 0; scanIndex < MusListController.mgj (); scanIndex++) {
+			// Only the first flagged row counts, because RankLoadCount stops being 0 once it is
+			// set. RankLoadCount is 1 if that row is at or before RetryCount, 2 if it is exactly
+			// one past, and 3 if it is further past.
+			if (MusListController.mgi (scanIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 0) {
+				if (scanIndex - RetryCount < 1) {
+					RankLoadCount = 1;
+				} else if (scanIndex - RetryCount == 1) {
+					RankLoadCount = 2;
+				} else {
+					RankLoadCount = 3;
+				}
+				IsRankLoaded = true;
+				RankPageSize = scanIndex;
+			}
+		}
+
+		for (int itemIndex = 0; itemIndex < visibleCount; itemIndex++) {
+			// Every tenth row yields once and reports progress as a fraction from 0 to 1. Example:
+			// row 20 of 50 gives 0.4.
+			if (animate && itemIndex % 10 == 0) {
+				yield return new WaitForSeconds (0.05f);
+				clFade.lbx (itemIndex * 1f / visibleCount);
+			}
+
+			// A rebuild starts after the rows that are already built. The loop still counts from 0
+			// so that the fade progress stays proportional.
+			if (isRebuild && itemIndex < MusListIndex) {
+				continue;
+			}
+			// Rows that already exist are not rebuilt, so a rebuild adds only the new ones. Rows
+			// are looked up by the name "Item" plus their index, so that naming must stay unique.
+			if (GameObject.Find ("Item" + itemIndex) != null) {
+				continue;
+			}
+
+			Vector3 zeroPosition = new Vector3 (0f, 0f, 0f);
+
+			// A row flagged in column 8 that sits two or more places past RetryCount gets one
+			// extra entry at the third slot. itemIndex is stepped back one so that, after continue
+			// adds one, slot 2 is built on the next pass. IsRankLoaded is cleared first so this
+			// runs once.
+			if (IsRankLoaded && itemIndex == 2 && RankLoadCount == 3) {
+				itemIndex--;
+				IsRankLoaded = false;
+
+				GameObject highlightItem = Instantiate (musObjD, new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+				Vector3 highlightScale = highlightItem.transform.localScale;
+				highlightItem.transform.SetParent (musObjLista.transform);
+				highlightItem.transform.localScale = highlightScale;
+				highlightItem.name = EmbeddedStringLoader.GetString (452070);
+				highlightItem.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (RankPageSize, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (RankPageSize, 1);
+				StartCoroutine (ReadRoutine (EmbeddedStringLoader.GetString (452070), MusListController.mgi (RankPageSize, 4)));
+				// The extra entry is stored at its own index RankPageSize, not at the slot where
+				// it appears, so FilterRoutine can find it by that index.
+				MusObjects [RankPageSize] = highlightItem;
+				BindInfoButton (highlightItem, RankPageSize);
+				continue;
+			}
+
+			IsRankRefreshing = false;
+			// && binds tighter than ||, so a column-8 value from 46560 always takes this path,
+			// while a 41000 value takes it only when RankLoadCount is 1.
+			if (MusListController.mgi (itemIndex, 8) == EmbeddedStringLoader.GetString (46560) || MusListController.mgi (itemIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 1) {
+				IsRankRefreshing = true;
+			}
+
+			GameObject itemObject;
+			if (!IsRankRefreshing) {
+				itemObject = Instantiate (musObj, new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452087)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 0);
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 1);
+				itemObject.name = "Item" + itemIndex;
+			} else {
+				itemObject = Instantiate (musObjD, new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (itemIndex, 1);
+				itemObject.name = "Item" + itemIndex;
+				StartCoroutine (ReadRoutine ("Item" + itemIndex, MusListController.mgi (itemIndex, 4)));
+			}
+
+			BindInfoButton (itemObject, itemIndex);
+			Vector3 itemScale = itemObject.transform.localScale;
+			itemObject.transform.SetParent (musObjLista.transform);
+			itemObject.transform.localScale = itemScale;
+			itemObject.transform.localPosition = zeroPosition;
+			MusObjects [itemIndex] = itemObject;
+
+			// This must stay the exact negation of the visibility test in FilterRoutine, or
+			// clearing the search would show rows that were hidden here.
+			if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && AdRetryCount == 2 && (MusListController.mgi (itemIndex, 9) == string.Empty || ScrollIndex == 2)) {
+				MusObjects [itemIndex].SetActive (false);
+			}
+
+			string countKey = EmbeddedStringLoader.GetString (447623) + MusListController.mgi (itemIndex, 5) + UserId;
+
+			if (!IsRankRefreshing) {
+				// Saved counts are copied from PrefsStore into CounterStore only while UserIdKey
+				// is empty or differs from UserIdHash. On the last visible row the key is stored
+				// and CounterStore.mly is called, so that step runs once per pass.
+				if (UserIdKey == string.Empty || UserIdKey != UserIdHash) {
+					int downloadCount = PrefsStore.mmj (countKey);
+					if (downloadCount != 0) {
+						CounterStore.mlg (countKey, downloadCount);
+					}
+					// This checks against visibleCount, so if the last row is skipped, for example
+					// because its GameObject already exists, the final step never runs in this
+					// pass.
+					if (itemIndex + 1 == visibleCount) {
+						if (UserIdKey != string.Empty) {
+							CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+						} else {
+							PrefsStore.mmg (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+							CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+						}
+						CounterStore.mly ();
+					}
+					itemObject.transform.Find (EmbeddedStringLoader.GetString (451978)).GetComponent<Text> ().text = string.Empty + downloadCount;
+				} else {
+					itemObject.transform.Find (EmbeddedStringLoader.GetString (451978)).GetComponent<Text> ().text = string.Empty + CounterStore.mlm (countKey);
+				}
+
+				isLocked = false;
+				string itemPath = string.Empty;
+				if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000)) {
+					CachedRegion = MusListController.mgi (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (itemIndex, 1);
+					CachedRegion = CachedRegion.Replace (EmbeddedStringLoader.GetString (113287), string.Empty);
+					CachedRegion = CachedRegion.Replace (EmbeddedStringLoader.GetString (38246), EmbeddedStringLoader.GetString (11471));
+
+					// The row stays locked until its folder, the file inside it, and the file
+					// named by the saved path all exist. The folder is created only when
+					// permission is held, but the row stays locked on this pass either way.
+					if (!DirectoryHelper.DirectoryExists (DeviceRegion + EmbeddedStringLoader.GetString (443642) + CachedRegion)) {
+						if (HasPermission) {
+							DirectoryHelper.CreateDirectory (DeviceRegion + EmbeddedStringLoader.GetString (443642) + CachedRegion);
+						}
+						isLocked = true;
+					} else if (!FileHelper.FileExists (DeviceRegion + EmbeddedStringLoader.GetString (443642) + CachedRegion + EmbeddedStringLoader.GetString (457174))) {
+						isLocked = true;
+					} else {
+						itemPath = PrefsStore.mmp (EmbeddedStringLoader.GetString (447623) + MusListController.mgi (itemIndex, 5) + EmbeddedStringLoader.GetString (451970));
+						if (!FileHelper.FileExists (Application.persistentDataPath + EmbeddedStringLoader.GetString (447640) + itemPath + EmbeddedStringLoader.GetString (447639))) {
+							isLocked = true;
+						}
+					}
+				}
+
+				if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && !isLocked) {
+					itemObject.transform.Find (EmbeddedStringLoader.GetString (455424)).GetComponent<Button> ().interactable = true;
+					BindSelectButton (itemObject, itemIndex);
+				}
+			} else if (UserIdKey == string.Empty || UserIdKey != UserIdHash) {
+				int savedCount = PrefsStore.mmj (countKey);
+				if (savedCount != 0) {
+					CounterStore.mlg (countKey, savedCount);
+				}
+				if (itemIndex + 1 == visibleCount) {
+					if (UserIdKey != string.Empty) {
+						CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+					} else {
+						PrefsStore.mmg (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+						CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+					}
+					CounterStore.mly ();
+				}
+			}
+
+			LastPlayTicks += CounterStore.mlm (countKey);
+		}
+
+		if (isRebuild) {
+			MusListIndex = RetryCount;
+			// Only one range bar exists at a time. The old bar is removed before a new one is
+			// attached to the last row. An index of 0 is never cleaned up.
+			if (MusCurrentIndex != 0 && MusObjects [MusCurrentIndex].transform.Find (EmbeddedStringLoader.GetString (451663)) != null) {
+				Destroy (MusObjects [MusCurrentIndex].transform.Find (EmbeddedStringLoader.GetString (451663)).gameObject);
+			}
+			// If MusListIndex is 0 here, MusCurrentIndex becomes -1 and the array access below
+			// goes out of range.
+			MusCurrentIndex = MusListIndex - 1;
+
+			GameObject rangeBar = Instantiate (musFaixa) as GameObject;
+			rangeBar.name = EmbeddedStringLoader.GetString (451663);
+			Vector3 rangeScale = rangeBar.transform.localScale;
+			rangeBar.transform.SetParent (MusObjects [MusCurrentIndex].transform);
+			rangeBar.transform.localScale = rangeScale;
+			rangeBar.GetComponent<RectTransform> ().anchoredPosition3D = new Vector3 (240f, 1f, 0f);
+		}
+
+		BadgeGO.GetComponent<RectTransform> ().SetAsLastSibling ();
+		UpdateListLayout ();
+		IsAdPending = true;
+
+		if (animate) {
+			clFade.lbv ();
+		}
+
+		yield return new WaitForSeconds (0.1f);
+
+		AvatarGO.GetComponent<ContentSizeFitter> ().enabled = false;
+		AvatarGO.GetComponent<VerticalLayoutGroup> ().enabled = false;
+
+		// The scroll position is restored only on the animated first build, and only when a saved
+		// value below 1 exists.
+		if (animate && PlayerPrefs.GetFloat (EmbeddedStringLoader.GetString (446394)) < 1f) {
+			ScrollRectView.verticalNormalizedPosition = PlayerPrefs.GetFloat (EmbeddedStringLoader.GetString (446394));
+		}
+	}
+
+	IEnumerator FilterRoutine (string filter)
+	{
+		AvatarGO.GetComponent<ContentSizeFitter> ().enabled = true;
+		AvatarGO.GetComponent<VerticalLayoutGroup> ().enabled = true;
+
+		bool hasMatch = false;
+		// Only rows below MusListIndex are tested. The extra entry is handled separately below.
+		for (int index = 0; index < MusListIndex; index++) {
+			if (MusListController.mgi (index, 7) != EmbeddedStringLoader.GetString (41000) || AdRetryCount != 2 || MusListController.mgi (index, 9) != string.Empty && ScrollIndex != 2) {
+				if (filter != string.Empty) {
+					if (MusListController.mgi (index, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.mgi (index, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
+						MusObjects [index].SetActive (true);
+						hasMatch = true;
+					} else {
+						MusObjects [index].SetActive (false);
+					}
+				} else {
+					MusObjects [index].SetActive (true);
+					hasMatch = true;
+				}
+			} else {
+				MusObjects [index].SetActive (false);
+			}
+		}
+
+		// The extra entry from ReloadRoutine exists only when RankLoadCount is 3.
+		if (filter != string.Empty && RankLoadCount == 3) {
+			if (MusListController.mgi (RankPageSize, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.mgi (RankPageSize, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
+				MusObjects [RankPageSize].SetActive (true);
+				hasMatch = true;
+			} else {
+				MusObjects [RankPageSize].SetActive (false);
+			}
+		} else if (RankLoadCount == 3) {
+			MusObjects [RankPageSize].SetActive (true);
+		}
+
+		if (filter != string.Empty) {
+			SearchPanelGO.SetActive (true);
+			SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451653)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (451679) + filter;
+			if (SavedUserName == EmbeddedStringLoader.GetString (449038)) {
+				SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451653)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (451694) + filter;
+			}
+			BadgeGO.SetActive (false);
+
+			if (!hasMatch) {
+				SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451710)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (451596);
+				if (SavedUserName == EmbeddedStringLoader.GetString (449926)) {
+					SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451710)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (451601);
+				} else if (SavedUserName == EmbeddedStringLoader.GetString (449038)) {
+					SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451710)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (451638);
+				}
+			} else {
+				SearchPanelGO.transform.Find (EmbeddedStringLoader.GetString (451710)).GetComponent<Text> ().text = string.Empty;
+			}
+		} else {
+			SearchPanelGO.SetActive (false);
+			BadgeGO.SetActive (true);
+		}
+
+		// Layout is refreshed only when the list is shown without a filter.
+		if (BadgeGO.activeSelf) {
+			UpdateListLayout ();
+		}
+
+		yield return new WaitForSeconds (0.2f);
+
+		AvatarGO.GetComponent<ContentSizeFitter> ().enabled = false;
+		AvatarGO.GetComponent<VerticalLayoutGroup> ().enabled = false;
+	}
+
+	IEnumerator ConfigHideRoutine (bool skipSound)
+	{
+		if (!skipSound) {
+			audioSrc.audio.Play ();
+		}
+		configGO.GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (446113));
+		GameObject.Find (EmbeddedStringLoader.GetString (455535)).GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (449436));
+		GameObject.Find (EmbeddedStringLoader.GetString (454807)).GetComponent<ScrollRect> ().enabled = false;
+
+		yield return new WaitForSeconds (0.4f);
+
+		// Scaled to zero after the hide animation has played, instead of being deactivated.
+		configGO.transform.localScale = new Vector3 (0f, 0f, 0f);
+	}
+
+	IEnumerator ButtonEnableRoutine ()
+	{
+		AvatarButtonGO.GetComponent<Button> ().interactable = false;
+		// Blocks repeated taps. The button becomes usable again after 0.6 seconds, when the
+		// rebuild starts.
+		StartTime = Time.realtimeSinceStartup + 2f;
+		GameObject.Find (EmbeddedStringLoader.GetString (451776)).GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (442885));
+
+		yield return new WaitForSeconds (0.6f);
+
+		AvatarButtonGO.GetComponent<Button> ().interactable = true;
+		StartCoroutine (ReloadRoutine (true, false));
+	}
+}
