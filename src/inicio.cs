@@ -88,17 +88,17 @@ public class inicio : MonoBehaviour {
 		}
 		// An empty saved value means no choice yet, so the device language picks one below. For
 		// Portuguese, languageCode keeps its default "pt".
-		if (PlayerPrefs.GetString("gdqLang") != string.Empty)
+		if (PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009)) != string.Empty)
 		{
-			languageCode = PlayerPrefs.GetString("gdqLang");
+			languageCode = PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009));
 			SetLanguage(languageCode);
 			// The flag marker is moved here only for es and en; for pt it stays where the scene
 			// places it.
-			if (languageCode == "es")
+			if (languageCode == EmbeddedStringLoader.GetString(449926))
 			{
 				GameObject.Find("bandeira").transform.localPosition = new Vector3(0.83f, 0.647f, 1.21f);
 			}
-			else if (languageCode == "en")
+			else if (languageCode == EmbeddedStringLoader.GetString(449038))
 			{
 				GameObject.Find("bandeira").transform.localPosition = new Vector3(0.63f, 0.647f, 1.21f);
 			}
@@ -107,17 +107,17 @@ public class inicio : MonoBehaviour {
 		{
 			if (Application.systemLanguage == SystemLanguage.Portuguese)
 			{
-				PlayerPrefs.SetString("gdqLang", "pt");
+				PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), "pt");
 			}
 			else if (Application.systemLanguage == SystemLanguage.Spanish)
 			{
-				PlayerPrefs.SetString("gdqLang", "es");
-				languageCode = "es";
+				PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(449926));
+				languageCode = EmbeddedStringLoader.GetString(449926);
 			}
 			else
 			{
-				PlayerPrefs.SetString("gdqLang", "en");
-				languageCode = "en";
+				PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(449038));
+				languageCode = EmbeddedStringLoader.GetString(449038);
 			}
 			SetLanguage(languageCode);
 		}
@@ -242,7 +242,7 @@ public class inicio : MonoBehaviour {
 				if (this.released)
 				{
 					this.audioSrc.audio.Play();
-					PlayerPrefs.SetString("gdqLang", "pt");
+					PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), "pt");
 					SetLanguage("pt");
 					GameObject.Find("bandeira").transform.localPosition = new Vector3(0.43f, 0.647f, 1.21f);
 				}
@@ -256,8 +256,8 @@ public class inicio : MonoBehaviour {
 				if (this.released)
 				{
 					this.audioSrc.audio.Play();
-					PlayerPrefs.SetString("gdqLang", "en");
-					SetLanguage("en");
+					PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(449038));
+					SetLanguage(EmbeddedStringLoader.GetString(449038));
 					GameObject.Find("bandeira").transform.localPosition = new Vector3(0.63f, 0.647f, 1.21f);
 				}
 			}
@@ -270,8 +270,8 @@ public class inicio : MonoBehaviour {
 				if (this.released)
 				{
 					this.audioSrc.audio.Play();
-					PlayerPrefs.SetString("gdqLang", "es");
-					SetLanguage("es");
+					PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(449926));
+					SetLanguage(EmbeddedStringLoader.GetString(449926));
 					GameObject.Find("bandeira").transform.localPosition = new Vector3(0.83f, 0.647f, 1.21f);
 				}
 			}
@@ -289,11 +289,11 @@ public class inicio : MonoBehaviour {
 				GameObject.Find("sairSim").transform.localPosition = new Vector3(0.28f, 0.5f, 1.1f);
 				GameObject.Find("sairNao").transform.localPosition = new Vector3(0.72f, 0.5f, 1.1f);
 				this.s1 = EmbeddedStringLoader.GetString(445141);
-				if (inicio.languageCode == "es")
+				if (inicio.languageCode == EmbeddedStringLoader.GetString(449926))
 				{
 					this.s1 = EmbeddedStringLoader.GetString(445173);
 				}
-				else if (inicio.languageCode == "en")
+				else if (inicio.languageCode == EmbeddedStringLoader.GetString(449038))
 				{
 					this.s1 = EmbeddedStringLoader.GetString(445102);
 				}
@@ -533,7 +533,7 @@ public class inicio : MonoBehaviour {
 			GameObject.Find("sairMsg").guiText.text = EmbeddedStringLoader.GetString(445141);
 			GameObject.Find("carregandoTxt").guiText.text = "Carregando...";
 		}
-		else if (id == "es")
+		else if (id == EmbeddedStringLoader.GetString(449926))
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(445913)).guiText.text = EmbeddedStringLoader.GetString(445537);
 			GameObject.Find("botaoFB/nomeBotao").guiText.text = "Conectar";
@@ -545,7 +545,7 @@ public class inicio : MonoBehaviour {
 			GameObject.Find("sairMsg").guiText.text = EmbeddedStringLoader.GetString(445173);
 			GameObject.Find("carregandoTxt").guiText.text = "Cargando...";
 		}
-		else if (id == "en")
+		else if (id == EmbeddedStringLoader.GetString(449038))
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(445913)).guiText.text = EmbeddedStringLoader.GetString(446975);
 			GameObject.Find("botaoFB/nomeBotao").guiText.text = "Connect";
@@ -615,11 +615,11 @@ public class inicio : MonoBehaviour {
 			GameObject.Find("sairSim").transform.localPosition = new Vector3(0.28f, 0.4f, 1.1f);
 			GameObject.Find("sairNao").transform.localPosition = new Vector3(0.72f, 0.4f, 1.1f);
 			this.s1 = EmbeddedStringLoader.GetString(446311);
-			if (inicio.languageCode == "es")
+			if (inicio.languageCode == EmbeddedStringLoader.GetString(449926))
 			{
 				this.s1 = EmbeddedStringLoader.GetString(446253);
 			}
-			else if (inicio.languageCode == "en")
+			else if (inicio.languageCode == EmbeddedStringLoader.GetString(449038))
 			{
 				this.s1 = EmbeddedStringLoader.GetString(446417);
 			}
