@@ -1,0 +1,5 @@
+// The server's own status page: answers that it runs.
+'use strict';
+module.exports = (ctx) => {
+  ctx.route('/', (req, res) => ctx.send(res, 'ok'));
+};
