@@ -1,6 +1,6 @@
 using UnityEngine;
 
-/// <summary>The title scene: inicio, GameStatus, the deep-link receiver and the Play button.</summary>
+/// <summary>The title scene: inicio with the catalogue (musListX), GameStatus, the deep-link receiver and the Play button.</summary>
 public static class TitleScene
 {
 	public const string Name = "inicio";
@@ -9,6 +9,7 @@ public static class TitleScene
 	public static void Build()
 	{
 		Scenes.Add<inicio>("inicio");
+		Scenes.Add<musListX>("inicio");
 		Scenes.Add<GameStatus>("GameStatus");
 		Scenes.Add<UnityDeeplinks>("DeepLinks");
 		GameObject play = new GameObject(PlayButton);

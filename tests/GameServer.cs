@@ -29,8 +29,7 @@ public sealed class GameServer : IDisposable
 		while ((line = process.StandardOutput.ReadLine()) != null && !line.Contains("listening on ")) { }
 		if (line == null) throw new InvalidOperationException("the server stand-in did not start");
 		Url = line.Substring(line.IndexOf("http://", StringComparison.Ordinal)).Trim();
-		process.OutputDataReceived += (s, e) => { };
-		process.BeginOutputReadLine();
+		System.Threading.Tasks.Task.Run(() => process.StandardOutput.ReadToEnd());
 	}
 
 	public void Dispose()

@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class CatalogueTests
+{
+	static string S(int id) { return EmbeddedStringLoader.GetString(id); }
+
+	[Fact]
+	public void TitleLoadsTheBuiltInListAndDownloadsTheServersNewerList()
+	{
+		using GameServer server = new GameServer();
+		Run.Start(server.Url);
+		// The last check was at another minute, so the game's once-a-minute throttle lets this one run.
+		PlayerPrefs.SetInt(S(399421), (DateTime.Now.Minute + 30) % 60);
+		musListX list = GameObject.Find(TitleScene.Name).GetComponent<musListX>();
+		Run.Steps("frames 1");
+		Assert.True(list.IsLoaded());
+		Assert.Equal(191, list.GetRowCount());
+		Assert.False(list.HasErrorState());
+		Run.Steps("frames 30");
+		// The server's version (stubs/server/files/catalogue-version.txt) is above 314: the list was
+		// downloaded and cached, encrypted as afc reads it.
+		string cache = Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(399408)) + S(447639);
+		string plain;
+		new afc().__n2dc84fb8faecdd5c80b88d23(File.ReadAllText(cache), S(447679), out plain);
+		Assert.Contains("<" + S(448330) + ">", plain);
+		// It is read back through WWW(S(447654) + path); that prefix is a hidden string, so the read
+		// goes to the server and fails: the game falls back to the built-in list and forgets the version.
+		Assert.True(list.HasErrorState());
+		Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
+		Assert.Equal(191, list.GetRowCount());
+	}
+}
