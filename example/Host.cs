@@ -31,6 +31,8 @@ public static class Host
 			case "tap": Tap(GameObject.Find(arg).GetComponent<GUITexture>().screenRect.center); break;
 			case "touch": Tap(new Vector2(float.Parse(p[1], CultureInfo.InvariantCulture), float.Parse(p[2], CultureInfo.InvariantCulture))); break;
 			case "key": Input.KeyDown(arg); Engine.Frame(); Input.KeyUp(arg); Engine.Frame(); break;
+			case "keydown": Input.KeyDown(arg); Engine.Frame(); break;
+			case "keyup": Input.KeyUp(arg); Engine.Frame(); break;
 			case "click": Click(GameObject.Find(arg)); Engine.Frame(); break;
 			case "type":
 				GameObject field = GameObject.Find(p[1]);

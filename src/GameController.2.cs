@@ -90,12 +90,12 @@ public partial class GameController : MonoBehaviour
 		string version = SystemInfo.operatingSystem;
 		// The version is read as the two characters that start 4 past the match position. If the
 		// marker is not found, IndexOf returns -1 and Substring starts at index 3. If fewer than
-		// two characters follow, Substring throws. If the two characters are not digits, int.Parse
-		// throws. In each case the rest of Start does not run.
+		// two characters follow, Substring throws. If the two characters are not digits, TryParse
+		// leaves versionAndroid at 0.
 		int end = SystemInfo.operatingSystem.IndexOf (EmbeddedStringLoader.GetString(448282));
 		
 		
-		versionAndroid = int.Parse (version.Substring (end + 4, 2).ToString ());
+		int.TryParse (version.Substring (end + 4, 2).ToString (), out versionAndroid);
 		
 		
 		// Below version 14, or when IsAutoPlay is already set, the media player is not created and
@@ -593,7 +593,7 @@ public partial class GameController : MonoBehaviour
 
 		// The music is set up with Gravity before the chart loads and before the first step
 		// starts, so all three use the same offset and mode.
-		BackingTrack.MKVInit(TapCount, gameMode, Gravity);
+		BackingTrack.BeginLoad(TapCount, gameMode, Gravity);
 		
 		NoteChart.LoadNotes(TapCount, LanguageCode, gameMode);
 	

@@ -8,42 +8,42 @@ using PathologicalGames;
 public partial class GameController : MonoBehaviour {
 	
 	/// <summary>
-	/// Lane index i selects the x offset: "Basic" centres three lanes on 0 (-3, 0, 3), "7Fret" and
-	/// the default spread up to five lanes across -5..5; other indices stay at 0.
+	/// Lane index i selects the x offset: three lanes (22549) centre on 0 (-3, 0, 3), four lanes
+	/// (438240) and the default spread up to five lanes across -5..5; other indices stay at 0.
 	/// </summary>
 	void SpawnNote (int nota, int i, float fRastro, int spNota) {
 		float ajustPos = 0;
 		bool cSolo = false;
 		switch (i) {
 		case 0 :
-			if (LanguageCode == "Basic") {
+			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = -3f;
-			} else if (LanguageCode == "7Fret") {
+			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = -4.1f;
 			} else {
 				ajustPos = -5f;
 			}
 			break;
 		case 1 :
-			if (LanguageCode == "Basic") {
+			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = 0;
-			} else if (LanguageCode == "7Fret") {
+			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = -1.375f;
 			} else {
 				ajustPos = -2.5f;
 			}
 			break;
 		case 2 :
-			if (LanguageCode == "Basic") {
+			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = 3f;
-			} else if (LanguageCode == "7Fret") {
+			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = 1.375f;
 			} else {
 				ajustPos = 0;
 			}
 			break;
 		case 3 :
-			if (LanguageCode == "7Fret") {
+			if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = 4.1f;
 			} else {
 				ajustPos = 2.5f;
@@ -57,7 +57,7 @@ public partial class GameController : MonoBehaviour {
 		}
 		Vector3 posNota = new Vector3(ajustPos, 0.1f, FallSpeed);
 		Quaternion rotateNota = Quaternion.identity;
-		Transform novaNota = PoolManager.Pools["Notas"].Spawn(this.nota.transform, posNota, rotateNota);		
+		Transform novaNota = PoolManager.Pools[EmbeddedStringLoader.GetString(449444)].Spawn(this.nota.transform, posNota, rotateNota);		
 		// The trail is spawned before HitNotes gets its entry, so MissedNotes and HitNotes grow
 		// together, one entry per note.
 		SpawnTrail(novaNota, fRastro, i);		
@@ -83,8 +83,8 @@ public partial class GameController : MonoBehaviour {
 			cSolo = true;
 			// The next note's column 3 decides the ending: 0 ends the phrase here (notaSPab 4 or
 			// 3), otherwise it continues (1 opens a run, 2 mid-run).
-			if (nota+1 < NoteChart.notas()) {
-				if ((int)NoteChart.nota_data(nota+1, 3) == 0) {	
+			if (nota+1 < NoteChart.GetNoteCount()) {
+				if ((int)NoteChart.GetNoteValue(nota+1, 3) == 0) {	
 					if (!IsSoundOn) {		
 						n.notaSPab = 4;
 						Chapter++;
@@ -119,7 +119,7 @@ public partial class GameController : MonoBehaviour {
 
 		HitNotes[(HitNotes.Count)-1].transform.eulerAngles = 
 			new Vector3(0, 0, 0);
-		novaNota.name = "Nota_" + nota;
+		novaNota.name = EmbeddedStringLoader.GetString(449097) + nota;
 		spawnedNotes.Add (novaNota);
 	}
 	
@@ -137,49 +137,15 @@ public partial class GameController : MonoBehaviour {
 		// Trail length in frames minus 8; for example f 0.5 and FrameDuration 0.025 give 20 - 8 =
 		// 12.
 		notaSlot.GetComponent<Nota>().rastroQtd = (int)Mathf.Round(durRastroNota-8f);
-		Transform rastro = PoolManager.Pools["Notas"].Spawn(rastroGC.transform, posR, rotR);
+		Transform rastro = PoolManager.Pools[EmbeddedStringLoader.GetString(449444)].Spawn(rastroGC.transform, posR, rotR);
 		rastro.localScale = new Vector3(0.2f, rLenght, 0);
 		rastro.Rotate(90, 0, 0);
 		rastro.parent = notaSlot.transform;
 		// Shifting by half the scaled length places the quad's start at the note head.
 		rastro.localPosition = new Vector3 (0, -0.07f, rastro.localScale.y/2);
 		rastro.renderer.material = LaneMaterials[qCor];
-		rastro.name = "Rastro";
+		rastro.name = EmbeddedStringLoader.GetString(449092);
 		MissedNotes.Add(rastro);
-	}
-
-	IEnumerator CreateStepState (bool efeito) {
-		missTime = Time.time;
-		float pNotaTime = missTime - hitTime;
-		float tt;
-		if (failCheck) {
-			tt = 0.5f;
-		} else {
-			tt = 0.2f;
-		}
-		if (efeito && gameObject.GetComponent<GamePause>().pausado == false) {
-			if (NoteChart.notas() != 0) {
-				// Within tt seconds of the last hit audio keeps playing; the window widens to 0.5
-				// s while failCheck is set.
-				if (pNotaTime < tt) {
-					guitar.GetComponent<AudioSource>().UnPause();
-					if (!iStreak.GetComponent<ImageStreak>().statusMiss) {
-						iStreak.animation.Play("starMiss");
-						iStreak.GetComponent<ImageStreak>().statusMiss = true;
-					}
-				} else if (pNotaTime >= tt){					
-					if (efeito) {
-						guitar.GetComponent<AudioSource>().Pause();
-						if (!iStreak.GetComponent<ImageStreak>().statusMiss) {
-							iStreak.animation.Play("starMiss0");
-							iStreak.GetComponent<ImageStreak>().statusMiss = true;
-							chordPontos = 0;
-						}
-					}
-				}
-			}
-		}
-		yield return null;
 	}
 
 	void UpdateButtonAlpha (int fMode) {

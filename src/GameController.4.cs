@@ -33,14 +33,14 @@ public partial class GameController : MonoBehaviour {
 			HudRect.localPosition = new Vector3((ShareDelay-(ShareTimer*ShareDelay)/1f-RewardTime)*-1,RewardDelay,0);
 		}
 		if(IsGameOver && !IsPaused && NoteChart.IsLoaded()){
-			HoldTime = BackingTrack.GetTime();
+			HoldTime = BackingTrack.GetTargetTime();
 			if(gameMode == 3){
-				if(VideoDelay != BackingTrack.GetLoadedFraction()){
-					VideoDelay = BackingTrack.GetLoadedFraction();
+				if(VideoDelay != BackingTrack.GetVideoBuffer()){
+					VideoDelay = BackingTrack.GetVideoBuffer();
 					PanelRect.localPosition = new Vector3(( (ResultRect.sizeDelta.x/2) - VideoDelay*(ResultRect.sizeDelta.x/2)  - ResultRect.localPosition.x) * -1 ,PanelRect.localPosition.y,PanelRect.localPosition.z);
 					PanelRect.sizeDelta = new Vector2(VideoDelay * ResultRect.sizeDelta.x,10);
 				}
-				VideoVolume = BackingTrack.GetTime()/NoteChart.GetLength();
+				VideoVolume = BackingTrack.GetTargetTime()/NoteChart.GetLength();
 				ButtonRect.localPosition = new Vector3(((ResultRect.sizeDelta.x/2)-VideoVolume*(ResultRect.sizeDelta.x/2)-ResultRect.localPosition.x)*-1,ButtonRect.localPosition.y,ButtonRect.localPosition.z);
 				ButtonRect.sizeDelta = new Vector2(VideoVolume*ResultRect.sizeDelta.x,10);
 			}
@@ -91,11 +91,11 @@ public partial class GameController : MonoBehaviour {
 					if(HoldTime+PitchSpeed > NoteChart.GetLength() && !IsTutorial){
 						IsTutorial = true;
 						UpdateButtonAlpha(0);
-						BackingTrack.MarkPlayComplete();
+						BackingTrack.ResetFlags();
 						if(Countdown < 30 && !IsRankReady){
 							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),TapCount,LanguageCode);
 						}
-						StartCoroutine(FadeRoutine(true));
+						StartCoroutine(EndGameCoroutine(true));
 					}
 				}
 			}
@@ -543,7 +543,7 @@ public partial class GameController : MonoBehaviour {
 						UpdateMarkerSprite();
 						if(!IsEnabled){
 							IsEnabled = true;
-							BackingTrack.SetComboActive(IsEnabled);
+							BackingTrack.SetMuted(IsEnabled);
 						}
 					}
 				}else{
@@ -564,7 +564,7 @@ public partial class GameController : MonoBehaviour {
 							ResetCombo();
 							if(IsEnabled){
 								IsEnabled = false;
-								BackingTrack.SetComboActive(IsEnabled);
+								BackingTrack.SetMuted(IsEnabled);
 							}
 							if(Difficulty == 1){
 								if(notasc.notaSP > 0){
@@ -673,7 +673,7 @@ public partial class GameController : MonoBehaviour {
 						Multiplier = 2;
 					}
 				}else if(LaneIndex < 21 && NoteIndex + ComboCount < 21){
-					ProgressBarImage.sprite = multTxtr[20-LaneIndex];
+					ProgressBarImage.sprite = multTxtr[LaneIndex-10];
 					Multiplier = 2;
 					if(LaneIndex == 20){
 						Multiplier = 3;
@@ -716,7 +716,7 @@ public partial class GameController : MonoBehaviour {
 							pontos.text = string.Empty+Mathf.Round(BeatTimer);
 						}
 					}else{
-						Connection.SendUpdate(EmbeddedStringLoader.GetString(449259),(Mathf.Round(BeatTimer)).ToString(),string.Empty,string.Empty,string.Empty,string.Empty);
+						Connection.SendCommand(EmbeddedStringLoader.GetString(449259),(Mathf.Round(BeatTimer)).ToString(),string.Empty,string.Empty,string.Empty,string.Empty);
 					}
 				}
 				ScoreValue = (int) Mathf.Round(BeatTimer);
@@ -734,7 +734,7 @@ public partial class GameController : MonoBehaviour {
 						PlayErrorSound();
 						if(IsEnabled){
 							IsEnabled = false;
-							BackingTrack.SetComboActive(IsEnabled);
+							BackingTrack.SetMuted(IsEnabled);
 						}
 					}
 					LaneHit[i] = false;
@@ -742,7 +742,7 @@ public partial class GameController : MonoBehaviour {
 			}
 		}else if(NoteChart.HasFailed() && !IsVideoMuted){
 			IsVideoMuted = true;
-			screenFader.ShowError(EmbeddedStringLoader.GetString(449248));
+			screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248));
 		}
 	}
 
@@ -754,11 +754,11 @@ public partial class GameController : MonoBehaviour {
 		if(DaysInMonth > 0){
 			DaysInMonth = DaysInMonth-2;
 		}else if(!IsVungleLoaded){
-			StartCoroutine(ResetRoutine());
+			StartCoroutine(IntroCoroutine());
 			IsFinalShown = true;
 		}else if(!IsRankReady){
 			IsRankReady = true;
-			StartCoroutine(GameLoopRoutine());
+			StartCoroutine(GameLoopState());
 		}
 		UpdateMarkerSprite();
 	}
@@ -819,7 +819,7 @@ public partial class GameController : MonoBehaviour {
 				int pista = (int) NoteChart.GetNoteValue(b-1,2);
 				SpawnPoints[pista].GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449267));
 			}
-			if(NoteChart.GetNoteValue(b+1,0) == tempo){
+			if(b+1 < NoteChart.GetNoteCount() && NoteChart.GetNoteValue(b+1,0) == tempo){
 				int pista = (int) NoteChart.GetNoteValue(b+1,2);
 				SpawnPoints[pista].GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449267));
 			}

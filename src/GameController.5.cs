@@ -6,19 +6,19 @@ using UnityEngine.UI;
 public partial class GameController : MonoBehaviour {
 	void Update () {
 		if (BackingTrack.pauseForcado) {
-			if (IsVungleLoaded) { BackingTrack.kvc(); } else { PauseGame(); }
+			if (IsVungleLoaded) { BackingTrack.StartSync(); } else { PauseGame(); }
 		}
 		// SessionCount advances by 2 each unpaused frame and wraps into the range 1..360.
 		if (!isPaused) { SessionCount += 2; if (SessionCount > 360) { SessionCount -= 360; } }
 		// Past 70800 ms the video is sent back to 12000 ms, so it loops over that span.
 		if (!IsAutoPlay) { if (videoPlayer.jye() > 70800) { videoPlayer.jyf(12000); }
 			if (videoPlayer.jye() > 1 && !IsVideoPlaying) { IsVideoPlaying = true;
-				if (NoteChart.ker(0, 0) + 4.425f <= 12f) {
+				if (NoteChart.GetNoteValue(0, 0) + 4.425f <= 12f) {
 					// The seek aligns the video with the first chart note. The target is 12 s
 					// minus (first note time + 4.425 − 1.7 − time since VideoTime), in ms. For
 					// example, a note at 3 s with no elapsed time gives (12 − 5.725) × 1000 = 6275
 					// ms.
-					float offset = 1.7f; offset += Time.timeSinceLevelLoad - VideoTime; float seekMs = (12f - (NoteChart.ker(0, 0) + 4.425f - offset)) * 1000f; videoPlayer.jyf((int)seekMs);
+					float offset = 1.7f; offset += Time.timeSinceLevelLoad - VideoTime; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) + 4.425f - offset)) * 1000f; videoPlayer.jyf((int)seekMs);
 				}
 			}
 		}
@@ -68,19 +68,19 @@ public partial class GameController : MonoBehaviour {
 					// Bounce acts as a shared debounce: after any button fires, further taps are
 					// ignored for 0.3 s of real time. Real time is used because game time may be
 					// stopped while paused.
-					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(ToggleRoutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
+					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449502)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449502)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					// isPaused is cleared before ResumeGame and IsPaused is set afterwards.
 					// ResetGame then runs with this combination of flags, so keep the order as
 					// written.
-					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(ToggleRoutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); isPaused = false; ResumeGame(); IsPaused = true; ResetGame(); } }
+					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); isPaused = false; ResumeGame(); IsPaused = true; ResetGame(); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449515)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449515)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449197));
 						if (!IsVungleLoaded) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449521)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449521)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					// This button sets a longer 0.8 s lockout, which covers the four animator
 					// transitions it starts.
-					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.8f; PlaySound(6); EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449502)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449532)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); StartCoroutine(IdleRoutine()); } }
+					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.8f; PlaySound(6); EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449502)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449532)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); StartCoroutine(AnimateNameCoroutine()); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449209)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449209)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; PlaySound(6); EndPosition = new Vector3(3000f, 3000f, 0f);
 						if (Lifetime == 1) { GameObject.Find(EmbeddedStringLoader.GetString(449302)).guiText.text = string.Empty; Lifetime = 2; } else { GameObject.Find(EmbeddedStringLoader.GetString(449302)).guiText.text = EmbeddedStringLoader.GetString(37042); Lifetime = 1; } } }
@@ -88,7 +88,7 @@ public partial class GameController : MonoBehaviour {
 					// PitchSpeed is derived as RegressiveTimer minus BestCombo × 0.02083. For
 					// example, BestCombo 48 subtracts about 1.0. BestCombo and Lifetime are saved
 					// before resuming.
-					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); PlaySound(6); GameObject.Find(EmbeddedStringLoader.GetString(449869)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449856)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449873)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); PrefsStore.mmi(EmbeddedStringLoader.GetString(448721), BestCombo); PrefsStore.mmi(EmbeddedStringLoader.GetString(449308), Lifetime); PitchSpeed = RegressiveTimer - (BestCombo * 0.02083f); StartCoroutine(ToggleRoutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
+					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); PlaySound(6); GameObject.Find(EmbeddedStringLoader.GetString(449869)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449856)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449873)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); PrefsStore.mmi(EmbeddedStringLoader.GetString(448721), BestCombo); PrefsStore.mmi(EmbeddedStringLoader.GetString(449308), Lifetime); PitchSpeed = RegressiveTimer - (BestCombo * 0.02083f); StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449914)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449914)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; PlaySound(6); EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449801)); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449820)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449820)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
@@ -96,7 +96,7 @@ public partial class GameController : MonoBehaviour {
 			// While paused with a live touch, a point below world y −0.35 or beyond x ±14 opens
 			// the swipe toggle, unless one is already active.
 			if (isPaused && IsTouching && StartPosition.x < 2900f) { Vector3 worldPoint = Camera.main.ScreenToWorldPoint(new Vector3(StartPosition.x, StartPosition.y, 10f)); if (worldPoint.y < -0.35f || worldPoint.x < -14f || worldPoint.x > 14f) {
-					if (!IsSwipeActive) { StartCoroutine(ToggleRoutine(true)); } } } }
+					if (!IsSwipeActive) { StartCoroutine(SoundToggleCoroutine(true)); } } } }
 		// The share button uses the same release-inside-press rule and debounce as the pause
 		// buttons.
 		if (IsShareEnabled && gameMode == 3 && ShareObject != null && ShareObject.guiTexture.HitTest(EndPosition)) {
@@ -124,10 +124,10 @@ public partial class GameController : MonoBehaviour {
 	float SnapToGrid(float value) { return Mathf.Floor(value / FrameDuration) * FrameDuration; }
 	void RetryLevel() { PlaySound(6); if (isPaused || !IsHolding) { return; }
 		if (!IsTutorial || Ticks == 0) { return; }
-		if (Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(ToggleRoutine(false)); StartCoroutine(FadeRoutine(false)); } }
+		if (Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(SoundToggleCoroutine(false)); StartCoroutine(EndGameCoroutine(false)); } }
 	void HandleContinueTap() { PlaySound(6); if (isPaused || !IsHolding) { return; }
 		if (!IsTutorial || Ticks == 0 || !(Bounce < Time.realtimeSinceStartup)) { return; }
-		Bounce = Time.realtimeSinceStartup + 0.3f; if (IsSwipeActive) { StartCoroutine(ToggleRoutine(false)); }
+		Bounce = Time.realtimeSinceStartup + 0.3f; if (IsSwipeActive) { StartCoroutine(SoundToggleCoroutine(false)); }
 		if (!IsVungleLoaded) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } }
 	/// <summary>
 	/// The guards match the other purchase handlers. With an ad available it adds 5 to the first
@@ -142,7 +142,7 @@ public partial class GameController : MonoBehaviour {
 		int plays = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
 		if (CanShowAd()) {
 			PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 5));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); ShowAd(AdProvider); IsSwipeActive = true; StartCoroutine(ToggleRoutine(false)); } else { PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); }
+			PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); ShowAd(AdProvider); IsSwipeActive = true; StartCoroutine(SoundToggleCoroutine(false)); } else { PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); }
 		LaneObject.GetComponent<Button>().interactable = true;
 		ShutterObject.GetComponent<Button>().interactable = true; GameObject.Find(EmbeddedStringLoader.GetString(449850)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841)); }
 	/// <summary>
@@ -179,7 +179,7 @@ public partial class GameController : MonoBehaviour {
 		// Notes are removed from the front while spawnedNotes, HitNotes and MissedNotes are
 		// trimmed in step. The three lists must be the same length, or the RemoveAt(0) calls go
 		// out of range.
-		BackingTrack.kvd(); while (spawnedNotes.Count > 0) { if (spawnedNotes[0].transform.Find(EmbeddedStringLoader.GetString(449092))) { UnityEngine.Object.Destroy(spawnedNotes[0].transform.Find(EmbeddedStringLoader.GetString(449092)).gameObject); }
+		BackingTrack.StopPlayback(); while (spawnedNotes.Count > 0) { if (spawnedNotes[0].transform.Find(EmbeddedStringLoader.GetString(449092))) { UnityEngine.Object.Destroy(spawnedNotes[0].transform.Find(EmbeddedStringLoader.GetString(449092)).gameObject); }
 			// A hit marker parked at x 100 is moved back to the origin before its note is
 			// despawned.
 			if (HitNotes[0].localPosition.x == 100f) { HitNotes[0].localPosition = new Vector3(0f, 0f, 0f); }
@@ -196,7 +196,7 @@ public partial class GameController : MonoBehaviour {
 		TargetX = 0f;
 		TargetY = 0f;
 		IsEnabled = true;
-		BackingTrack.kvn(IsEnabled);
+		BackingTrack.SetMuted(IsEnabled);
 		IsRankReady = false;
 		TouchIndex = 0;
 		FingerId = 0;
@@ -248,7 +248,7 @@ public partial class GameController : MonoBehaviour {
 		UpdateButtonAlpha(0);
 		// The video is re-seeked to match the first note with a 0.75 s lead, but only when that
 		// note falls within 12 s.
-		if (!IsAutoPlay) { if (NoteChart.ker(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.ker(0, 0) - lead)) * 1000f; videoPlayer.jyf((int)seekMs); } }
+		if (!IsAutoPlay) { if (NoteChart.GetNoteValue(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) - lead)) * 1000f; videoPlayer.jyf((int)seekMs); } }
 		if (ButtonObject != null) { if (ButtonObject.activeSelf) { ButtonObject.SetActive(false); } }
 		StartCoroutine(CreateStepState(false)); }
 }

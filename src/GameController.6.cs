@@ -18,7 +18,7 @@ public partial class GameController : MonoBehaviour
 				OpponentCount = 30;
 				LastMessage = EmbeddedStringLoader.GetString(449994);
 				IsConnected = true;
-				StartCoroutine(ResultsRoutine());
+				StartCoroutine(ResultsLoop());
 
 				// Both stored counters go up by one together.
 				int firstCounter = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
@@ -44,7 +44,7 @@ public partial class GameController : MonoBehaviour
 
 		// Integer percentage, truncated. With TargetLane 45 and 60 notes, 4500 / 60 gives 75. The
 		// same formula is repeated in RecordScore.
-		FingerId = TargetLane * 100 / NoteChart.getNotes();
+		FingerId = TargetLane * 100 / NoteChart.GetNoteCount();
 
 		//Text of scores of the fase
 		if (Difficulty == 1)
@@ -221,7 +221,7 @@ public partial class GameController : MonoBehaviour
 			string separator = EmbeddedStringLoader.GetString(36909);
 			// Field order here defines the saved details record, so readers depend on it.
 			string details = level + separator + stage + separator + points + separator + TouchIndex + separator
-				+ (TargetLane * 100 / NoteChart.getNotes()) + separator + TargetLane + separator + ShakeCount + separator
+				+ (TargetLane * 100 / NoteChart.GetNoteCount()) + separator + TargetLane + separator + ShakeCount + separator
 				+ CountdownSeconds + separator + ShakeLevel + separator + Label;
 			PrefsStore.SetString(EmbeddedStringLoader.GetString(450377) + level + stage, details);
 
@@ -239,7 +239,7 @@ public partial class GameController : MonoBehaviour
 		{
 			if (points > 0)
 			{
-				StartCoroutine(SubmitScoreRoutine(points, level, stage, isRecord));
+				StartCoroutine(SubmitScoreState(isRecord, points, level, stage));
 			}
 			else
 			{
@@ -282,7 +282,7 @@ public partial class GameController : MonoBehaviour
 			ResultPanel.SetActive(false);
 			StartPanel.SetActive(false);
 			ScorePanel.SetActive(false);
-			BackingTrack.showTrack(false);
+			BackingTrack.SetVideoMuted(false);
 			IsShareOpen = true;
 			IsDebug = false;
 		}
@@ -335,9 +335,9 @@ public partial class GameController : MonoBehaviour
 			MultiplierAnimator.enabled = false;
 		}
 
-		BackingTrack.startTrack();
+		BackingTrack.PausePlayback();
 
-		StartCoroutine(PauseRoutine());
+		StartCoroutine(EnableInputCoroutine());
 	}
 
 	private void ResumeGame()
@@ -417,7 +417,7 @@ public partial class GameController : MonoBehaviour
 	private void OnApplicationPause(bool pauseStatus)
 	{
 		// Auto-pause happens only during a running, non-tutorial song that is not already paused.
-		if (IsGameOver && !IsPaused && NoteChart.isStarted() && !IsTutorial && !isPaused)
+		if (IsGameOver && !IsPaused && NoteChart.IsLoaded() && !IsTutorial && !isPaused)
 		{
             PauseGame();
         }
@@ -537,7 +537,7 @@ public partial class GameController : MonoBehaviour
 					OpponentCount = 40;
 					LastMessage = EmbeddedStringLoader.GetString(442616);
 					IsConnected = true;
-					StartCoroutine(ResultsRoutine());
+					StartCoroutine(ResultsLoop());
 				}
 
 				string receivedKey = EmbeddedStringLoader.GetString(442509);

@@ -57,7 +57,7 @@ public partial class GameController : MonoBehaviour {
 				PlayerRects[pos - 1] = GameObject.Find("mpObjJog" + pos).GetComponent<RectTransform>();
 				RankTexts[pos - 1] = GameObject.Find("mpObjJog" + pos + "/score").GetComponent<Text>();
 
-				StartCoroutine(LoadAvatarRoutine(PlayerNames[i][0], PlayerNames[i][1], false));
+				StartCoroutine(carregarFoto(PlayerNames[i][0], false, PlayerNames[i][1]));
 				// Joined players start at 0, which lifts them above the -1 empty slots in the
 				// ranking sort.
 				RankScores[pos - 1] = 0;
@@ -195,13 +195,13 @@ public partial class GameController : MonoBehaviour {
 		StarObject.GetComponent<Button>().interactable = false;
 
 		// The final screen is switched on first because GameObject.Find only returns active
-		// objects, which the lookup of "scorePanel/final_canvas" below needs. The screen is hidden
+		// objects, which the lookup of the final canvas below needs. The screen is hidden
 		// again at the end.
 		if (!finalScreenGO.activeSelf) {	
 			finalScreenGO.SetActive(true);
 		}
 
-		GameObject.Find("scorePanel/final_canvas").GetComponent<RectTransform>().anchoredPosition = new Vector3(0f, 0f, 0f);
+		GameObject.Find(EmbeddedStringLoader.GetString(448160)).GetComponent<RectTransform>().anchoredPosition = new Vector3(0f, 0f, 0f);
 
 		GameObject.Find(EmbeddedStringLoader.GetString(448180)).SetActive(false);
 
@@ -235,7 +235,7 @@ public partial class GameController : MonoBehaviour {
 
 				// On a load error or a timeout, the coroutine shows a message chosen by GameId and
 				// ends without starting play.
-				if (BackingTrack.HasLoadError() || (BackingTrack.GetLoadProgress() == 0f && Time.realtimeSinceStartup > BonusDelay)) {
+				if (BackingTrack.HasVideoError() || (BackingTrack.GetVideoLoad() == 0f && Time.realtimeSinceStartup > BonusDelay)) {
 
 					if (GameId == EmbeddedStringLoader.GetString(448258)) {
 						GameObject.Find(EmbeddedStringLoader.GetString(450284)).GetComponent<GUIText>().text = EmbeddedStringLoader.GetString(443331);
@@ -264,7 +264,7 @@ public partial class GameController : MonoBehaviour {
 				}
 
 				// The bar width is progress / 5, so a progress of 2.5 fills half of it.
-				GameObject.Find(EmbeddedStringLoader.GetString(442957)).transform.localScale = new Vector3(BackingTrack.GetLoadProgress() / 5f, 1f, 1f);
+				GameObject.Find(EmbeddedStringLoader.GetString(442957)).transform.localScale = new Vector3(BackingTrack.GetVideoLoad() / 5f, 1f, 1f);
 			}
 
 			if (Level == 4) {
@@ -326,7 +326,7 @@ public partial class GameController : MonoBehaviour {
 		}
 
 		if (gameMode == 3) {
-			BackingTrack.SetPaused(true);
+			BackingTrack.SetVideoMuted(true);
 			ResultPanel.SetActive(true);
 			StartPanel.SetActive(true);
 			ScorePanel.SetActive(true);
@@ -358,7 +358,7 @@ public partial class GameController : MonoBehaviour {
 
 		regressiva.text = string.Empty;
 		IsPaused = false;
-		BackingTrack.Play();
+		BackingTrack.StartSync();
 
 		if (IsVungleLoaded) {
 			RankTotal = 1;
@@ -389,7 +389,7 @@ public partial class GameController : MonoBehaviour {
 			RankPosition++;
 		} else {
 			RankPosition = 0;
-			StartCoroutine(PlayersRefreshRoutine());
+			StartCoroutine(LeaderboardCoroutine());
 		}
 	} 
 
@@ -422,7 +422,7 @@ public partial class GameController : MonoBehaviour {
 		}
 
 		if (GameObject.Find(EmbeddedStringLoader.GetString(443156)) != null) {
-			StartCoroutine(LoadAvatarRoutine(v[4], p.ToString(), true));
+			StartCoroutine(carregarFoto(v[4], true, p.ToString()));
 
 			int s;
 			if (int.TryParse(v[1], out s)) {
@@ -502,20 +502,23 @@ public partial class GameController : MonoBehaviour {
 		GrantPurchase();
 	}
 
+	static DG.Tweening.Core.DOGetter<Vector2Wrapper> Vector2Getter, ShakeGetter;
+	static DG.Tweening.Core.DOSetter<Vector2Wrapper> Vector2Setter, ShakeSetter;
+
 	static Vector2Wrapper GetPanelAnchor() { 
-		return GameObject.Find("scorePanel/final_canvas").GetComponent<RectTransform>().anchoredPosition;
+		return GameObject.Find(EmbeddedStringLoader.GetString(448160)).GetComponent<RectTransform>().anchoredPosition;
 	}
 
 	static void SetPanelAnchor(Vector2Wrapper value) { 
-		GameObject.Find("scorePanel/final_canvas").GetComponent<RectTransform>().anchoredPosition = value;
+		GameObject.Find(EmbeddedStringLoader.GetString(448160)).GetComponent<RectTransform>().anchoredPosition = value;
 	}
 
 	static Vector2Wrapper ReadPanelAnchor() { 
-		return GameObject.Find("scorePanel/final_canvas").GetComponent<RectTransform>().anchoredPosition;
+		return GameObject.Find(EmbeddedStringLoader.GetString(448160)).GetComponent<RectTransform>().anchoredPosition;
 	}
 
 	static void WritePanelAnchor(Vector2Wrapper value) { 
-		GameObject.Find("scorePanel/final_canvas").GetComponent<RectTransform>().anchoredPosition = value;
+		GameObject.Find(EmbeddedStringLoader.GetString(448160)).GetComponent<RectTransform>().anchoredPosition = value;
 	}
 
 	void OnFirstButtonClicked() {

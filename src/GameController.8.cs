@@ -49,7 +49,7 @@ public partial class GameController : MonoBehaviour
 
             if (gameMode == 3)
             {
-                BackingTrack.SetVisible(false);
+                BackingTrack.SetVideoMuted(false);
                 ResultPanel.SetActive(false);
                 StartPanel.SetActive(false);
                 ScorePanel.SetActive(false);
@@ -62,9 +62,9 @@ public partial class GameController : MonoBehaviour
                 // The reported value is the smaller of the rounded BeatTimer and the rounded sum
                 // of FadeAlpha, TargetX and TargetY.
                 if (BeatTimer <= Mathf.Round(FadeAlpha + TargetX + TargetY))
-                    Connection.ReportScore(EmbeddedStringLoader.GetString(442947), Mathf.Round(BeatTimer).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetCount()).ToString(), string.Empty, string.Empty);
+                    Connection.SendCommand(EmbeddedStringLoader.GetString(442947), Mathf.Round(BeatTimer).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetNoteCount()).ToString(), string.Empty, string.Empty);
                 else
-                    Connection.ReportScore(EmbeddedStringLoader.GetString(442947), Mathf.Round(FadeAlpha + TargetX + TargetY).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetCount()).ToString(), string.Empty, string.Empty);
+                    Connection.SendCommand(EmbeddedStringLoader.GetString(442947), Mathf.Round(FadeAlpha + TargetX + TargetY).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetNoteCount()).ToString(), string.Empty, string.Empty);
             }
 
             PlaySound(0);
@@ -85,7 +85,7 @@ public partial class GameController : MonoBehaviour
             PlaySound(1);
             yield return new WaitForSeconds(2f);
 
-            screenFader.Fade(EmbeddedStringLoader.GetString(442948));
+            screenFader.FadeToLevel(EmbeddedStringLoader.GetString(442948));
             // The 0.3 s wait matches the fade, so the result screen appears behind it.
             yield return new WaitForSeconds(0.3f);
 
@@ -99,7 +99,7 @@ public partial class GameController : MonoBehaviour
         }
         else
         {
-            screenFader.Fade(EmbeddedStringLoader.GetString(442948));
+            screenFader.FadeToLevel(EmbeddedStringLoader.GetString(442948));
             yield return new WaitForSeconds(0.3f);
 
             // The canvas must be active before HideResultScreen and ResetGame touch its children.
@@ -135,7 +135,7 @@ public partial class GameController : MonoBehaviour
             requestForm.AddField(EmbeddedStringLoader.GetString(442908), TouchIndex);
             // This is an integer percentage; 37 of 120 gives 30. A chart count of zero throws
             // DivideByZeroException.
-            requestForm.AddField(EmbeddedStringLoader.GetString(442906), TargetLane * 100 / NoteChart.GetCount());
+            requestForm.AddField(EmbeddedStringLoader.GetString(442906), TargetLane * 100 / NoteChart.GetNoteCount());
             requestForm.AddField(EmbeddedStringLoader.GetString(442926), TargetLane);
             requestForm.AddField(EmbeddedStringLoader.GetString(442912), ShakeCount);
             requestForm.AddField(EmbeddedStringLoader.GetString(442932), CountdownSeconds);
@@ -159,7 +159,7 @@ public partial class GameController : MonoBehaviour
             }
             PrefsStore.Set(EmbeddedStringLoader.GetString(443092), statsRequest.text);
 
-            string deviceKey = GameStatus.GetDeviceId();
+            string deviceKey = GameStatus.JoinFriendIds();
             // Without a device id, the user id as text is used as the key.
             if (deviceKey == string.Empty)
                 deviceKey = string.Empty + userId;
@@ -282,7 +282,7 @@ public partial class GameController : MonoBehaviour
         // hidden.
         if (gameMode == 3)
         {
-            BackingTrack.SetVisible(false);
+            BackingTrack.SetVideoMuted(false);
             ResultPanel.SetActive(false);
             StartPanel.SetActive(false);
             ScorePanel.SetActive(false);
@@ -323,7 +323,7 @@ public partial class GameController : MonoBehaviour
         GameObject.Find(EmbeddedStringLoader.GetString(449330)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(446961));
         GameObject.Find(EmbeddedStringLoader.GetString(450404)).transform.localPosition = new Vector3(0f, 0f, 0f);
 
-        BackingTrack.Play();
+        BackingTrack.PausePlayback();
 
         // Positions and clips set before this wait form the intro; the lines after it put the
         // scene back for play.

@@ -16,9 +16,9 @@ public partial class GameController : MonoBehaviour {
 			if (OpponentCount <= 0) {
 				IsConnected = false;
 				if (LastMessage == EmbeddedStringLoader.GetString (442616)) {
-					Connection.mqc (EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (41888), string.Empty, string.Empty, string.Empty, string.Empty);
+					Connection.SendCommand(EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (41888), string.Empty, string.Empty, string.Empty, string.Empty);
 				} else if (LastMessage == EmbeddedStringLoader.GetString (449994)) {
-					Connection.mqc (EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (41894), string.Empty, string.Empty, string.Empty, string.Empty);
+					Connection.SendCommand(EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (41894), string.Empty, string.Empty, string.Empty, string.Empty);
 				}
 				yield break;
 			}
@@ -29,11 +29,11 @@ public partial class GameController : MonoBehaviour {
 			OpponentCount--;
 			if ((LastMessage == EmbeddedStringLoader.GetString (442616)) || (LastMessage == EmbeddedStringLoader.GetString (449994))) {
 				if (IsWaiting) {
-					Connection.mqc (EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (33487), string.Empty, string.Empty, string.Empty, string.Empty);
+					Connection.SendCommand(EmbeddedStringLoader.GetString (442598), EmbeddedStringLoader.GetString (33487), string.Empty, string.Empty, string.Empty, string.Empty);
 					// The fader call runs only after this wait, so the message is sent half a
 					// second before the screen changes.
 					yield return new WaitForSeconds (0.5f);
-					screenFader.lbh (EmbeddedStringLoader.GetString (449189));
+					screenFader.FadeToLevel(EmbeddedStringLoader.GetString (449189));
 					yield break;
 				}
 				if (LastMessage == EmbeddedStringLoader.GetString (442616)) {

@@ -57,8 +57,8 @@ public class Musica : MonoBehaviour {
 			audio.clip = Resources.Load(b_AudioUrl) as AudioClip;
 			vl_loop = true;
 		} else if (podi == 1){
-			string b_FileLocated = PrefsStore.mmp("allcznr"+ayt);
-			WWW backgroundMusicFile = new WWW("file:///" + @Application.persistentDataPath + "/" + b_FileLocated + ".txt");
+			string b_FileLocated = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623)+ayt);
+			WWW backgroundMusicFile = new WWW("file:///" + @Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + b_FileLocated + EmbeddedStringLoader.GetString(447639));
 			while (!backgroundMusicFile.isDone) {
 				yield return null;
 			}

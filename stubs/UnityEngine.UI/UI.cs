@@ -89,11 +89,13 @@ namespace UnityEngine.UI
 	}
 
 	public struct SpriteState { public Sprite highlightedSprite, pressedSprite, disabledSprite; }
+	public struct ColorBlock { public Color normalColor, highlightedColor, pressedColor, disabledColor; }
 
 	public class Selectable : EventSystems.UIBehaviour
 	{
 		public bool interactable = true;
 		public SpriteState spriteState;
+		public ColorBlock colors = new ColorBlock { normalColor = Color.white, highlightedColor = Color.white, pressedColor = Color.white, disabledColor = Color.white };
 		public Graphic targetGraphic;
 		public Image image { get { return GetComponent<Image>(); } }
 	}

@@ -52,6 +52,7 @@ namespace UnityEngine
 		public Texture mainTexture;
 		public Material() { name = "blank"; }
 		public Material(Material m) { name = m.name; color = m.color; mainTexture = m.mainTexture; }
+		public void SetTexture(string property, Texture t) { mainTexture = t; }
 	}
 	public class Mesh : Object { public Mesh() { name = "blank"; } }
 	public class Font : Object { }
