@@ -7,7 +7,7 @@ using System.Xml.XPath;
 public class ytPlayer : MonoBehaviour
 {
     WebViewObject webViewObject;
-    private string url = "file://" +"PLAYER.html";
+    private string url = "PLAYER.html";
     bool isPlaying;
     bool videoLoaded=false;
     float timer=0;
@@ -158,9 +158,7 @@ public class ytPlayer : MonoBehaviour
     }
     public void StopVideo()
     {
-        // StopVideo and ResumeVideo call page functions whose names are swapped relative to these
-        // method names.
-        webViewObject.EvaluateJS("play()");
+        webViewObject.EvaluateJS("stop()");
     }
     public void PauseVideo()
     {
@@ -174,7 +172,7 @@ public class ytPlayer : MonoBehaviour
     {
         if (webViewObject != null)
         {
-            webViewObject.EvaluateJS("stop()");
+            webViewObject.EvaluateJS("play()");
         }
     }
     /// <summary>
