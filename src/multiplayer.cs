@@ -181,7 +181,7 @@ public partial class multiplayer : MonoBehaviour {
 
 		trackList = base.GetComponent<musListX>();
 
-		dataPath = DeviceInfo.kxn();
+		dataPath = DeviceInfo.GetStoragePath();
 		dataPath = dataPath.Replace(EmbeddedStringLoader.GetString(443443), string.Empty);
 
 		if(socketCreated){
@@ -872,7 +872,7 @@ public partial class multiplayer : MonoBehaviour {
 	}
 
 	IEnumerator AvatarDownloadRoutine(string idFB, string cachePath, int number){
-		if(GameStatus.kuj(idFB) == null){
+		if(GameStatus.GetCachedTexture(idFB) == null){
 			string avatarSize = EmbeddedStringLoader.GetString(443815);
 			WWW avatarRequest = new WWW(EmbeddedStringLoader.GetString(399795) + idFB + EmbeddedStringLoader.GetString(443460) + avatarSize);
 			while(!avatarRequest.isDone){
@@ -885,17 +885,17 @@ public partial class multiplayer : MonoBehaviour {
 					while(!cachedRequest.isDone){
 						yield return null;
 					}
-					GameStatus.kui(idFB, cachedRequest.texture);
+					GameStatus.CacheTexture(idFB, cachedRequest.texture);
 				}
 			}else{
-				GameStatus.kui(idFB, avatarRequest.texture);
+				GameStatus.CacheTexture(idFB, avatarRequest.texture);
 				if(IsPlainFileName(idFB)){
 					FileHelper.WriteAllBytes(cachePath + idFB + EmbeddedStringLoader.GetString(443483), avatarRequest.bytes);
 				}
 			}
 		}
 		if(GameObject.Find(EmbeddedStringLoader.GetString(443165) + number + EmbeddedStringLoader.GetString(443503)) != null){
-			Texture avatar = GameStatus.kuj(idFB);
+			Texture avatar = GameStatus.GetCachedTexture(idFB);
 			if(avatar == null){
 				avatar = mpRankFoto;
 			}
@@ -915,7 +915,7 @@ public partial class multiplayer : MonoBehaviour {
 
 	public void OnChatEdit(InputField input){
 		if(input.text.Contains(EmbeddedStringLoader.GetString(100278))){
-			input.GetComponent<TouchKeyboardEx>().kwi();
+			input.GetComponent<TouchKeyboardEx>().OpenKeyboard();
 			input.text = input.text.Replace(EmbeddedStringLoader.GetString(100278), string.Empty);
 			if(input.text.Length > 0){
 				SubmitChat(input);
@@ -966,6 +966,16 @@ public partial class multiplayer : MonoBehaviour {
 			yield return new WaitForSeconds(1f);
 			progressPanel.SetActive(false);
 		}
+	}
+
+	// The vote's track can't be played here (a download failed, or the round began before it
+	// was ready): as when the download countdown runs out, give up the track and say so.
+	IEnumerator RetryRoutine(){
+		countdownAction = string.Empty;
+		downloadCancelled = true;
+		SOCKIO.SendCommand(EmbeddedStringLoader.GetString(442598), EmbeddedStringLoader.GetString(40998), string.Empty, string.Empty, string.Empty, string.Empty);
+		yield return new WaitForSeconds(1f);
+		progressPanel.SetActive(false);
 	}
 
 	void SwitchToSection(GameObject seccion, bool appear, bool animate) {

@@ -41,7 +41,7 @@ public class socket : MonoBehaviour
             // online state.
             SocketOptions options = new SocketOptions { AutoConnect = false };
             options.Reconnection = false;
-            SocketManager manager = new SocketManager(new Uri(EmbeddedStringLoader.GetString(401536)), options);
+            SocketManager manager = new SocketManager(new Uri(EmbeddedStringLoader.GetString(401536), UriKind.RelativeOrAbsolute), options);
             this.Socket = manager.Socket;
             this.Socket.On(SocketIOEventTypes.Connect, onConnected);
             this.Socket.On(SocketIOEventTypes.Disconnect, onDisconnected);
@@ -70,27 +70,27 @@ public class socket : MonoBehaviour
         // does not send a ping at once.
         ResetActivity();
         this.connectionActive = true;
-        mpOnMessage(string.Empty, EmbeddedStringLoader.GetString(454205));
-        mpOnOnline(true);
+        mpOnMessage.Invoke(string.Empty, EmbeddedStringLoader.GetString(454205));
+        mpOnOnline.Invoke(true);
         // Login is sent on every Connect event, using the values loaded in Start.
         SendCommand(EmbeddedStringLoader.GetString(397584), playerLogin, playerName, $"{playerId}", authHash, clientTag);
     }
     private void onDisconnected(Socket socket, Packet packet, params object[] args)
     {
-        mpOnOnline(false);
+        mpOnOnline.Invoke(false);
     }
     private void OnError(Socket socket, Packet packet, params object[] args)
     {
-        mpOnMessage(string.Empty, EmbeddedStringLoader.GetString(442426));
+        mpOnMessage.Invoke(string.Empty, EmbeddedStringLoader.GetString(442426));
         Debug.Log(string.Format(EmbeddedStringLoader.GetString(437800), args[0].ToString()));
-        mpOnOnline(false);
+        mpOnOnline.Invoke(false);
     }
     private void onMessage(Socket socket, Packet packet, params object[] args)
     {
         ResetActivity();
         // Every handler reads args[0] and calls its delegate without checks. Each event needs at
         // least one argument, and the delegates must be assigned before the socket opens.
-        mpOnMessage(args[0], string.Empty);
+        mpOnMessage.Invoke(args[0], string.Empty);
     }
     private void CheckConnection()
     {
@@ -110,7 +110,7 @@ public class socket : MonoBehaviour
                         pingAttempts += 1;
                         Socket.Emit("status", EmbeddedStringLoader.GetString(46560));
                         pingPending = true;
-                        this.mpOnOnline(true);
+                        this.mpOnOnline.Invoke(true);
                     }
                     return;
                 }
@@ -124,7 +124,7 @@ public class socket : MonoBehaviour
                     // After this no further pings are sent until onConnected sets connectionActive
                     // again.
                     connectionActive = false;
-                    this.mpOnOnline(false);
+                    this.mpOnOnline.Invoke(false);
                 }
                 pingPending = false;
             }
@@ -146,7 +146,7 @@ public class socket : MonoBehaviour
     private void onRoom(Socket socket, Packet packet, params object[] args)
     {
         ResetActivity();
-        mpOnRoom(args[0]);
+        mpOnRoom.Invoke(args[0]);
     }
     private void onChat(Socket socket, Packet packet, params object[] args)
     {
@@ -155,24 +155,24 @@ public class socket : MonoBehaviour
         // else is dropped, but it still counts as activity.
         if (args[0].ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) != -1)
         {
-            mpOnChat(args[0]);
+            mpOnChat.Invoke(args[0]);
         }
     }
     private void onPlay(Socket socket, Packet packet, params object[] args)
     {
         ResetActivity();
-        mpOnPlay(args[0].ToString());
+        mpOnPlay.Invoke(args[0].ToString());
     }
     private void onPlayed(Socket socket, Packet packet, params object[] args)
     {
         ResetActivity();
-        mpOnPlayed(args[0].ToString());
+        mpOnPlayed.Invoke(args[0].ToString());
     }
     private void onMessageFS(Socket socket, Packet packet, params object[] args)
     {
         // The delegate runs before ResetActivity, so if it throws, activity is not recorded for
         // this event.
-        mpOnMessageFS(args[0].ToString());
+        mpOnMessageFS.Invoke(args[0].ToString());
         ResetActivity();
     }
     public void SendCommand(string command, string first, string second, string third, string fourth, string fifth)

@@ -6,7 +6,7 @@ using UnityEngine.Events;
 
 namespace UnityEngine
 {
-	public class Canvas : Behaviour { public int sortingOrder; }
+	public class Canvas : Behaviour { public int sortingOrder; public static void ForceUpdateCanvases() { } }
 	public class CanvasGroup : Component { public float alpha = 1f; public bool interactable = true, blocksRaycasts = true; }
 }
 

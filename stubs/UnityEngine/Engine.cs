@@ -239,6 +239,7 @@ namespace UnityEngine
 			if (t == typeof(AudioClip)) return AudioClip.Blank(name, 1f);
 			if (t == typeof(Material)) return new Material();
 			if (t == typeof(Mesh)) return new Mesh();
+			if (typeof(UnityEngine.Events.UnityEventBase).IsAssignableFrom(t) && !t.IsAbstract) return Activator.CreateInstance(t);
 			return null;
 		}
 
@@ -411,7 +412,7 @@ namespace UnityEngine
 					if (v != null && map.TryGetValue(v, out mapped)) v = mapped;
 					else if (v is IList list && !(v is Array) && f.IsInitOnly) continue;
 					else if (v is ICloneable cl && (v is Array)) v = cl.Clone();
-					else if (v != null && v.GetType().Assembly == typeof(Engine).Assembly && v is UnityEngine.Events.UnityEventBase ev) v = ev.Copy();
+					else if (v is UnityEngine.Events.UnityEventBase ev) v = ev.Copy();
 					if (f.IsInitOnly) { if (!(v is IList)) f.SetValue(dst, v); continue; }
 					f.SetValue(dst, v);
 				}

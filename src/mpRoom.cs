@@ -1,0 +1,4 @@
+using UnityEngine.Events;
+
+[System.Serializable]
+public class mpRoom : UnityEvent<object> { }
