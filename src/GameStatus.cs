@@ -57,6 +57,12 @@ public class GameStatus : MonoBehaviour {
 		idsFriends.Add (idExtra2, mdxx);
 	}
 	/// <summary>
+	/// Called when a login finishes: reloads the signed-in player's friends.
+	/// </summary>
+	public static void mostraLoginNotLogado(){
+		LoadFriends ();
+	}
+	/// <summary>
 	/// Returns the idsFriends keys joined with commas, for example "12,34". The order follows
 	/// Dictionary enumeration.
 	/// </summary>
@@ -130,14 +136,14 @@ public class GameStatus : MonoBehaviour {
 			return minutosAnt;
 		}
 		if (tipIda == 0) {
-			hashLib = PrefsStore.mmp ("@16!fbap!61@" + liberacao + fbIda);
+			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443695) + liberacao + fbIda);
 		} else if (tipIda == 1) {
-			hashLib = PrefsStore.mmp ("sryppa" + liberacao);
+			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443752) + liberacao);
 		} else if (tipIda == 2) {
-			hashLib = PrefsStore.mmp ("psryfbpxap" + fbIda);
+			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443880) + fbIda);
 		}
-		if (FileHelper.FileExists (Application.persistentDataPath + "/fotosfb/" + hashLib + ".txt") == true) {
-			FileInfo fileInfo = new FileInfo(Application.persistentDataPath + "/fotosfb/" + hashLib + ".txt");
+		if (FileHelper.FileExists (Application.persistentDataPath + EmbeddedStringLoader.GetString(448230) + hashLib + EmbeddedStringLoader.GetString(447639)) == true) {
+			FileInfo fileInfo = new FileInfo(Application.persistentDataPath + EmbeddedStringLoader.GetString(448230) + hashLib + EmbeddedStringLoader.GetString(447639));
 			System.TimeSpan tempoDif = DateTime.UtcNow - fileInfo.LastWriteTimeUtc;
 			if (tempoDif.Days == 0) {
 				minutosAnt = (tempoDif.Hours*60) + tempoDif.Minutes;

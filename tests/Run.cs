@@ -20,6 +20,7 @@ public static class Run
 		Application.persistentDataPath = data;
 		Output.Clear();
 		Engine.Output = s => Output.Add(s);
+		FB.Reset();
 		Host.Start();
 		return data;
 	}
