@@ -169,7 +169,7 @@ public class FacebookLoginController : MonoBehaviour {
 	
 	private IEnumerator logaGF(string idRede, string email, string nome, string friendsId) {
 		GameObject.Find("carregandoBar").transform.localScale = new Vector3(0.1f, 1, 1);
-		int idGF = PrefsStore.getPrefsInt("idGF");
+		int idGF = PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(442980));
 		WWWForm form = new WWWForm();
 		int musLibTT = PrefsStore.getPrefsInt("musLiberadas");
 		int coinsTT = PrefsStore.getPrefsInt("coins");
@@ -276,7 +276,7 @@ public class FacebookLoginController : MonoBehaviour {
 		}
 		// When the returned account differs from the one sent, or from the id held by
 		// CounterStore, the server's coin values replace the local ones outright.
-		if (id != idGFAtual || CounterStore.getPrefsIntP("idGF") != idGFAtual) {
+		if (id != idGFAtual || CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(442980)) != idGFAtual) {
 			PrefsStore.setPrefsInt("coins", moedaS);
 			PrefsStore.setPrefsInt("coinsAt", moedaAtS);
 			PrefsStore.setPrefsInt("coinsAtD", moedaAtS);
@@ -356,8 +356,8 @@ public class FacebookLoginController : MonoBehaviour {
 		}
 		
 		// The first sync on this device adopts the server's current account id.
-		if (CounterStore.getPrefsIntP("idGF") == 0) {
-			CounterStore.setPrefsIntP("idGF", idGFAtual);
+		if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(442980)) == 0) {
+			CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(442980), idGFAtual);
 			CounterStore.setPrefsIntP();
 		}
 		
@@ -392,9 +392,9 @@ public class FacebookLoginController : MonoBehaviour {
 		int pontosCs;
 				
 		for (i = 0; i < tamanho; i++) {
-			int pontosA = CounterStore.getPrefsIntP("mus" + this.lista.GetCell(i, 5) + "a");
-			int pontosB = CounterStore.getPrefsIntP("mus" + this.lista.GetCell(i, 5) + "b");
-			int pontosC = CounterStore.getPrefsIntP("mus" + this.lista.GetCell(i, 5) + "c");
+			int pontosA = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a");
+			int pontosB = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b");
+			int pontosC = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c");
 			
 			pontosAs = ptsGFServer(outroJog, this.lista.GetCell(i, 5), "a");
 			pontosBs = ptsGFServer(outroJog, this.lista.GetCell(i, 5), "b");
@@ -415,10 +415,10 @@ public class FacebookLoginController : MonoBehaviour {
 			if (pontosA + pontosB + pontosC != pontosAs + pontosBs + pontosCs) {
 				if ((pontosA + pontosB + pontosC > 0) && (pontosAs + pontosBs + pontosCs == 0)) {
 						if (pontosA > 0) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "a");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a");
 							if (musInfo != String.Empty){
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
-								// A detail record must have 10 ":" fields, with field 0 the song,
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
+								// A detail record must have 10 fields, with field 0 the song,
 								// field 1 the difficulty and field 2 equal to the stored score. If
 								// it doesn't match, musInfoBloq keeps the song out of the upload.
 								// Records whose field 5 is above 0 are attached to insereMais,
@@ -438,9 +438,9 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if (!musInfoBloq && pontosB > 0) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "b");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b");
 							if (musInfo != String.Empty){
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
 									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "b") {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
@@ -456,9 +456,9 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if (!musInfoBloq && pontosC > 0) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "c");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c");
 							if (musInfo != String.Empty) {
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
 									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "c") {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
@@ -479,6 +479,7 @@ public class FacebookLoginController : MonoBehaviour {
 						}
 						insere += this.lista.GetCell(i, 5) + "-" + pontosA + "-" + pontosB + "-" + pontosC;
 					}
+					musInfoBloq = false;
 				} else if (pontosAs + pontosBs + pontosCs > 0) {
 					int pontosAt;
 					if (pontosA > pontosAs){
@@ -503,9 +504,9 @@ public class FacebookLoginController : MonoBehaviour {
 						// A detail record is attached only for difficulties where the local score
 						// is the one being raised.
 						if ((pontosA > 0) && (pontosA == pontosAt) && (pontosAs != pontosAt)) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "a");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a");
 							if (musInfo != String.Empty){
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
 									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosA && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "a") {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
@@ -521,9 +522,9 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if ((!musInfoBloq) && (pontosB > 0) && (pontosB == pontosBt) && (pontosBs != pontosBt)) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "b");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b");
 							if (musInfo != String.Empty){
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
 									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "b") {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
@@ -539,9 +540,9 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if ((!musInfoBloq) && (pontosC > 0) && (pontosC == pontosCt) && (pontosCs != pontosCt)) {
-							string musInfo = PrefsStore.getPrefsString("musInfo" + this.lista.GetCell(i, 5) + "c");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c");
 							if (musInfo != String.Empty){
-								string[] arrayMusInfo = musInfo.Split(new string[] { ":" }, StringSplitOptions.None);
+								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
 									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "c") {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
@@ -570,28 +571,28 @@ public class FacebookLoginController : MonoBehaviour {
 					// detail.
 					if (!outroJog) {
 						if (pontosAs > pontosA) {
-							PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "a", pontosAs);
-							CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "a", pontosAs);
-							String musInfo = this.lista.GetCell(i, 5) + ":";
-							musInfo += "a:";
-							musInfo += pontosAs + ":0:0:0:0:0:0:0";
-							PrefsStore.setPrefsString("musInfo" + this.lista.GetCell(i, 5) + "a", musInfo);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
+							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
+							musInfo += "a" + EmbeddedStringLoader.GetString(36909);
+							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosAs, 0, 0, 0, 0, 0, 0, 0);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a", musInfo);
 						}
 						if (pontosBs > pontosB) {
-							PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "b", pontosBs);
-							CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "b", pontosBs);
-							String musInfo = this.lista.GetCell(i, 5) + ":";
-							musInfo += "b:";
-							musInfo += pontosBs + ":0:0:0:0:0:0:0";
-							PrefsStore.setPrefsString("musInfo" + this.lista.GetCell(i, 5) + "b", musInfo);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
+							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
+							musInfo += "b" + EmbeddedStringLoader.GetString(36909);
+							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosBs, 0, 0, 0, 0, 0, 0, 0);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b", musInfo);
 						}
 						if (pontosCs > pontosC) {
-							PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "c", pontosCs);
-							CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "c", pontosCs);
-							String musInfo = this.lista.GetCell(i, 5) + ":";
-							musInfo += "c:";
-							musInfo += pontosCs + ":0:0:0:0:0:0:0";
-							PrefsStore.setPrefsString("musInfo" + this.lista.GetCell(i, 5) + "c", musInfo);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
+							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
+							musInfo += "c" + EmbeddedStringLoader.GetString(36909);
+							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosCs, 0, 0, 0, 0, 0, 0, 0);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c", musInfo);
 						}
 					}
 					CounterStore.setPrefsIntP();
@@ -622,7 +623,7 @@ public class FacebookLoginController : MonoBehaviour {
 		yield return null;
 		// Uploads happen only when the device's CounterStore id matches the server's current
 		// account.
-		if (ptsApar != "0//0" && CounterStore.getPrefsIntP("idGF") == idGFAtual){
+		if (ptsApar != "0//0" && CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(442980)) == idGFAtual){
 			WWWForm formD = new WWWForm();
 			formD.AddField("idGFAtual", idGFAtual);
 			formD.AddField("ptsApar", ptsApar);
@@ -643,7 +644,7 @@ public class FacebookLoginController : MonoBehaviour {
 		// For a different account, every row's local score is overwritten with the server's ptsGF
 		// values, zeros included. The account id is then recorded in CounterStore. This stage
 		// moves the bar from 0.8 towards 1.
-		if (id != idGFAtual || CounterStore.getPrefsIntP("idGF") != idGFAtual) {
+		if (id != idGFAtual || CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(442980)) != idGFAtual) {
 			pontosAs = 0;
 			pontosBs = 0;
 			pontosCs = 0;
@@ -658,16 +659,16 @@ public class FacebookLoginController : MonoBehaviour {
 				pontosBs = ptsGFServer(false, this.lista.GetCell(i, 5), "b");
 				pontosCs = ptsGFServer(false, this.lista.GetCell(i, 5), "c");
 				
-				PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "a", pontosAs);
-				CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "a", pontosAs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
 				
-				PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "b", pontosBs);
-				CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "b", pontosBs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
 				
-				PrefsStore.setPrefsInt("mus" + this.lista.GetCell(i, 5) + "c", pontosCs);
-				CounterStore.setPrefsIntP("mus" + this.lista.GetCell(i, 5) + "c", pontosCs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
 			}
-			CounterStore.setPrefsIntP("idGF", id);
+			CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(442980), id);
 			CounterStore.setPrefsIntP();
 		}
 		
@@ -683,9 +684,9 @@ public class FacebookLoginController : MonoBehaviour {
 	private void finalizaLogaGF(int id, int musLib){
 		GameObject.Find("carregandoBar").transform.localScale = new Vector3(0, 1, 1);
 		GameObject.Find("configId").guiText.text = "ID: " + id;
-		PrefsStore.setPrefsInt("idGF", id);
+		PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(442980), id);
 		PrefsStore.setPrefsInt("musLiberadas", musLib);
-		PrefsStore.setPrefsString("fbLogado", "true");
+		PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450393), "true");
 		GameStatus.mostraLoginNotLogado();
 		logCorreto = true;
 		PlayerPrefs.SetString("attFB", System.DateTime.UtcNow.ToBinary().ToString());
