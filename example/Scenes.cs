@@ -11,7 +11,8 @@ public static class Scenes
 	public static void Register()
 	{
 		Engine.RegisterScene(TitleScene.Name, TitleScene.Build);
-		foreach (string scene in new[] { S(444031), S(449248), S(444023), S(449189) })
+		Engine.RegisterScene(DifficultyScene.Name, DifficultyScene.Build);
+		foreach (string scene in new[] { S(449248), S(444023), S(449189) })
 			Engine.RegisterScene(scene, () => { });
 	}
 

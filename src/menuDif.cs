@@ -17,21 +17,21 @@ public class menuDif : MonoBehaviour
 
     void Start()
     {
-        PlayerPrefs.SetInt("adsVungle", 0);
+        PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(448301), 0);
 
         // Only these two saved values change the graphic; any other value keeps the scene's
         // default.
-        if (PlayerPrefs.GetString("nomeUser") == "Español")
+        if (PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009)) == EmbeddedStringLoader.GetString(449926))
         {
             GameObject.Find("comBut").guiTexture.texture = escolhaES;
-        }else if (PlayerPrefs.GetString("nomeUser") == "English")
+        }else if (PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009)) == EmbeddedStringLoader.GetString(449038))
         {
             GameObject.Find("next").transform.localScale = new Vector3(1.2f,1.3f,0);
             GameObject.Find("comBut").guiTexture.texture = escolhaEN;
         }
 
         clFade = GetComponent<ScreenFader>();
-        PlayerPrefs.SetFloat("y_touchF", 1.0f);
+        PlayerPrefs.SetFloat(EmbeddedStringLoader.GetString(446394), 1.0f);
     }
 
     // Update is called once per frame
@@ -39,7 +39,7 @@ public class menuDif : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            clFade.FadeToLevel("menu");
+            clFade.FadeToLevel(EmbeddedStringLoader.GetString(449248));
         }
 
         // Once the button has started the fade, further touches are ignored so it cannot be
@@ -68,7 +68,7 @@ public class menuDif : MonoBehaviour
                     if (doTouch)
                     {
                         isOnMenu = true;
-                        clFade.FadeToLevel("menu");
+                        clFade.FadeToLevel(EmbeddedStringLoader.GetString(449248));
                     }
                     doTouch = false;
 
