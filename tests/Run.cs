@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -11,6 +14,7 @@ using Xunit;
 public static class Run
 {
 	public static readonly List<string> Output = new List<string>();
+	static Dictionary<FieldInfo, object> firstValues;
 
 	public static string Start(string server = null)
 	{
@@ -21,6 +25,18 @@ public static class Run
 		Output.Clear();
 		Engine.Output = s => Output.Add(s);
 		FB.Reset();
+		// A new launch of the app: the game's static fields go back to the values they had at the first start.
+		if (firstValues == null)
+		{
+			firstValues = new Dictionary<FieldInfo, object>();
+			foreach (Type t in typeof(inicio).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+			{
+				RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsLiteral && !f.IsInitOnly) firstValues[f] = f.GetValue(null);
+			}
+		}
+		foreach (KeyValuePair<FieldInfo, object> p in firstValues) p.Key.SetValue(null, p.Value);
 		Host.Start();
 		return data;
 	}
