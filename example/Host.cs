@@ -18,7 +18,7 @@ public static class Host
 		Engine.LoadScene(TitleScene.Name);
 	}
 
-	/// <summary>Runs one step: frames N, seconds S, tap NAME, touch X Y, key KEY, click NAME, type NAME TEXT, deeplink URL, screen.</summary>
+	/// <summary>Runs one step: frames N, seconds S, tap NAME, touch X Y, key KEY, click NAME, type NAME TEXT, keyboard TEXT, scroll NAME Y, deeplink URL, screen.</summary>
 	public static void Step(string line)
 	{
 		string[] p = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
@@ -41,6 +41,8 @@ public static class Host
 				input.onEndEdit.Invoke(input.text);
 				Engine.Frame();
 				break;
+			case "keyboard": TouchScreenKeyboard.Submit(arg); Engine.Frame(); break;
+			case "scroll": GameObject.Find(p[1]).GetComponent<ScrollRect>().verticalNormalizedPosition = float.Parse(p[2], CultureInfo.InvariantCulture); Engine.Frame(); break;
 			case "deeplink":
 				GameObject.Find("DeepLinks").SendMessage("onDeeplink", arg);
 				break;

@@ -12,7 +12,8 @@ public static class Scenes
 	{
 		Engine.RegisterScene(TitleScene.Name, TitleScene.Build);
 		Engine.RegisterScene(DifficultyScene.Name, DifficultyScene.Build);
-		foreach (string scene in new[] { S(449248), S(444023), S(449189) })
+		Engine.RegisterScene(MenuScene.Name, MenuScene.Build);
+		foreach (string scene in new[] { S(444023), S(449189) })
 			Engine.RegisterScene(scene, () => { });
 	}
 

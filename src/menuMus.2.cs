@@ -14,7 +14,7 @@ public partial class menuMus : MonoBehaviour
 	private const Plugins.Android.PermissionPlease.PermissionPlease.AndroidPermission StoragePermission = (Plugins.Android.PermissionPlease.PermissionPlease.AndroidPermission)24;
 
 	/// <summary>
-	/// Sets the avatar button, name, score and badge padding from MusListIndex, lho and RetryCount.
+	/// Sets the avatar button, name, score and badge padding from MusListIndex, AdRetryCount and RetryCount.
 	/// Each branch sets all of them so no state is left over from an earlier call.
 	/// </summary>
 	private void UpdateListLayout()
@@ -29,7 +29,7 @@ public partial class menuMus : MonoBehaviour
 			this.BadgeGO.GetComponent<VerticalLayoutGroup>().padding.top = 20;
 			this.BadgeGO.GetComponent<VerticalLayoutGroup>().padding.bottom = -15;
 		}
-		else if (this.lho == 0 && this.RetryCount == 6)
+		else if (this.AdRetryCount == 0 && this.RetryCount == 6)
 		{
 			this.AvatarButtonGO.GetComponent<Button>().interactable = false;
 			this.NameGO.SetActive(false);
@@ -44,9 +44,9 @@ public partial class menuMus : MonoBehaviour
 			this.ScoreGO.SetActive(false);
 			this.BadgeGO.GetComponent<VerticalLayoutGroup>().padding.top = 25;
 			this.BadgeGO.GetComponent<VerticalLayoutGroup>().padding.bottom = -15;
-			// Unless the current row matches the 41000 value in column 7 with lho at 2 and column
+			// Unless the current row matches the 41000 value in column 7 with AdRetryCount at 2 and column
 			// 9 empty (or ScrollIndex at 2), the label shows just this row's column 3 value.
-			if (this.lho != 2 || this.MusListController.GetCell(this.MusListIndex, 7) != EmbeddedStringLoader.GetString(41000) || (this.MusListController.GetCell(this.MusListIndex, 9) != string.Empty && this.ScrollIndex != 2))
+			if (this.AdRetryCount != 2 || this.MusListController.GetCell(this.MusListIndex, 7) != EmbeddedStringLoader.GetString(41000) || (this.MusListController.GetCell(this.MusListIndex, 9) != string.Empty && this.ScrollIndex != 2))
 			{
 				GameObject.Find(EmbeddedStringLoader.GetString(454845)).GetComponent<Text>().text = string.Empty + this.MusListController.GetCell(this.MusListIndex, 3);
 			}
@@ -59,7 +59,7 @@ public partial class menuMus : MonoBehaviour
 				{
 					int num = 0;
 					flag = true;
-					if (this.MusListController.GetCell(this.MusListIndex, 7) == EmbeddedStringLoader.GetString(41000) && this.lho == 2 && (this.MusListController.GetCell(this.MusListIndex, 9) == string.Empty || this.ScrollIndex == 2))
+					if (this.MusListController.GetCell(this.MusListIndex, 7) == EmbeddedStringLoader.GetString(41000) && this.AdRetryCount == 2 && (this.MusListController.GetCell(this.MusListIndex, 9) == string.Empty || this.ScrollIndex == 2))
 					{
 						// Sums column 3 from this row on and stops at the first row that breaks
 						// the rule. The breaking row's value is still added, so for values 10, 20,
@@ -69,7 +69,7 @@ public partial class menuMus : MonoBehaviour
 							// int.Parse throws when a column 3 cell is not a whole number in
 							// numberFormat, so the layout update stops on such a row.
 							num += int.Parse(this.MusListController.GetCell(j, 3), this.numberFormat);
-							if (this.MusListController.GetCell(j, 7) != EmbeddedStringLoader.GetString(41000) || this.lho != 2 || (!(this.MusListController.GetCell(j, 9) == string.Empty) && this.ScrollIndex != 2))
+							if (this.MusListController.GetCell(j, 7) != EmbeddedStringLoader.GetString(41000) || this.AdRetryCount != 2 || (!(this.MusListController.GetCell(j, 9) == string.Empty) && this.ScrollIndex != 2))
 							{
 								// Setting j to the row count ends the loop after this pass.
 								// Clearing flag records that the block does not reach the last
@@ -97,12 +97,12 @@ public partial class menuMus : MonoBehaviour
 					this.BadgeGO.GetComponent<VerticalLayoutGroup>().padding.bottom = -15;
 				}
 			}
-			// Once RetryCount passes 6 while lho is 0, lho moves to 1 and is saved, so the
+			// Once RetryCount passes 6 while AdRetryCount is 0, AdRetryCount moves to 1 and is saved, so the
 			// RetryCount == 6 layout above is not reached again.
-			if (this.RetryCount > 6 && this.lho == 0)
+			if (this.RetryCount > 6 && this.AdRetryCount == 0)
 			{
-				this.lho = 1;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.lho);
+				this.AdRetryCount = 1;
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
 			}
 		}
 	}
@@ -124,7 +124,7 @@ public partial class menuMus : MonoBehaviour
 				{
 					this.ScrollRectView.verticalNormalizedPosition = 1f;
 					GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<Image>().sprite = this.buscaMusSpt[1];
-					base.StartCoroutine(this.LoadRoutine(this.KeyboardInput.text));
+					base.StartCoroutine(this.FilterRoutine(this.KeyboardInput.text));
 				}
 				else
 				{
@@ -252,7 +252,7 @@ public partial class menuMus : MonoBehaviour
 	{
 		this.MusPreviousIndex = -1;
 		this.audioSrc.audio.Play();
-		base.StartCoroutine(this.WaitForLoadRoutine());
+		base.StartCoroutine(this.LoadFriendsRoutine());
 	}
 	private void BeginSearch()
 	{
@@ -268,7 +268,7 @@ public partial class menuMus : MonoBehaviour
 			this.IsKeyboardOpen = false;
 			GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<Image>().sprite = this.buscaMusSpt[0];
 			this.ScrollRectView.verticalNormalizedPosition = 1f;
-			base.StartCoroutine(this.LoadRoutine(string.Empty));
+			base.StartCoroutine(this.FilterRoutine(string.Empty));
 		}
 	}
 	/// <summary>
@@ -508,7 +508,7 @@ public partial class menuMus : MonoBehaviour
 			int int2 = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
 			int num3 = int.Parse(this.MusListController.GetCell(this.MusListIndex, 3), this.numberFormat);
 			int num4 = 1;
-			if (this.MusListController.GetCell(this.MusListIndex, 7) == EmbeddedStringLoader.GetString(41000) && this.lho == 2)
+			if (this.MusListController.GetCell(this.MusListIndex, 7) == EmbeddedStringLoader.GetString(41000) && this.AdRetryCount == 2)
 			{
 				if (this.MusListController.GetCell(this.MusListIndex, 9) == string.Empty || this.ScrollIndex == 2)
 				{
@@ -518,7 +518,7 @@ public partial class menuMus : MonoBehaviour
 					{
 						num3 += int.Parse(this.MusListController.GetCell(j, 3), this.numberFormat);
 						num4++;
-						if (this.MusListController.GetCell(j, 7) != EmbeddedStringLoader.GetString(41000) || this.lho != 2 || (!(this.MusListController.GetCell(j, 9) == string.Empty) && this.ScrollIndex != 2))
+						if (this.MusListController.GetCell(j, 7) != EmbeddedStringLoader.GetString(41000) || this.AdRetryCount != 2 || (!(this.MusListController.GetCell(j, 9) == string.Empty) && this.ScrollIndex != 2))
 						{
 							j = this.MusListController.GetRowCount();
 						}
@@ -599,14 +599,14 @@ public partial class menuMus : MonoBehaviour
 	private void RequestStoragePermission()
 	{
 		this.audioSrc.audio.Play();
-		// lho 1 means permission is granted, lho 2 means denied or skipped. Each path starts a
+		// AdRetryCount 1 means permission is granted, AdRetryCount 2 means denied or skipped. Each path starts a
 		// load with that value.
 		bool value = Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission);
 		if (value)
 		{
 			this.HasPermission = true;
-			this.lho = 1;
-			base.StartCoroutine(this.LoadRoutine(this.lho));
+			this.AdRetryCount = 1;
+			base.StartCoroutine(this.LoadRoutine(this.AdRetryCount));
 		}
 		else
 		{
@@ -619,7 +619,7 @@ public partial class menuMus : MonoBehaviour
 		if (flag)
 		{
 			this.HasPermission = true;
-			this.lho = 1;
+			this.AdRetryCount = 1;
 		}
 		else
 		{
@@ -631,19 +631,19 @@ public partial class menuMus : MonoBehaviour
 				this.ShowPauseOverlay();
 			}
 			this.HasPermission = false;
-			this.lho = 2;
+			this.AdRetryCount = 2;
 		}
-		base.StartCoroutine(this.LoadRoutine(this.lho));
+		base.StartCoroutine(this.LoadRoutine(this.AdRetryCount));
 	}
 	private void SkipPermission()
 	{
 		this.audioSrc.audio.Play();
-		this.lho = 2;
-		base.StartCoroutine(this.LoadRoutine(this.lho));
+		this.AdRetryCount = 2;
+		base.StartCoroutine(this.LoadRoutine(this.AdRetryCount));
 	}
 	/// <summary>
 	/// Does nothing unless IsAdPending is set. a true asks for storage access and a false stores
-	/// lho as 2. Both save lho and then reload the list.
+	/// AdRetryCount as 2. Both save AdRetryCount and then reload the list.
 	/// </summary>
 	private void OnSearchClosed(bool a)
 	{
@@ -661,9 +661,9 @@ public partial class menuMus : MonoBehaviour
 				bool value = Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission);
 				if (value)
 				{
-					this.lho = 1;
-					PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.lho);
-					base.StartCoroutine(this.LoadRoutine(string.Empty));
+					this.AdRetryCount = 1;
+					PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+					base.StartCoroutine(this.FilterRoutine(string.Empty));
 				}
 				else
 				{
@@ -672,9 +672,9 @@ public partial class menuMus : MonoBehaviour
 			}
 			else
 			{
-				this.lho = 2;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.lho);
-				base.StartCoroutine(this.LoadRoutine(string.Empty));
+				this.AdRetryCount = 2;
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+				base.StartCoroutine(this.FilterRoutine(string.Empty));
 			}
 		}
 	}
@@ -684,7 +684,7 @@ public partial class menuMus : MonoBehaviour
 		if (flag)
 		{
 			this.HasPermission = true;
-			this.lho = 1;
+			this.AdRetryCount = 1;
 		}
 		else
 		{
@@ -694,11 +694,11 @@ public partial class menuMus : MonoBehaviour
 				this.ShowPauseOverlay();
 			}
 			this.HasPermission = false;
-			this.lho = 2;
-			// The toggle is turned off on denial, so the setting matches the lho of 2 saved below.
+			this.AdRetryCount = 2;
+			// The toggle is turned off on denial, so the setting matches the AdRetryCount of 2 saved below.
 			GameObject.Find(EmbeddedStringLoader.GetString(454870)).GetComponent<Toggle>().isOn = false;
 		}
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.lho);
-		base.StartCoroutine(this.LoadRoutine(string.Empty));
+		PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+		base.StartCoroutine(this.FilterRoutine(string.Empty));
 	}
 }

@@ -12,33 +12,33 @@ public partial class menuMus : MonoBehaviour
 	void ShowPauseOverlay()
 	{
 		string txMenu = EmbeddedStringLoader.GetString(455953);
-		if(SavedUserName == "music")
+		if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 		{
 			txMenu = EmbeddedStringLoader.GetString(456064);
 		}
-		else if(SavedUserName == "pauta")
+		else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 		{
 			txMenu = EmbeddedStringLoader.GetString(455779);
 		}
 		
-		GameObject.Find("bSearchMus-text").GetComponent<UnityEngine.UI.Text>().text = txMenu;
-		GameObject.Find("bSearchMus-bar").transform.localScale = new Vector3(0f,1f,1f);
+		GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<UnityEngine.UI.Text>().text = txMenu;
+		GameObject.Find(EmbeddedStringLoader.GetString(445273)).transform.localScale = new Vector3(0f,1f,1f);
 		
-		if(SavedUserName=="pauta")
+		if(SavedUserName==EmbeddedStringLoader.GetString(449038))
 		{
-			GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = "Cancel";
+			GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = "Cancel";
 		}
 		else
 		{
-			GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
+			GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
 		}
 		
 		ResultBox.transform.localScale = new Vector3(1f,1f,1f);
 		
-		GameObject.Find("bSearchMus-bx").GetComponent<Animator>().Play("pauseEsc");
-		GameObject.Find("bSearchMus-text").GetComponent<Animator>().Play("sairShow");
+		GameObject.Find(EmbeddedStringLoader.GetString(455961)).GetComponent<Animator>().Play("pauseEsc");
+		GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<Animator>().Play("sairShow");
 		
-		GameObject.Find("bMenu").GetComponent<UnityEngine.UI.Button>().interactable = true;
+		GameObject.Find(EmbeddedStringLoader.GetString(444725)).GetComponent<UnityEngine.UI.Button>().interactable = true;
 	}
 
 	/// <summary>
@@ -54,7 +54,7 @@ public partial class menuMus : MonoBehaviour
 			if(IsKeyboardOpen)
 			{
 				IsKeyboardOpen = false;
-				GameObject.Find("audioNav").GetComponent<UnityEngine.UI.Image>().sprite = buscaMusSpt[0];
+				GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<UnityEngine.UI.Image>().sprite = buscaMusSpt[0];
 				ScrollRectView.verticalNormalizedPosition = 1;
 			}
 			
@@ -67,9 +67,9 @@ public partial class menuMus : MonoBehaviour
 				ScrollIndex = 2;
 			}
 			
-			PrefsStore.mmi("fzN",ScrollIndex);
+			PrefsStore.mmi(EmbeddedStringLoader.GetString(445584),ScrollIndex);
 			
-			StartCoroutine(LoadRoutine(0));
+			StartCoroutine(FilterRoutine(string.Empty));
 		}
 	}
 
@@ -113,11 +113,7 @@ public partial class menuMus : MonoBehaviour
 
 	IEnumerator PauseRoutine(bool skipSound)
 	{
-		ConfigHideRoutine routine = new ConfigHideRoutine();
-		routine.skipSound = skipSound;
-		routine.pendingFlag = skipSound;
-		routine.owner = this;
-		return routine;
+		return ConfigHideRoutine(skipSound);
 	}
 
 	/// <summary>
@@ -154,7 +150,7 @@ public partial class menuMus : MonoBehaviour
 			{
 				if(IsReady)
 				{
-					GameObject.Find("audioNav").GetComponent<UnityEngine.UI.Button>().interactable = false;
+					GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<UnityEngine.UI.Button>().interactable = false;
 					IsReady = false;
 				}		
 			}
@@ -162,7 +158,7 @@ public partial class menuMus : MonoBehaviour
 			{
 				if(!IsReady)
 				{
-					GameObject.Find("audioNav").GetComponent<UnityEngine.UI.Button>().interactable = true;
+					GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<UnityEngine.UI.Button>().interactable = true;
 					IsReady = true;
 				}
 			}
@@ -171,7 +167,7 @@ public partial class menuMus : MonoBehaviour
 			{
 				if(!IsReady)
 				{
-					GameObject.Find("audioNav").GetComponent<UnityEngine.UI.Button>().interactable = true;
+					GameObject.Find(EmbeddedStringLoader.GetString(446144)).GetComponent<UnityEngine.UI.Button>().interactable = true;
 					IsReady = true;
 				}
 			}
@@ -226,9 +222,7 @@ public partial class menuMus : MonoBehaviour
 
 	IEnumerator RankRoutine()
 	{
-		ButtonEnableRoutine routine = new ButtonEnableRoutine();
-		routine.owner = this;
-		return routine;
+		return ButtonEnableRoutine();
 	}
 	
 	IEnumerator LoadRoutine(int toggle)
@@ -270,11 +264,11 @@ public partial class menuMus : MonoBehaviour
 		if(mode == 1)
 		{
 			status = EmbeddedStringLoader.GetString(455818);
-			if(SavedUserName == "music")
+			if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 			{
 				status = EmbeddedStringLoader.GetString(456512);
 			}
-			else if(SavedUserName == "pauta")
+			else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 			{
 				status = EmbeddedStringLoader.GetString(456479);
 			}
@@ -284,18 +278,18 @@ public partial class menuMus : MonoBehaviour
 			if(mode == 2)
 			{
 				status = EmbeddedStringLoader.GetString(456661);
-				if(SavedUserName == "music")
+				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
 					status = EmbeddedStringLoader.GetString(456576);
 				}
-				else if(SavedUserName == "pauta")
+				else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 				{
 					status = EmbeddedStringLoader.GetString(456262);
 				}
 			}
 		}
 
-		GameObject.Find("bSearchMus-text").GetComponent<UnityEngine.UI.Text>().text = status;
+		GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<UnityEngine.UI.Text>().text = status;
 	}
 
 	/// <summary>
@@ -310,8 +304,8 @@ public partial class menuMus : MonoBehaviour
 		PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), int.Parse(MusListController.GetCell(MusPreviousIndex,7), numberFormat));
 		PrefsStore.mmi(EmbeddedStringLoader.GetString(449316), int.Parse(MusListController.GetCell(MusPreviousIndex,6), numberFormat));
 
-		PrefsStore.mmk("score_Resu", 0);
-		PrefsStore.mmk("perce_Resu", 0);
+		PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), 0);
+		PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), 0);
 		
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239),MusListController.GetCell(MusPreviousIndex, 4));
 		
@@ -356,17 +350,17 @@ public partial class menuMus : MonoBehaviour
 					{
 						
 						string msg = EmbeddedStringLoader.GetString(456227);
-						if(SavedUserName == "music")
+						if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 						{
 							msg = EmbeddedStringLoader.GetString(456347);
 						}
-						else if(SavedUserName == "pauta")
+						else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 						{
 							msg = EmbeddedStringLoader.GetString(457073);
 						}
 						
-						GameObject.Find("bSearchMus-text").GetComponent<UnityEngine.UI.Text>().text = msg;
-						GameObject.Find("bSearchMus-bar").transform.localScale = new Vector3(0f,1f,1f);
+						GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<UnityEngine.UI.Text>().text = msg;
+						GameObject.Find(EmbeddedStringLoader.GetString(445273)).transform.localScale = new Vector3(0f,1f,1f);
 						
 						GameObject.Find("bSearchMus-but-noVds").GetComponent<UnityEngine.UI.Button>().interactable = true;
 						
@@ -374,21 +368,21 @@ public partial class menuMus : MonoBehaviour
 						// text and bar.
 						if(keepBox == false)
 						{
-							if(SavedUserName == "pauta")
+							if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 							{
-								GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = "Cancel";
+								GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = "Cancel";
 							}
 							else
 							{
-								GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
+								GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
 							}
 							
 							ResultBox.transform.localScale = new Vector3(1f,1f,1f);
 							
-							GameObject.Find("bSearchMus-bx").GetComponent<Animator>().Play("pauseEsc");
-							GameObject.Find("bSearchMus-text").GetComponent<Animator>().Play("sairShow");
+							GameObject.Find(EmbeddedStringLoader.GetString(455961)).GetComponent<Animator>().Play("pauseEsc");
+							GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<Animator>().Play("sairShow");
 							
-							GameObject.Find("bMenu").GetComponent<UnityEngine.UI.Button>().interactable = true;
+							GameObject.Find(EmbeddedStringLoader.GetString(444725)).GetComponent<UnityEngine.UI.Button>().interactable = true;
 						}
 					}
 					else
@@ -405,36 +399,36 @@ public partial class menuMus : MonoBehaviour
 				else
 				{
 					string msg = EmbeddedStringLoader.GetString(445267);
-					if(SavedUserName == "music")
+					if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 					{
 						msg = EmbeddedStringLoader.GetString(444828);
 					}
-					else if(SavedUserName == "pauta")
+					else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 					{
 						msg = EmbeddedStringLoader.GetString(444484);
 					}
-					GameObject.Find("bSearchMus-text").GetComponent<UnityEngine.UI.Text>().text = msg;
-					GameObject.Find("bSearchMus-bar").transform.localScale = new Vector3(0f,1f,1f);
+					GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<UnityEngine.UI.Text>().text = msg;
+					GameObject.Find(EmbeddedStringLoader.GetString(445273)).transform.localScale = new Vector3(0f,1f,1f);
 					
 					GameObject.Find("bSearchMus-but-noVds").GetComponent<UnityEngine.UI.Button>().interactable = true;
 					
 					if(keepBox == false)
 					{
-						if(SavedUserName == "pauta")
+						if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 						{
-							GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = "Cancel";
+							GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = "Cancel";
 						}
 						else
 						{
-							GameObject.Find("bSearchMus-but").GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
+							GameObject.Find(EmbeddedStringLoader.GetString(455228)).GetComponent<UnityEngine.UI.Text>().text = EmbeddedStringLoader.GetString(455936);
 						}
 						
 						ResultBox.transform.localScale = new Vector3(1f,1f,1f);
 						
-						GameObject.Find("bSearchMus-bx").GetComponent<Animator>().Play("pauseEsc");
-						GameObject.Find("bSearchMus-text").GetComponent<Animator>().Play("sairShow");
+						GameObject.Find(EmbeddedStringLoader.GetString(455961)).GetComponent<Animator>().Play("pauseEsc");
+						GameObject.Find(EmbeddedStringLoader.GetString(445208)).GetComponent<Animator>().Play("sairShow");
 						
-						GameObject.Find("bMenu").GetComponent<UnityEngine.UI.Button>().interactable = true;	
+						GameObject.Find(EmbeddedStringLoader.GetString(444725)).GetComponent<UnityEngine.UI.Button>().interactable = true;	
 					}
 				}
 			}
@@ -470,7 +464,7 @@ public partial class menuMus : MonoBehaviour
 							cc = cc.Replace("!", "|");
 						}
 						
-						PrefsStore.mmg("chart_wWor", CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
+						PrefsStore.mmg(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
 
 						PrefsStore.mmg("chart_eseMat", cc);
 						PrefsStore.mmg("chart_eseMet", CachedRegion);
@@ -513,10 +507,10 @@ public partial class menuMus : MonoBehaviour
 							cc = namOS;
 						}
 						
-						PrefsStore.mmg("chart_wWor", CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
+						PrefsStore.mmg(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
 							
-						PrefsStore.mmk("score_Resu", scoreO);
-						PrefsStore.mmk("perce_Resu", perceO);
+						PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), scoreO);
+						PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), perceO);
 						
 						ShowRankPanel();
 					}
@@ -570,13 +564,13 @@ public partial class menuMus : MonoBehaviour
 		{
 			if(AdProvider != 3)
 			{
-				int kmls = PrefsStore.mmj("menu_coinMine");
-				int kmls2 = PrefsStore.mmj("menu_usaCoin");
+				int kmls = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
+				int kmls2 = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
 			
-				PrefsStore.mmi("menu_coinMine", kmls + 5);
-				PrefsStore.mmi("menu_usaCoin", kmls2 + 1);
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), kmls + 5);
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), kmls2 + 1);
 				
-				GameObject.Find("menu_life").GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj("menu_coinMine");
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
 			}
 			
 			// Both panels are marked closed before the ad so they do not stay marked open behind
@@ -585,7 +579,7 @@ public partial class menuMus : MonoBehaviour
 			
 			IsStoreOpen = false;
 			
-			ShowAdOfType(AdProvider, "menu_coinMine");
+			ShowAdOfType(AdProvider, EmbeddedStringLoader.GetString(449828));
 		}
 		
 		StartCoroutine(DelayRoutine(false));
@@ -604,7 +598,6 @@ public partial class menuMus : MonoBehaviour
 	{
 		audioSrc.audio.Play ();
 
-		MenuNavigator.mik(false);
 	}
 
 	/// <summary>
@@ -676,11 +669,11 @@ public partial class menuMus : MonoBehaviour
 			string shSong = "Mission";
 			string shFile = "song";
 			
-			if(SavedUserName == "music")
+			if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 			{
 				shFile = EmbeddedStringLoader.GetString(456828);
 			}
-			else if(SavedUserName == "pauta")
+			else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 			{
 				shFile = EmbeddedStringLoader.GetString(456716);
 			}
@@ -691,11 +684,11 @@ public partial class menuMus : MonoBehaviour
 
 			if(UserId == EmbeddedStringLoader.GetString(7024))
 			{
-				if(SavedUserName == "music")
+				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
 					shSong = "Mission";
 				}
-				else if(SavedUserName == "pauta")
+				else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 				{
 					shSong = EmbeddedStringLoader.GetString(456705);
 				}
@@ -706,11 +699,11 @@ public partial class menuMus : MonoBehaviour
 			}
 			else if(UserId == EmbeddedStringLoader.GetString(438240))
 			{
-				if(SavedUserName == "music")
+				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
 					shSong = EmbeddedStringLoader.GetString(456734);
 				}
-				else if(SavedUserName == "pauta")
+				else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 				{
 					shSong = EmbeddedStringLoader.GetString(456724);
 				}
@@ -721,11 +714,11 @@ public partial class menuMus : MonoBehaviour
 			}
 			else if(UserId == EmbeddedStringLoader.GetString(22549))
 			{
-				if(SavedUserName == "music")
+				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
 					shSong = EmbeddedStringLoader.GetString(456746);
 				}
-				else if(SavedUserName == "pauta")
+				else if(SavedUserName == EmbeddedStringLoader.GetString(449038))
 				{
 					shSong = EmbeddedStringLoader.GetString(456737);
 				}
@@ -756,44 +749,22 @@ public partial class menuMus : MonoBehaviour
 	
 	IEnumerator TrackRoutine(string key, bool reload, bool showInfo)
 	{
-		EmptyRoutine routine = new EmptyRoutine();
-		routine.Password = key;
-		routine.HasError = reload;
-		routine.Reason = key;
-		routine.Saved = reload;
-		routine.Owner = this;
-		return routine;
+		return EmptyRoutine(key);
 	}
 
 	IEnumerator SaveRoutine(string url, string data, int mode, string path, bool append)
 	{
-		ImageLoadRoutine routine = new ImageLoadRoutine();
-		routine.friendId = url;
-		routine.useDefaultImage = append;
-		routine.cacheBase = data;
-		routine.slotIndex = mode;
-		routine.currentMode = path;
-		routine.pendingKey = url;
-		routine.pendingFlag = append;
-		routine.pendingName = data;
-		routine.pendingIndex = mode;
-		routine.pendingLabel = path;
-		routine.owner = this;
-		return routine;
+		return ImageLoadRoutine(url, append, data, mode, path);
 	}
 
 	IEnumerator FadeRoutine()
 	{
-		AnimateTextRoutine routine = new AnimateTextRoutine();
-		routine.owner = this;
-		return routine;
+		return AnimateTextRoutine();
 	}
 
 	IEnumerator PlayRoutine()
 	{
-		PauseMenuRoutine routine = new PauseMenuRoutine();
-		routine.owner = this;
-		return routine;
+		return PauseMenuRoutine();
 	}
 
 	/// <summary>
@@ -837,15 +808,6 @@ public partial class menuMus : MonoBehaviour
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239), MusListController.GetCell(MusPreviousIndex,4));
 
 		clFade.FadeToLevel(EmbeddedStringLoader.GetString(444023));
-	}
-
-	IEnumerator ExitRoutine(bool muteAudio)
-	{
-		ExitRoutineState routine = new ExitRoutineState();
-		routine.muteAudio = muteAudio;
-		routine.pendingFlag = muteAudio;
-		routine.owner = this;
-		return routine;
 	}
 
 	/// <summary>
@@ -895,8 +857,8 @@ public partial class menuMus : MonoBehaviour
 
 		if(!IsFbInvited)
 		{
-			int sco = PrefsStore.mmj ("menu_coinMine");
-			int used = PrefsStore.mmj ("menu_usaCoin");
+			int sco = PrefsStore.mmj (EmbeddedStringLoader.GetString(449828));
+			int used = PrefsStore.mmj (EmbeddedStringLoader.GetString(449826));
 			
 			if(sco > 9)
 			{
@@ -906,10 +868,10 @@ public partial class menuMus : MonoBehaviour
 				PrefsStore.mmg(EmbeddedStringLoader.GetString(456902), System.DateTime.UtcNow.ToString());
 				PrefsStore.mmi(EmbeddedStringLoader.GetString(449295), AdFailCount);
 				
-				PrefsStore.mmi("menu_coinMine", sco - 10);
-				PrefsStore.mmi("menu_usaCoin", used + 1);
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), sco - 10);
+				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), used + 1);
 				
-				GameObject.Find("menu_life").GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj ("menu_coinMine");
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj (EmbeddedStringLoader.GetString(449828));
 				
 				SaveProgress();
 				

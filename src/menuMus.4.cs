@@ -209,7 +209,7 @@ public partial class menuMus : MonoBehaviour {
 				// exactly what was saved.
 				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<Text>().text = string.Empty + PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
 
-				StartCoroutine(SyncRewardRoutine());
+				StartCoroutine(LobbyAnimationRoutine());
 				// IsBoardOpen blocks a second collect until it is cleared elsewhere. This stops
 				// repeated taps from spending coins twice.
 				IsBoardOpen = true;
@@ -217,7 +217,7 @@ public partial class menuMus : MonoBehaviour {
 			else
 			{
 				// Too few coins starts the retry routine instead, and nothing is saved.
-				StartCoroutine(RetryLoadRoutine());
+				StartCoroutine(RetryRoutine());
 			}
 		}
 	}
@@ -240,7 +240,7 @@ public partial class menuMus : MonoBehaviour {
 			// As in OnModeOneClicked, provider 3 skips the sync and leaves the board closed.
 			if (AdProvider != 3)
 			{
-				StartCoroutine(SyncRewardRoutine());
+				StartCoroutine(LobbyAnimationRoutine());
 				IsBoardOpen = true;
 			}
 		}

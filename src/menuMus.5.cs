@@ -5,157 +5,6 @@ using UnityEngine.UI;
 
 public partial class menuMus : MonoBehaviour
 {
-	IEnumerator Start ()
-	{
-		// Waits one frame at a time until MusListController.mgl reports ready. Everything below
-		// depends on its data.
-		while (!IsAdShowing) {
-			IsAdShowing = MusListController.mgl ();
-			yield return null;
-		}
-
-		RetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (442977));
-		AdRetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (455500));
-		ScrollIndex = PrefsStore.mmj (EmbeddedStringLoader.GetString (445584));
-
-		// Without permission, a nonzero setting is forced to 2, which the toggle and the list
-		// filter read as off.
-		if (!HasPermission && AdRetryCount != 0) {
-			AdRetryCount = 2;
-		}
-
-		if (RetryCount < 7) { 
-			TrophyGO.GetComponent<Button> ().onClick.AddListener (() => RequestStoragePermission ());
-			SettingsPanelGO.GetComponent<Button> ().onClick.AddListener (() => SkipPermission ());	
-		} else {
-			ScoreGO.SetActive (false);
-		}
-
-		if (RetryCount < 10) {
-			AdFailCount = 1;
-			PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
-		} else {
-			CachedRankText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456902));
-
-			if (CachedRankText != string.Empty) {
-				// If the stored text does not parse, TryParse leaves CacheTimestamp at
-				// DateTime.MinValue, so the age is huge and the first branch gives 0.
-				System.DateTime.TryParse (CachedRankText, out CacheTimestamp);
-				CacheAge = System.DateTime.UtcNow - CacheTimestamp;
-			
-				// Whole hours since the stored UTC stamp. More than 23 hours gives 0, 0 to 23
-				// hours gives 1, and a negative age (a stamp in the future) falls to the last
-				// branch, which rewrites the key and gives 0. Example: 30.5 hours truncates to 30,
-				// which gives 0.
-				if ((int)CacheAge.TotalHours > 23) {
-					AdFailCount = 0;
-				} else if ((int)CacheAge.TotalHours > -1) {
-					AdFailCount = 1; 
-				} else {
-					PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), EmbeddedStringLoader.GetString (452058));
-					AdFailCount = 0;
-				}	
-			}else{
-				AdFailCount = 1;
-				PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
-			}
-		}
-		
-		PrefsStore.mmi (EmbeddedStringLoader.GetString (449295), AdFailCount);
-
-		if (RetryCount < 10) {
-			RankPageIndex = 1;
-			PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
-		} else {
-			RankDataText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456941));
-
-			if (RankDataText != string.Empty) {
-				System.DateTime.TryParse (RankDataText, out RankDataTimestamp);
-				RankDataAge = System.DateTime.UtcNow - RankDataTimestamp;
-			
-				// Same rule as the other window: more than 23 whole hours gives 0, 0 to 23 gives
-				// 1, and a future stamp rewrites the key and gives 0. Each window keeps its own
-				// key, so the two are judged separately.
-				if ((int)RankDataAge.TotalHours > 23) {
-					RankPageIndex = 0;
-				} else if ((int)RankDataAge.TotalHours > -1) {
-					RankPageIndex = 1; 
-				} else {
-					PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), EmbeddedStringLoader.GetString (452058)); 
-					RankPageIndex = 0;
-				}		
-			}else{
-				RankPageIndex = 1;
-				PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
-			}
-		}
-		
-		PrefsStore.mmi (EmbeddedStringLoader.GetString (456928), RankPageIndex);
-
-		// An unset value of 0 is given a default after the first sessions, 1 with permission and 2
-		// without, and then saved.
-		if (RetryCount > 7 && AdRetryCount == 0) {
-			if (HasPermission) { 
-				AdRetryCount = 1;
-			} else {
-				AdRetryCount = 2;
-			}
-			PrefsStore.mmi (EmbeddedStringLoader.GetString (455500), AdRetryCount);
-		}
-
-		if (RetryCount < 13) {
-			GameObject.Find (EmbeddedStringLoader.GetString (446144)).GetComponent<Button> ().interactable = false;
-		}
-
-		GameObject.Find (EmbeddedStringLoader.GetString (455535)).GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (449436));
-		if (AdRetryCount == 2) {
-			GameObject.Find (EmbeddedStringLoader.GetString (454870)).GetComponent<Toggle> ().isOn = false;
-		}
-
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (445584)) != 1) {
-			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = false;
-		} else { 
-			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = true;
-		}
-
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448780)) != 1) {
-			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = true;
-		} else {
-			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = false;
-		}
-		
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448868)) != 1) {
-			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = false; 
-		} else {
-			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = true;
-		}
-
-		if (RetryCount != 0) {
-			// The visible count is capped at the list length. A stored 0 starts the list at 4
-			// rows.
-			if (RetryCount <= MusListController.mgj()) { MusListIndex = RetryCount; 				} else {	MusListIndex = MusListController.mgj();				}
-		} else {
-			MusListIndex = 4;
-		}
-
-		// Sized to the full list, since rows are stored by their index into the list.
-		MusObjects = new GameObject[MusListController.mgj()];
-		
-		StartCoroutine (ReloadRoutine (false, true));
-
-		if(PrefsStore.mmj(EmbeddedStringLoader.GetString (449828)) > 0){
-			GameObject.Find (EmbeddedStringLoader.GetString (455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.mmj (EmbeddedStringLoader.GetString (449828));
-		} 
-
-		PendingText = Application.internetReachability.ToString ();
-		yield return new WaitForSeconds (0.5f);
-
-		VungleRetry = PlayerPrefs.GetInt (EmbeddedStringLoader.GetString (455490));
-		yield return new WaitForSeconds (0.5f);
-
-		StartCoroutine (ShowIntroRoutine ());
-	}
-
 	IEnumerator ReloadRoutine (bool isRebuild, bool animate)
 	{
 		// Auto layout is turned on only while rows are being added, then turned off after a short
@@ -171,11 +20,11 @@ public partial class menuMus : MonoBehaviour
 			visibleCount = RetryCount;
 		}
 
-		for (int scanIndex = 0; scanIndex < MusListController.mgj (); scanIndex++) {
+		for (int scanIndex = 0; scanIndex < MusListController.GetRowCount (); scanIndex++) {
 			// Only the first flagged row counts, because RankLoadCount stops being 0 once it is
 			// set. RankLoadCount is 1 if that row is at or before RetryCount, 2 if it is exactly
 			// one past, and 3 if it is further past.
-			if (MusListController.mgi (scanIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 0) {
+			if (MusListController.GetCell (scanIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 0) {
 				if (scanIndex - RetryCount < 1) {
 					RankLoadCount = 1;
 				} else if (scanIndex - RetryCount == 1) {
@@ -193,7 +42,7 @@ public partial class menuMus : MonoBehaviour
 			// row 20 of 50 gives 0.4.
 			if (animate && itemIndex % 10 == 0) {
 				yield return new WaitForSeconds (0.05f);
-				clFade.lbx (itemIndex * 1f / visibleCount);
+				clFade.SetSpinnerScale (itemIndex * 1f / visibleCount);
 			}
 
 			// A rebuild starts after the rows that are already built. The loop still counts from 0
@@ -222,8 +71,8 @@ public partial class menuMus : MonoBehaviour
 				highlightItem.transform.SetParent (musObjLista.transform);
 				highlightItem.transform.localScale = highlightScale;
 				highlightItem.name = EmbeddedStringLoader.GetString (452070);
-				highlightItem.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (RankPageSize, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (RankPageSize, 1);
-				StartCoroutine (ReadRoutine (EmbeddedStringLoader.GetString (452070), MusListController.mgi (RankPageSize, 4)));
+				highlightItem.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.GetCell (RankPageSize, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.GetCell (RankPageSize, 1);
+				StartCoroutine (ReadRoutine (EmbeddedStringLoader.GetString (452070), MusListController.GetCell (RankPageSize, 4)));
 				// The extra entry is stored at its own index RankPageSize, not at the slot where
 				// it appears, so FilterRoutine can find it by that index.
 				MusObjects [RankPageSize] = highlightItem;
@@ -234,21 +83,21 @@ public partial class menuMus : MonoBehaviour
 			IsRankRefreshing = false;
 			// && binds tighter than ||, so a column-8 value from 46560 always takes this path,
 			// while a 41000 value takes it only when RankLoadCount is 1.
-			if (MusListController.mgi (itemIndex, 8) == EmbeddedStringLoader.GetString (46560) || MusListController.mgi (itemIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 1) {
+			if (MusListController.GetCell (itemIndex, 8) == EmbeddedStringLoader.GetString (46560) || MusListController.GetCell (itemIndex, 8) == EmbeddedStringLoader.GetString (41000) && RankLoadCount == 1) {
 				IsRankRefreshing = true;
 			}
 
 			GameObject itemObject;
 			if (!IsRankRefreshing) {
 				itemObject = Instantiate (musObj, new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
-				itemObject.transform.Find (EmbeddedStringLoader.GetString (452087)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 0);
-				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 1);
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452087)).GetComponent<Text> ().text = MusListController.GetCell (itemIndex, 0);
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.GetCell (itemIndex, 1);
 				itemObject.name = "Item" + itemIndex;
 			} else {
 				itemObject = Instantiate (musObjD, new Vector3 (0f, 0f, 0f), Quaternion.identity) as GameObject;
-				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.mgi (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (itemIndex, 1);
+				itemObject.transform.Find (EmbeddedStringLoader.GetString (452093)).GetComponent<Text> ().text = MusListController.GetCell (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.GetCell (itemIndex, 1);
 				itemObject.name = "Item" + itemIndex;
-				StartCoroutine (ReadRoutine ("Item" + itemIndex, MusListController.mgi (itemIndex, 4)));
+				StartCoroutine (ReadRoutine ("Item" + itemIndex, MusListController.GetCell (itemIndex, 4)));
 			}
 
 			BindInfoButton (itemObject, itemIndex);
@@ -260,11 +109,11 @@ public partial class menuMus : MonoBehaviour
 
 			// This must stay the exact negation of the visibility test in FilterRoutine, or
 			// clearing the search would show rows that were hidden here.
-			if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && AdRetryCount == 2 && (MusListController.mgi (itemIndex, 9) == string.Empty || ScrollIndex == 2)) {
+			if (MusListController.GetCell (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && AdRetryCount == 2 && (MusListController.GetCell (itemIndex, 9) == string.Empty || ScrollIndex == 2)) {
 				MusObjects [itemIndex].SetActive (false);
 			}
 
-			string countKey = EmbeddedStringLoader.GetString (447623) + MusListController.mgi (itemIndex, 5) + UserId;
+			string countKey = EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + UserId;
 
 			if (!IsRankRefreshing) {
 				// Saved counts are copied from PrefsStore into CounterStore only while UserIdKey
@@ -294,8 +143,8 @@ public partial class menuMus : MonoBehaviour
 
 				isLocked = false;
 				string itemPath = string.Empty;
-				if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000)) {
-					CachedRegion = MusListController.mgi (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.mgi (itemIndex, 1);
+				if (MusListController.GetCell (itemIndex, 7) == EmbeddedStringLoader.GetString (41000)) {
+					CachedRegion = MusListController.GetCell (itemIndex, 0) + EmbeddedStringLoader.GetString (447627) + MusListController.GetCell (itemIndex, 1);
 					CachedRegion = CachedRegion.Replace (EmbeddedStringLoader.GetString (113287), string.Empty);
 					CachedRegion = CachedRegion.Replace (EmbeddedStringLoader.GetString (38246), EmbeddedStringLoader.GetString (11471));
 
@@ -310,14 +159,14 @@ public partial class menuMus : MonoBehaviour
 					} else if (!FileHelper.FileExists (DeviceRegion + EmbeddedStringLoader.GetString (443642) + CachedRegion + EmbeddedStringLoader.GetString (457174))) {
 						isLocked = true;
 					} else {
-						itemPath = PrefsStore.mmp (EmbeddedStringLoader.GetString (447623) + MusListController.mgi (itemIndex, 5) + EmbeddedStringLoader.GetString (451970));
+						itemPath = PrefsStore.mmp (EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + EmbeddedStringLoader.GetString (451970));
 						if (!FileHelper.FileExists (Application.persistentDataPath + EmbeddedStringLoader.GetString (447640) + itemPath + EmbeddedStringLoader.GetString (447639))) {
 							isLocked = true;
 						}
 					}
 				}
 
-				if (MusListController.mgi (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && !isLocked) {
+				if (MusListController.GetCell (itemIndex, 7) == EmbeddedStringLoader.GetString (41000) && !isLocked) {
 					itemObject.transform.Find (EmbeddedStringLoader.GetString (455424)).GetComponent<Button> ().interactable = true;
 					BindSelectButton (itemObject, itemIndex);
 				}
@@ -364,7 +213,7 @@ public partial class menuMus : MonoBehaviour
 		IsAdPending = true;
 
 		if (animate) {
-			clFade.lbv ();
+			clFade.ShowFade ();
 		}
 
 		yield return new WaitForSeconds (0.1f);
@@ -387,9 +236,9 @@ public partial class menuMus : MonoBehaviour
 		bool hasMatch = false;
 		// Only rows below MusListIndex are tested. The extra entry is handled separately below.
 		for (int index = 0; index < MusListIndex; index++) {
-			if (MusListController.mgi (index, 7) != EmbeddedStringLoader.GetString (41000) || AdRetryCount != 2 || MusListController.mgi (index, 9) != string.Empty && ScrollIndex != 2) {
+			if (MusListController.GetCell (index, 7) != EmbeddedStringLoader.GetString (41000) || AdRetryCount != 2 || MusListController.GetCell (index, 9) != string.Empty && ScrollIndex != 2) {
 				if (filter != string.Empty) {
-					if (MusListController.mgi (index, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.mgi (index, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
+					if (MusListController.GetCell (index, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.GetCell (index, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
 						MusObjects [index].SetActive (true);
 						hasMatch = true;
 					} else {
@@ -406,7 +255,7 @@ public partial class menuMus : MonoBehaviour
 
 		// The extra entry from ReloadRoutine exists only when RankLoadCount is 3.
 		if (filter != string.Empty && RankLoadCount == 3) {
-			if (MusListController.mgi (RankPageSize, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.mgi (RankPageSize, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
+			if (MusListController.GetCell (RankPageSize, 0).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1 || MusListController.GetCell (RankPageSize, 1).IndexOf (filter, StringComparison.CurrentCultureIgnoreCase) != -1) {
 				MusObjects [RankPageSize].SetActive (true);
 				hasMatch = true;
 			} else {

@@ -10,7 +10,7 @@ public partial class menuMus : MonoBehaviour
 	{
 		// A photo already held in GameStatus skips both network and cache, so each friend is
 		// fetched at most once while it stays held.
-		if (GameStatus.GetFriendPhoto (idFB) == null) {
+		if (GameStatus.GetCachedTexture (idFB) == null) {
 			string imagePath = EmbeddedStringLoader.GetString (443815);
 			if (useDefaultImage)
 				imagePath = EmbeddedStringLoader.GetString (452035);
@@ -38,10 +38,10 @@ public partial class menuMus : MonoBehaviour
 					WWW fallbackRequest = new WWW (EmbeddedStringLoader.GetString (447654) + cacheFile);
 					while (!fallbackRequest.isDone)
 						yield return null;
-					GameStatus.SetFriendPhoto (idFB, fallbackRequest.texture);
+					GameStatus.CacheTexture (idFB, fallbackRequest.texture);
 				}
 			} else {
-				GameStatus.SetFriendPhoto (idFB, imageRequest.texture);
+				GameStatus.CacheTexture (idFB, imageRequest.texture);
 				// The cache file is overwritten on every successful load, keeping it in step with
 				// the server copy.
 				FileHelper.WriteAllBytes (cacheFile, imageRequest.bytes);
@@ -52,7 +52,7 @@ public partial class menuMus : MonoBehaviour
 		// A slot is only updated while the current mode equals InviteText, or for the default
 		// image; otherwise the photo is stored but not shown.
 		if (slot != null && (currentMode == InviteText || useDefaultImage)) {
-			Texture rankTexture = GameStatus.GetFriendPhoto (idFB);
+			Texture rankTexture = GameStatus.GetCachedTexture (idFB);
 			if (rankTexture == null)
 				rankTexture = rankFoto;
 

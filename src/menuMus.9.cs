@@ -18,11 +18,11 @@ public partial class menuMus : MonoBehaviour {
 		text.text = carregando;
 
 		GameObject.Find("raTextJump").GetComponent<Text>().text = "Sua mira é treinar pontaria, e com um pouco de prática, você ficará um verdadeiro atirador. Quem sabe até um sniper!";
-		if (this.SavedUserName == "pt"){
+		if (this.SavedUserName == EmbeddedStringLoader.GetString(449926)){
 			GameObject.Find ("txtCarregando").GetComponent<Text> ().text = "Cargando...";
 		}
 
-		else if (this.SavedUserName == "en"){
+		else if (this.SavedUserName == EmbeddedStringLoader.GetString(449038)){
 			GameObject.Find("raTextJump").GetComponent<Text>().text ="Your goal is to practice aim, and with a little practice, you will become a real sniper. Who knows even a sniper!";
 			GameObject.Find ("txtCarregando").GetComponent<Text> ().text = "Loading...";
 
@@ -58,7 +58,7 @@ public partial class menuMus : MonoBehaviour {
 				}
 			}
 
-			if(key == "coinsJump")
+			if(key == EmbeddedStringLoader.GetString(449828))
 			{
 				DateTime parsedTime;
 
@@ -73,13 +73,13 @@ public partial class menuMus : MonoBehaviour {
 
 					if((int)this.FriendsCacheAge.TotalMinutes > 14)
 					{
-						var coins = PrefsStore.GetInt("coinsJump");
-						var gems = PrefsStore.GetInt ("maxCoinsJump");
+						var coins = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+						var gems = PrefsStore.GetInt (EmbeddedStringLoader.GetString(449826));
 
-						PrefsStore.SetInt ("coinsJump", coins + 5);
-						PrefsStore.SetInt ("maxCoinsJump", gems + 1);
+						PrefsStore.SetInt (EmbeddedStringLoader.GetString(449828), coins + 5);
+						PrefsStore.SetInt (EmbeddedStringLoader.GetString(449826), gems + 1);
 
-						GameObject.Find ("txtScoreJump").GetComponent<Text> ().text = "" + PrefsStore.GetInt ("coinsJump");
+						GameObject.Find (EmbeddedStringLoader.GetString(455679)).GetComponent<Text> ().text = "" + PrefsStore.GetInt (EmbeddedStringLoader.GetString(449828));
 					}
 
 				}
@@ -174,9 +174,9 @@ public partial class menuMus : MonoBehaviour {
 
 	private IEnumerator CoinSyncer()
 	{
-		int coinsAt = PrefsStore.GetInt ("maxCoinsJump");
+		int coinsAt = PrefsStore.GetInt (EmbeddedStringLoader.GetString(449826));
 		int coinsAtStart = PrefsStore.GetInt ("coinsAtD");
-		int coins = PrefsStore.GetInt ("coinsJump");
+		int coins = PrefsStore.GetInt (EmbeddedStringLoader.GetString(449828));
 
 		if(coinsAt > coinsAtStart){
 			UnityEngine.Debug.Log ("Entrou no IF");
@@ -208,8 +208,8 @@ public partial class menuMus : MonoBehaviour {
 							int serverCoins = 0, serverGems = 0;
 							if (int.TryParse (responseParts [1], out serverCoins) && int.TryParse (responseParts [0], out serverGems)) {
 								if (serverCoins >= coinsAt) {
-									PrefsStore.SetInt ("coinsJump", serverGems);
-									PrefsStore.SetInt ("maxCoinsJump", serverCoins);
+									PrefsStore.SetInt (EmbeddedStringLoader.GetString(449828), serverGems);
+									PrefsStore.SetInt (EmbeddedStringLoader.GetString(449826), serverCoins);
 									PrefsStore.SetInt ("coinsAtD", serverCoins);
 								}
 							}
@@ -217,7 +217,7 @@ public partial class menuMus : MonoBehaviour {
 					}
 			}
 		}
-		if (PrefsStore.GetInt("coinsJump") > 0)
-			GameObject.Find ("txtScoreJump").GetComponent<Text> ().text = string.Empty + PrefsStore.GetInt("coinsJump");
+		if (PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828)) > 0)
+			GameObject.Find (EmbeddedStringLoader.GetString(455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
 	}
 }

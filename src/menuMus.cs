@@ -4,7 +4,6 @@ using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.Advertisements;
 using System;
-using SimpleJSON;
 using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
@@ -95,7 +94,7 @@ public partial class menuMus : MonoBehaviour
 	private string UserIdHash = string.Empty;
 	private string SavedUserName = "2";
 
-	private ctrlFB FbController;
+	private FacebookLoginController FbController;
 		
 	private bool IsFbLoading = false;
 	
@@ -127,7 +126,7 @@ public partial class menuMus : MonoBehaviour
 	private bool IsMusicUnlocked;
 	private bool IsTrackLocked;
 	private string FbAttFlag = "false";
-	private string RankKey = "online";
+	private string RankKey = EmbeddedStringLoader.GetString(448285);
 	private string PendingTitle = string.Empty;
 	private int PendingIndex = -1;
 	
@@ -304,7 +303,7 @@ public partial class menuMus : MonoBehaviour
 					// Provider 3 is the last resort when no network has an ad. It is offered only
 					// if the time stored under "AD_S2" is more than 15 whole minutes old and the
 					// device is online, or if nothing is stored yet and the device is online.
-					CachedMultiplayerTime = PrefsStore.mmh("AD_S2"); 
+					CachedMultiplayerTime = PrefsStore.mmh(EmbeddedStringLoader.GetString(445960)); 
 
 					if (CachedMultiplayerTime != string.Empty)
 					{
@@ -336,7 +335,7 @@ public partial class menuMus : MonoBehaviour
 	
 	/// <summary>
 	/// Type follows the AdProvider numbering from IsAdAvailable. Only type 3 uses data, which it
-	/// passes to LoadSceneRoutine. Any other value shows nothing.
+	/// passes to DownloadStateRoutine. Any other value shows nothing.
 	/// </summary>
 	void ShowAdOfType(int type, string data) {
 		if (type == 0)
@@ -355,11 +354,11 @@ public partial class menuMus : MonoBehaviour
 		    AdColony.ShowV4VC(false, "vz086e907ec7ac43ab89");
 		} else if (type == 3)
 		{
-			StartCoroutine(LoadSceneRoutine(data)); 
+			StartCoroutine(DownloadStateRoutine(data)); 
 		}
 	}
 
-	void Start()
+	IEnumerator Start()
 	{
 		IsFirstRun = false;
 		// The three panels are activated before the GameObject.Find calls below, because Find
@@ -368,7 +367,7 @@ public partial class menuMus : MonoBehaviour
 		multiplayerGO.SetActive(true);
 		rankPainelGO.SetActive(true);
 		configGO.SetActive(true);
-		SavedUserName = PlayerPrefs.GetString ("pdpImgCont");
+		SavedUserName = PlayerPrefs.GetString (EmbeddedStringLoader.GetString(448009));
 		ApplyLanguage(SavedUserName);
 
 		Screen.autorotateToLandscapeLeft = true;
@@ -399,7 +398,7 @@ public partial class menuMus : MonoBehaviour
 		SelectedTitle = "Din Din!< Alguém chamou pra jogo!";
 		
 		if (Application.platform != RuntimePlatform.WindowsEditor) {
-			AudioController.kxf(false);
+			AudioController.SetImersiveMode(false);
 		}
 
 		UserId = PrefsStore.mmh(EmbeddedStringLoader.GetString(448733));
@@ -411,19 +410,19 @@ public partial class menuMus : MonoBehaviour
 
 		clFade = GetComponent<fadeUI>();
 		MusListController = GetComponent<musListX>();
-		FbController = GetComponent<ctrlFB>();
+		FbController = GetComponent<FacebookLoginController>();
 
-		DeviceRegion = DeviceInfo.kxn();
+		DeviceRegion = DeviceInfo.GetStoragePath();
 		DeviceRegion = DeviceRegion.Replace("file://", string.Empty);
 		HasPermission = PermissionPlease.IsPermissionGranted (PermissionPlease.AndroidPermission.WRITE_EXTERNAL_STORAGE);
 
 		// The folders are created only when write permission for external storage is granted.
 		// Without it, nothing is created.
-		if (!DirectoryHelper.DirectoryExists(DeviceRegion + "/nb0f.dat") && HasPermission) {
-			DirectoryHelper.CreateDirectory(DeviceRegion + "/nb0f.dat");
+		if (!DirectoryHelper.DirectoryExists(DeviceRegion + EmbeddedStringLoader.GetString(445047)) && HasPermission) {
+			DirectoryHelper.CreateDirectory(DeviceRegion + EmbeddedStringLoader.GetString(445047));
 			
-			if (!DirectoryHelper.DirectoryExists(DeviceRegion + "/nb0f.txt"))
-				DirectoryHelper.CreateDirectory(DeviceRegion + "/nb0f.txt");
+			if (!DirectoryHelper.DirectoryExists(DeviceRegion + EmbeddedStringLoader.GetString(444933)))
+				DirectoryHelper.CreateDirectory(DeviceRegion + EmbeddedStringLoader.GetString(444933));
 		}
 		    
 		// The rank panel is collapsed to zero scale and its pop-out animation is played, so it
@@ -447,9 +446,9 @@ public partial class menuMus : MonoBehaviour
 		Rank26Button.onClick.AddListener(OnModeOneRequested);
 		Rank26Root = GameObject.Find("rpPerfilBt");
 		
-		GameObject.Find("rpBtInv").GetComponent<Animator>().Play("popUpBtnIni");
-		GameObject.Find("rpBtCmp").GetComponent<Animator>().Play("popUpBtnIni");
-		GameObject.Find("rpBtPerfil").GetComponent<Animator>().Play("popUpBtnIni");
+		GameObject.Find("rpBtInv").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841));
+		GameObject.Find("rpBtCmp").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841));
+		GameObject.Find("rpBtPerfil").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841));
 		
 		ActiveSelectorGO = GameObject.Find("rankBarNotify");
 		
@@ -561,12 +560,12 @@ public partial class menuMus : MonoBehaviour
 		ScrollRectView = GameObject.Find("fcBsc").GetComponent<MYScrollRect>();
 
 		ScrollRectView.onValueChanged.AddListener(OnScrollChanged);
-		GameObject.Find("tpt01Toggle").GetComponent<Toggle>().onValueChanged.AddListener(OnSoundToggled);
-		GameObject.Find("tpt02Toggle").GetComponent<Toggle>().onValueChanged.AddListener(OnMusicToggled);
-		GameObject.Find("tpt03Toggle").GetComponent<Toggle>().onValueChanged.AddListener(OnVibrationToggled);
-		GameObject.Find("tpt04Toggle").GetComponent<Toggle>().onValueChanged.AddListener(OnNotificationToggled);
+		GameObject.Find(EmbeddedStringLoader.GetString(454870)).GetComponent<Toggle>().onValueChanged.AddListener(OnSoundToggled);
+		GameObject.Find(EmbeddedStringLoader.GetString(454890)).GetComponent<Toggle>().onValueChanged.AddListener(OnMusicToggled);
+		GameObject.Find(EmbeddedStringLoader.GetString(454909)).GetComponent<Toggle>().onValueChanged.AddListener(OnVibrationToggled);
+		GameObject.Find(EmbeddedStringLoader.GetString(454796)).GetComponent<Toggle>().onValueChanged.AddListener(OnNotificationToggled);
 		GameObject.Find("cfrh").GetComponent<Button>().onClick.AddListener(StartResetRoutine);
-		GameObject.Find("Scrollbar").GetComponent<ScrollRect>().enabled = false;
+		GameObject.Find(EmbeddedStringLoader.GetString(454807)).GetComponent<ScrollRect>().enabled = false;
 
 		configGO.transform.localScale = new Vector3(0f, 0f, 0f);
 		configGO.GetComponent<Animator>().Play("canvasPopOut");
@@ -580,105 +579,152 @@ public partial class menuMus : MonoBehaviour
 			deepLk = GameObject.Find("DeepLinks").GetComponent<UnityDeeplinks>();
 		}
 
-		// MainRoutine is started last, after every field it reads has been assigned above.
-		StartCoroutine(MainRoutine());
-	}
+		// Waits one frame at a time until MusListController.IsLoaded reports ready. Everything below
+		// depends on its data.
+		while (!IsAdShowing) {
+			IsAdShowing = MusListController.IsLoaded ();
+			yield return null;
+		}
 
-	IEnumerator ReloadRoutine(bool isRebuild, bool animate)
-	{
-		// isRebuild changes the dialog: true shows only an "Ok" button, false shows "Sim" plus the
-		// "Nao" button.
-		IsProfileOpen = isRebuild;
-		VungleRetry = 2;
-		
-		// Existing listeners are removed first, so calling this routine again does not stack
-		// duplicate lpy handlers on the button.
-		GameObject.Find("setConfigPanWarBtnSi").GetComponent<Button>().onClick.RemoveAllListeners();
-		GameObject.Find("setConfigPanWarBtnSi").GetComponent<Button>().onClick.AddListener(lpy);
-		
-		if (IsProfileOpen)
-			GameObject.Find("setConfigPanWarBtnSi").GetComponent<Text>().text = "Ok";
-		else
-			GameObject.Find("setConfigPanWarBtnSi").GetComponent<Text>().text = "Sim";
-		
-		if (isRebuild)
-			GameObject.Find("setConfigPanWarBtnNao").SetActive(false);
-		else
-			GameObject.Find("setConfigPanWarBtnNao").SetActive(true);
-		
-		// The dialog is driven only when it is not already open. A second call while it is visible
-		// does nothing to it.
-		if (!MusOptionsPanel.activeSelf) {
-			MusOptionsPanel.SetActive(true);
-			GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Carregando";
+		RetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (442977));
+		AdRetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (455500));
+		ScrollIndex = PrefsStore.mmj (EmbeddedStringLoader.GetString (445584));
+
+		// Without permission, a nonzero setting is forced to 2, which the toggle and the list
+		// filter read as off.
+		if (!HasPermission && AdRetryCount != 0) {
+			AdRetryCount = 2;
+		}
+
+		if (RetryCount < 7) { 
+			TrophyGO.GetComponent<Button> ().onClick.AddListener (() => RequestStoragePermission ());
+			SettingsPanelGO.GetComponent<Button> ().onClick.AddListener (() => SkipPermission ());	
+		} else {
+			ScoreGO.SetActive (false);
+		}
+
+		if (RetryCount < 10) {
+			AdFailCount = 1;
+			PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
+		} else {
+			CachedRankText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456902));
+
+			if (CachedRankText != string.Empty) {
+				// If the stored text does not parse, TryParse leaves CacheTimestamp at
+				// DateTime.MinValue, so the age is huge and the first branch gives 0.
+				System.DateTime.TryParse (CachedRankText, out CacheTimestamp);
+				CacheAge = System.DateTime.UtcNow - CacheTimestamp;
 			
-			// Each pass of this loop takes about 1.3 seconds: one second, then three 0.1-second
-			// steps that add dots to "Carregando".
-			while (!animate) {
-				GameObject.Find("setCnfg_PlInf_Warn_").GetComponent<Animator>().Play("popUpListChPl", -1, 0f);
-				yield return new WaitForSeconds(1f);
-				GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Carregando";
-				yield return new WaitForSeconds(0.1f);
-				GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Carregando.";
-				yield return new WaitForSeconds(0.1f);
-				GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Carregando..";
-				yield return new WaitForSeconds(0.1f);
-				GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Carregando...";
+				// Whole hours since the stored UTC stamp. More than 23 hours gives 0, 0 to 23
+				// hours gives 1, and a negative age (a stamp in the future) falls to the last
+				// branch, which rewrites the key and gives 0. Example: 30.5 hours truncates to 30,
+				// which gives 0.
+				if ((int)CacheAge.TotalHours > 23) {
+					AdFailCount = 0;
+				} else if ((int)CacheAge.TotalHours > -1) {
+					AdFailCount = 1; 
+				} else {
+					PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), EmbeddedStringLoader.GetString (452058));
+					AdFailCount = 0;
+				}	
+			}else{
+				AdFailCount = 1;
+				PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
 			}
+		}
+		
+		PrefsStore.mmi (EmbeddedStringLoader.GetString (449295), AdFailCount);
+
+		if (RetryCount < 10) {
+			RankPageIndex = 1;
+			PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
+		} else {
+			RankDataText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456941));
+
+			if (RankDataText != string.Empty) {
+				System.DateTime.TryParse (RankDataText, out RankDataTimestamp);
+				RankDataAge = System.DateTime.UtcNow - RankDataTimestamp;
 			
-			GameObject.Find("setConfigPanWarText").GetComponent<Text>().text = "Sucesso!";
-			// The success text stays up for 3 seconds before the panel is hidden.
-			yield return new WaitForSeconds(3f);
-			MusOptionsPanel.SetActive(false);
-		}
-		
-		yield return null;
-	}
-
-	IEnumerator MainRoutine()
-	{
-		// This polls every 0.1 seconds and stops as soon as lsa is set or MusListController.lss
-		// reaches 0.
-		while (!lsa) {
-			if (MusListController.lss != 0)
-				yield return new WaitForSeconds(.1f);
-			else
-				break;
-		}
-		
-		AvatarGO.SetActive(false);
-		NameGO.SetActive(false);
-		AvatarButtonGO.SetActive(false);
-		BadgeGO.SetActive(false);
-		ScoreGO.SetActive(false);
-		TrophyGO.SetActive(false);
-		
-		SettingsPanelGO.SetActive(false);
-
-		if (vewHelp())
-			cnfg_BtnPlInfo();
-
-		// Unless lsn is 3, this waits for a deep-link parameter to arrive. The parameter is then
-		// cleared so it is handled only once.
-		if (MusListController.lsn != 3) {			
-			while (UnityDeeplinks.urlParam == null) {
-				yield return new WaitForSeconds(.1f); 
+				// Same rule as the other window: more than 23 whole hours gives 0, 0 to 23 gives
+				// 1, and a future stamp rewrites the key and gives 0. Each window keeps its own
+				// key, so the two are judged separately.
+				if ((int)RankDataAge.TotalHours > 23) {
+					RankPageIndex = 0;
+				} else if ((int)RankDataAge.TotalHours > -1) {
+					RankPageIndex = 1; 
+				} else {
+					PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), EmbeddedStringLoader.GetString (452058)); 
+					RankPageIndex = 0;
+				}		
+			}else{
+				RankPageIndex = 1;
+				PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
 			}
-			UnityDeeplinks.urlParam = null;
 		}
 		
-		imM2H_bcsNddpMy();
-	}
-	
-	IEnumerator LoadRoutine(string filter = "")
-	{
-    	MYImageMobileFromRemote myim = GameObject.Find("setConfigImgF0to").GetComponent<MYImageMobileFromRemote>();
+		PrefsStore.mmi (EmbeddedStringLoader.GetString (456928), RankPageIndex);
+
+		// An unset value of 0 is given a default after the first sessions, 1 with permission and 2
+		// without, and then saved.
+		if (RetryCount > 7 && AdRetryCount == 0) {
+			if (HasPermission) { 
+				AdRetryCount = 1;
+			} else {
+				AdRetryCount = 2;
+			}
+			PrefsStore.mmi (EmbeddedStringLoader.GetString (455500), AdRetryCount);
+		}
+
+		if (RetryCount < 13) {
+			GameObject.Find (EmbeddedStringLoader.GetString (446144)).GetComponent<Button> ().interactable = false;
+		}
+
+		GameObject.Find (EmbeddedStringLoader.GetString (455535)).GetComponent<Animator> ().Play (EmbeddedStringLoader.GetString (449436));
+		if (AdRetryCount == 2) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454870)).GetComponent<Toggle> ().isOn = false;
+		}
+
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (445584)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = false;
+		} else { 
+			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = true;
+		}
+
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448780)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = true;
+		} else {
+			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = false;
+		}
 		
-		yield return StartCoroutine(myim.LoadImgcor(filter));
+		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448868)) != 1) {
+			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = false; 
+		} else {
+			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = true;
+		}
+
+		if (RetryCount != 0) {
+			// The visible count is capped at the list length. A stored 0 starts the list at 4
+			// rows.
+			if (RetryCount <= MusListController.GetRowCount()) { MusListIndex = RetryCount; 				} else {	MusListIndex = MusListController.GetRowCount();				}
+		} else {
+			MusListIndex = 4;
+		}
+
+		// Sized to the full list, since rows are stored by their index into the list.
+		MusObjects = new GameObject[MusListController.GetRowCount()];
 		
-		// The handler is removed before it is added, so repeated loads leave exactly one lrh
-		// subscription.
-		myim.ILS.kwn -= new ImagesLoadingStatus.ImagesLoadingStatusHandler(lrh);
-		myim.ILS.kwn += new ImagesLoadingStatus.ImagesLoadingStatusHandler(lrh);
+		StartCoroutine (ReloadRoutine (false, true));
+
+		if(PrefsStore.mmj(EmbeddedStringLoader.GetString (449828)) > 0){
+			GameObject.Find (EmbeddedStringLoader.GetString (455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.mmj (EmbeddedStringLoader.GetString (449828));
+		} 
+
+		PendingText = Application.internetReachability.ToString ();
+		yield return new WaitForSeconds (0.5f);
+
+		VungleRetry = PlayerPrefs.GetInt (EmbeddedStringLoader.GetString (455490));
+		yield return new WaitForSeconds (0.5f);
+
+		StartCoroutine (CoinSyncer ());
 	}
 }

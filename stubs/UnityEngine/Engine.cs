@@ -199,7 +199,7 @@ namespace UnityEngine
 			foreach (Transform t in go.transform.children.ToList()) if (t.go.activeSelfValue) Deactivated(t.go);
 		}
 
-		/// <summary>Fills a game script's null inspector fields of engine types with blank placeholders.</summary>
+		/// <summary>Fills a game script's null inspector fields of engine types with blank placeholders (strings: "", as Unity's serializer keeps them).</summary>
 		internal static void FillInspector(GameObject go)
 		{
 			foreach (Component c in go.components.ToList()) FillInspector(c);
@@ -240,6 +240,7 @@ namespace UnityEngine
 			if (t == typeof(Material)) return new Material();
 			if (t == typeof(Mesh)) return new Mesh();
 			if (typeof(UnityEngine.Events.UnityEventBase).IsAssignableFrom(t) && !t.IsAbstract) return Activator.CreateInstance(t);
+			if (t == typeof(string)) return "";
 			return null;
 		}
 

@@ -237,8 +237,16 @@ namespace UnityEngine
 		public static bool visible;
 		public string text;
 		public bool active = true, done;
-		public static TouchScreenKeyboard Open(string text) { visible = true; return new TouchScreenKeyboard { text = text }; }
+		static TouchScreenKeyboard current;
+		public static TouchScreenKeyboard Open(string text) { visible = true; return current = new TouchScreenKeyboard { text = text }; }
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type) { return Open(text); }
+		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection) { return Open(text); }
+		/// <summary>Host: the player types text on the open keyboard and closes it.</summary>
+		public static void Submit(string text)
+		{
+			if (current == null) return;
+			current.text = text; current.done = true; current.active = false; visible = false; current = null;
+		}
 		public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure) { return Open(text); }
 	}
 	public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }

@@ -128,6 +128,11 @@ namespace UnityEngine
 			foreach (Transform child in transform.children) { T r = child.gameObject.GetComponentInChildren<T>(); if (r != null) return r; }
 			return default(T);
 		}
+		public T GetComponentInParent<T>()
+		{
+			for (Transform t = transform; t != null; t = t.parentValue) { T c = t.go.GetComponents<T>().FirstOrDefault(); if (c != null) return c; }
+			return default(T);
+		}
 		public T[] GetComponentsInChildren<T>()
 		{
 			List<T> list = new List<T>(GetComponents<T>());
@@ -173,6 +178,7 @@ namespace UnityEngine
 		public T[] GetComponents<T>() { return go.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
+		public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
 		public void SendMessage(string method) { go.SendMessage(method); }
 		public void SendMessage(string method, object value) { go.SendMessage(method, value); }
 		public bool CompareTag(string t) { return go.tag == t; }
@@ -322,5 +328,15 @@ namespace UnityEngine
 		public Vector2 anchoredPosition { get { return new Vector2(localPosition.x, localPosition.y); } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
 		public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
 		public Rect rect { get { return new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y); } }
+		/// <summary>The four corners (bottom left, top left, top right, bottom right) in world space.</summary>
+		public void GetWorldCorners(Vector3[] corners)
+		{
+			Rect r = rect;
+			Vector3 s = lossyScale;
+			corners[0] = position + new Vector3(r.xMin * s.x, r.yMin * s.y, 0);
+			corners[1] = position + new Vector3(r.xMin * s.x, r.yMax * s.y, 0);
+			corners[2] = position + new Vector3(r.xMax * s.x, r.yMax * s.y, 0);
+			corners[3] = position + new Vector3(r.xMax * s.x, r.yMin * s.y, 0);
+		}
 	}
 }

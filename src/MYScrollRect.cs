@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The song list's scroll view. gfScrollActive is true while the list still moves, so a tap that
+/// ends a fling does not start a track.
+/// </summary>
+public class MYScrollRect : ScrollRect {
+
+	public bool gfScrollActive {
+		get { return velocity != Vector2.zero; }
+	}
+}
