@@ -13,7 +13,9 @@ public static class Scenes
 		Engine.RegisterScene(TitleScene.Name, TitleScene.Build);
 		Engine.RegisterScene(DifficultyScene.Name, DifficultyScene.Build);
 		Engine.RegisterScene(MenuScene.Name, MenuScene.Build);
-		foreach (string scene in new[] { S(444023), S(449189) })
+		Engine.RegisterScene(MultiplayerScene.Name, MultiplayerScene.Build);
+		Engine.RuntimeNames.AddRange(new[] { S(448237), S(443165) });
+		foreach (string scene in new[] { S(444023) })
 			Engine.RegisterScene(scene, () => { });
 	}
 

@@ -48,6 +48,12 @@ namespace DG.Tweening
 			return Add(duration, t => setter(Vector2.Lerp(from, endValue, t)));
 		}
 
+		public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
+		{
+			float from = getter();
+			return Add(duration, t => setter(Mathf.Lerp(from, endValue, t)));
+		}
+
 		internal static Tweener Add(float duration, Action<float> apply)
 		{
 			Tweener tw = new Tweener { start = Time.time, duration = duration, apply = apply };
