@@ -15,8 +15,7 @@ public static class Scenes
 		Engine.RegisterScene(MenuScene.Name, MenuScene.Build);
 		Engine.RegisterScene(MultiplayerScene.Name, MultiplayerScene.Build);
 		Engine.RuntimeNames.AddRange(new[] { S(448237), S(443165) });
-		foreach (string scene in new[] { S(444023) })
-			Engine.RegisterScene(scene, () => { });
+		Engine.RegisterScene(GameScene.Name, GameScene.Build);
 	}
 
 	public static string S(int id) { return EmbeddedStringLoader.GetString(id); }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using MiniJSON;
 using System.Collections.Generic;
 
 public partial class GameController : MonoBehaviour

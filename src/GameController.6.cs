@@ -65,11 +65,11 @@ public partial class GameController : MonoBehaviour
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().color = Color.white;
 
-				if (GameId == "fase1")
+				if (GameId == EmbeddedStringLoader.GetString(449038))
 				{
 					GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(450040);
 				}
-				else if (GameId == "fase5")
+				else if (GameId == EmbeddedStringLoader.GetString(449926))
 				{
 					GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449921);
 				}
@@ -90,11 +90,11 @@ public partial class GameController : MonoBehaviour
 		// the one chosen above. Ticks is then set to 6.
 		if (!IsVungleLoaded && Countdown > 29)
 		{
-			if (GameId == "fase1")
+			if (GameId == EmbeddedStringLoader.GetString(449038))
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449603);
 			}
-			else if (GameId == "fase5")
+			else if (GameId == EmbeddedStringLoader.GetString(449926))
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449648);
 			}
@@ -376,10 +376,10 @@ public partial class GameController : MonoBehaviour
 	//set the texts of the game for the selected fase
 	private void SetLanguageTexts(string gameId)
 	{
-		bool isFase5 = gameId == "fase5";
+		bool isFase5 = gameId == EmbeddedStringLoader.GetString(449926);
 
-		// Only fase1 and fase5 have texts. Any other id leaves the labels unchanged.
-		if (!isFase5 && gameId != "fase1")
+		// Only English (449038) and Spanish (449926) have texts. Any other id leaves the labels unchanged.
+		if (!isFase5 && gameId != EmbeddedStringLoader.GetString(449038))
 		{
 			return;
 		}

@@ -1,0 +1,213 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>The game scene: a round played with the keys on the notes the chart gives.</summary>
+public class GameTests
+{
+	static string S(int id) { return EmbeddedStringLoader.GetString(id); }
+	static readonly string[] Keys = { S(22549), S(449173), S(22906), S(103255), S(6922) };
+
+	/// <summary>The prefs the song menu writes (track, difficulty, mode 0), then the game scene.</summary>
+	public static void StartSong(int song, string diff)
+	{
+		PlayerPrefs.SetInt(S(449430), song);
+		PlayerPrefs.SetString(S(448733), diff);
+		PlayerPrefs.SetInt(S(448891), 0);
+		Application.LoadLevel(S(444023));
+		Run.Steps("frames 2");
+	}
+
+	/// <summary>A downloaded track's chart, saved where the song menu's download saves it.</summary>
+	public static void SaveChart(int song, string diff, string text)
+	{
+		string dir = Application.persistentDataPath + S(447640);
+		Directory.CreateDirectory(Path.GetDirectoryName(dir + "x"));
+		File.WriteAllText(dir + PrefsStore.mmp(S(447623) + song + diff) + S(447639), text);
+	}
+
+	/// <summary>
+	/// Plays like a player watching the notes: a lane's key goes down when a note of that lane
+	/// reaches the fret line and comes up on the next frame, or once the trail of a held note ends
+	/// (at once when tap is set). miss(row) picks the notes left to pass; until stops at a text.
+	/// </summary>
+	public static void Play(float seconds, System.Func<int, bool> miss = null, bool tap = false, string until = null)
+	{
+		Nota[] holding = new Nota[5];
+		for (int f = 0; f < seconds * 60 && (until == null || !Shows(until)); f++)
+		{
+			foreach (Transform t in GameObject.Find(S(449444)).transform)
+			{
+				Nota n = t.GetComponent<Nota>();
+				if (n == null || !t.gameObject.activeSelf || n.acertada != 0 || holding[n.qNota] != null) continue;
+				int row = int.Parse(t.name.Substring(S(449097).Length));
+				if (t.position.z > -11.6f || t.position.z < -14f || miss != null && miss(row)) continue;
+				holding[n.qNota] = n;
+				Input.KeyDown(Keys[n.qNota]);
+			}
+			for (int lane = 0; lane < 5; lane++)
+			{
+				Nota n = holding[lane];
+				if (n == null || n.acertada == 0 && n.gameObject.activeSelf || n.acertada == 1 && n.acertRastro < 2 && !tap) continue;
+				Input.KeyUp(Keys[lane]);
+				holding[lane] = null;
+			}
+			Engine.Frame();
+		}
+		if (holding.Any(n => n != null))
+		{
+			foreach (Nota n in holding) if (n != null) Input.KeyUp(Keys[n.qNota]);
+			Engine.Frame();
+		}
+	}
+
+	public static bool Shows(string text) { return Host.Texts().Contains(text); }
+	public static string Notes() { return string.Join(" ", GameObject.Find(S(449444)).transform.Cast<Transform>().Where(t => t.gameObject.activeSelf).Select(t => t.position.z)); }
+
+	[Fact]
+	public void ARoundCountsDownThenKeyPressesAtTheNoteTimesScore()
+	{
+		Run.Start();
+		StartSong(1, S(22549));
+		Run.Steps("seconds 1.1");
+		Assert.True(Shows("regressiva: 3"));
+		Run.Steps("seconds 0.8");
+		Assert.True(Shows("regressiva: 2"));
+		Run.Steps("seconds 0.8");
+		Assert.True(Shows("regressiva: 1"));
+		Run.Steps("seconds 1.2");
+		// Three lanes: the notes fall at x -3, 0 and 3.
+		Play(3);
+		float[] xs = GameObject.Find(S(449444)).transform.Cast<Transform>().Select(t => t.position.x).Distinct().ToArray();
+		Assert.All(xs, x => Assert.Contains(x, new[] { -3f, 0f, 3f }));
+		Play(14.5f);
+		// 24 notes: 10 at 5 points, 10 at 10, 4 at 15, plus the two holds' ticks; the multiplier
+		// went to 2 at the 10th hit and to 3 at the 20th.
+		Assert.True(Shows("combo: " + S(102276) + "24"));
+		Assert.True(Shows("pontos: 211"));
+		Assert.True(Shows("multiplicador: " + S(23032) + "3"));
+	}
+
+	[Fact]
+	public void ThePauseButtonStopsTheSongAndItsMenuResumesRestartsAndQuits()
+	{
+		Run.Start();
+		StartSong(1, S(7024));
+		Run.Steps("seconds 4");
+		Play(3);
+		Run.Steps("click " + S(446961), "frames 2");
+		Assert.NotNull(GameObject.Find(S(449532)));
+		string notes = Notes();
+		Run.Steps("seconds 2");
+		Assert.Equal(notes, Notes());
+		// Resume counts down again, then the notes move on.
+		Run.Steps("tap " + S(449532), "seconds 0.5");
+		Assert.True(Shows("regressiva: 3"));
+		Run.Steps("seconds 2.5");
+		Assert.Null(GameObject.Find(S(449532)));
+		Assert.NotEqual(notes, Notes());
+		// Restart clears the score and the notes.
+		Play(2);
+		Assert.False(Shows("pontos: " + S(33487)));
+		Run.Steps("click " + S(446961), "frames 2", "seconds 0.5", "tap " + S(449502), "frames 2");
+		Assert.True(Shows("pontos: " + S(33487)));
+		Assert.Equal("", Notes());
+		Run.Steps("seconds 4.5", "click " + S(446961), "frames 2", "seconds 0.5", "tap " + S(449515), "seconds 2");
+		Assert.Equal(S(449248), Application.loadedLevelName);
+	}
+}
+
+/// <summary>The judging rules a round rests on.</summary>
+public class GameRuleTests
+{
+	static string S(int id) { return EmbeddedStringLoader.GetString(id); }
+
+	[Fact]
+	public void AMissedNoteOrAWrongPressBreaksTheCombo()
+	{
+		Run.Start();
+		GameTests.StartSong(1, S(22549));
+		Run.Steps("seconds 3.9");
+		GameTests.Play(4);
+		Assert.False(GameTests.Shows("combo: " + S(102276) + "0"));
+		// The fifth lane's key on a three-lane song presses where no note comes.
+		Run.Steps("key " + S(6922), "frames 6");
+		Assert.True(GameTests.Shows("combo: " + S(102276) + "0"));
+		GameTests.Play(15, row => row == 12);
+		Assert.True(GameTests.Shows("combo: " + S(102276) + "11"));
+	}
+
+	[Fact]
+	public void AHoldReleasedAtOnceScoresNoTicks()
+	{
+		Run.Start();
+		GameTests.StartSong(1, S(22549));
+		Run.Steps("seconds 3.9");
+		GameTests.Play(17.5f, tap: true);
+		Assert.True(GameTests.Shows("combo: " + S(102276) + "24"));
+		Assert.True(GameTests.Shows("pontos: 210"));
+	}
+
+	[Fact]
+	public void TwoStarPowerPhrasesLetTheStarKeyDoubleTheMultiplier()
+	{
+		Run.Start();
+		PlayerPrefs.SetInt(S(449295), 1);
+		GameTests.StartSong(1, S(7024));
+		Run.Steps("seconds 3.5");
+		GameTests.Play(11.6f);
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "2"));
+		Run.Steps("key " + S(449175));
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "4"));
+	}
+
+	[Fact]
+	public void MissingEveryNoteEmptiesTheMeterIntoTheFailMenu()
+	{
+		Run.Start();
+		GameTests.StartSong(1, S(7024));
+		Run.Steps("seconds 3.5");
+		GameTests.Play(10, row => true);
+		Assert.Null(GameObject.Find(S(449532)));
+		GameTests.Play(4, row => true);
+		// The 17th miss fails: the song stops under the pause menu.
+		Assert.NotNull(GameObject.Find(S(449532)));
+		Assert.True(GameController.isPaused);
+		string notes = GameTests.Notes();
+		Run.Steps("seconds 1");
+		Assert.Equal(notes, GameTests.Notes());
+	}
+
+	[Fact]
+	public void TheMultiplierStepsUpAt10_20And30HitsAndItsBarFollows()
+	{
+		Run.Start();
+		GameTests.SaveChart(200, S(7024), "Downloaded\n22\n" + string.Concat(Enumerable.Range(0, 32).Select(i => (2 + i * 0.5f).ToString(System.Globalization.CultureInfo.InvariantCulture) + " 0 0 0\n")));
+		GameTests.StartSong(200, S(7024));
+		GameController gc = GameObject.Find("GameController").GetComponent<GameController>();
+		Image bar = GameObject.Find(S(448972)).GetComponent<Image>();
+		Run.Steps("seconds 3.5");
+		GameTests.Play(20, until: "combo: " + S(102276) + "10");
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "2"));
+		GameTests.Play(20, until: "combo: " + S(102276) + "12");
+		Assert.Same(gc.multTxtr[2], bar.sprite);
+		GameTests.Play(20, until: "combo: " + S(102276) + "20");
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "3"));
+		GameTests.Play(20, until: "combo: " + S(102276) + "30");
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "4"));
+		GameTests.Play(20, until: "combo: " + S(102276) + "32");
+		// 10 notes at 5, 10 at 10, 10 at 15, 2 at 20.
+		Assert.True(GameTests.Shows("pontos: 340"));
+	}
+
+	[Fact]
+	public void AMissingChartShowsTheErrorAndGoesBackToTheSongMenu()
+	{
+		Run.Start();
+		GameTests.StartSong(200, S(7024));
+		Run.Steps("seconds 3");
+		Assert.Equal(S(449248), Application.loadedLevelName);
+	}
+}
