@@ -131,7 +131,7 @@ namespace UnityEngine
 		public T GetComponentInParent<T>()
 		{
 			for (Transform t = transform; t != null; t = t.parentValue) { T c = t.go.GetComponents<T>().FirstOrDefault(); if (c != null) return c; }
-			return default(T);
+			return Engine.AddsOnRequest(typeof(T)) ? GetComponent<T>() : default(T);
 		}
 		public T[] GetComponentsInChildren<T>()
 		{
