@@ -64,6 +64,36 @@ public class CoinTests
 	}
 
 	[Fact]
+	public void TheMultiplayerPassIsBoughtInTheMultiplayerPanelForTenCoins()
+	{
+		using (GameServer server = new GameServer())
+		{
+			string user = System.IO.Path.Combine(server.Data, "fb-user.json");
+			System.IO.File.WriteAllText(user, "{\"id\":\"fbA\",\"first_name\":\"Ana\",\"email\":\"ana@mail.example\",\"friends\":{\"data\":[]}}");
+			Environment.SetEnvironmentVariable("FB_USER", user);
+			try
+			{
+				// Signed in (the panel's buttons are for signed-in players), ten tracks unlocked and yesterday's pass.
+				Run.Start(server.Url);
+				Run.Steps("seconds 2", "click botaoFB", "seconds 2");
+				PrefsStore.SetInt(S(442977), 10);
+				PrefsStore.SetString(S(456941), DateTime.UtcNow.AddHours(-30).ToString());
+				PrefsStore.SetInt(S(449828), 9);
+				OpenMenu();
+				Assert.Equal(0, PrefsStore.GetInt(S(456928)));
+				Run.Steps("click cr", "seconds 2", "click psMlt_Search", "seconds 1");
+				Assert.Equal(9, Coins());
+				Assert.Equal(0, PrefsStore.GetInt(S(456928)));
+				PrefsStore.SetInt(S(449828), 10);
+				Run.Steps("click cr", "seconds 2", "click psMlt_Search", "seconds 1");
+				Assert.Equal(0, Coins());
+				Assert.Equal(1, PrefsStore.GetInt(S(456928)));
+			}
+			finally { Environment.SetEnvironmentVariable("FB_USER", null); }
+		}
+	}
+
+	[Fact]
 	public void PassesLastADayFromTheirSavedTimeAndCostTenCoins()
 	{
 		Run.Start();
