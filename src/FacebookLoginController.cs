@@ -171,13 +171,13 @@ public class FacebookLoginController : MonoBehaviour {
 		GameObject.Find("carregandoBar").transform.localScale = new Vector3(0.1f, 1, 1);
 		int idGF = PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(442980));
 		WWWForm form = new WWWForm();
-		int musLibTT = PrefsStore.getPrefsInt("musLiberadas");
-		int coinsTT = PrefsStore.getPrefsInt("coins");
-		int coinsAt = PrefsStore.getPrefsInt("coinsAt");
+		int musLibTT = PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(442977));
+		int coinsTT = PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(449828));
+		int coinsAt = PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(449826));
 		// A coinsAt of 0 is raised to 1 and saved, so both the request and the signature below use
 		// at least 1.
 		if (coinsAt == 0) {
-			PrefsStore.setPrefsInt("coinsAt", 1);
+			PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(449826), 1);
 			coinsAt = 1;
 		}
 		form.AddField("idRede", idRede);
@@ -277,16 +277,16 @@ public class FacebookLoginController : MonoBehaviour {
 		// When the returned account differs from the one sent, or from the id held by
 		// CounterStore, the server's coin values replace the local ones outright.
 		if (id != idGFAtual || CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(442980)) != idGFAtual) {
-			PrefsStore.setPrefsInt("coins", moedaS);
-			PrefsStore.setPrefsInt("coinsAt", moedaAtS);
+			PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(449828), moedaS);
+			PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(449826), moedaAtS);
 			PrefsStore.setPrefsInt("coinsAtD", moedaAtS);
 		} else {
 			// For the same account, server coins win only when their coinsAt counter is higher, or
 			// equal with more coins. Local coins are never lowered for a matching counter.
-			if (PrefsStore.getPrefsInt("coinsAt") < moedaAtS || (PrefsStore.getPrefsInt("coinsAt") == moedaAtS && PrefsStore.getPrefsInt("coins") < moedaS)) {
-				PrefsStore.setPrefsInt("coinsAt", moedaAtS);
+			if (PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(449826)) < moedaAtS || (PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(449826)) == moedaAtS && PrefsStore.getPrefsInt(EmbeddedStringLoader.GetString(449828)) < moedaS)) {
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(449826), moedaAtS);
 				PrefsStore.setPrefsInt("coinsAtD", moedaAtS);
-				PrefsStore.setPrefsInt("coins", moedaS);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(449828), moedaS);
 			}
 		}
 		
@@ -685,7 +685,7 @@ public class FacebookLoginController : MonoBehaviour {
 		GameObject.Find("carregandoBar").transform.localScale = new Vector3(0, 1, 1);
 		GameObject.Find("configId").guiText.text = "ID: " + id;
 		PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(442980), id);
-		PrefsStore.setPrefsInt("musLiberadas", musLib);
+		PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(442977), musLib);
 		PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450393), "true");
 		GameStatus.mostraLoginNotLogado();
 		logCorreto = true;

@@ -41,8 +41,8 @@ public class LoginTests
 				.Replace('\'', '"').Replace("T0", t[0]).Replace("T3", t[3]));
 			// This phone: newer coins; a worse score on T0, two scores the server lacks (T1's detail
 			// record doesn't match its score, T2's does) and a better one on T3.
-			PrefsStore.SetInt("coins", 80);
-			PrefsStore.SetInt("coinsAt", 7);
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), 80);
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), 7);
 			string sep = S(36909);
 			CounterStore.SetInt(S(447623) + t[0] + "a", 300);
 			CounterStore.SetInt(S(447623) + t[1] + "a", 700);
@@ -57,7 +57,7 @@ public class LoginTests
 			Assert.True(Login().logCorreto);
 			Assert.Contains("configId: ID: 1", Host.Texts());
 			Assert.Equal("true", PrefsStore.GetString(S(450393)));
-			Assert.Equal(80, PrefsStore.GetInt("coins"));
+			Assert.Equal(80, PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828)));
 			Assert.Equal(900, PrefsStore.GetInt(S(447623) + t[0] + "a"));
 			Assert.Equal("fbB-Bia-2", File.ReadAllText(data + "/data/fb/" + PrefsStore.Md5("friends") + ".gf"));
 			JsonElement ana = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.Data, "login.json"))).RootElement
@@ -104,12 +104,12 @@ public class LoginTests
 
 			Run.Start(url);
 			SignInAsAna();
-			PrefsStore.SetInt("coins", 10);
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), 10);
 			Run.Steps("seconds 2", "click botaoFB", "seconds 1");
 
 			Assert.True(Login().deuErro);
 			Assert.False(Login().logCorreto);
-			Assert.Equal(10, PrefsStore.GetInt("coins"));
+			Assert.Equal(10, PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828)));
 			Assert.Equal(0, PrefsStore.GetInt(S(442980)));
 		}
 	}
