@@ -157,7 +157,8 @@ public partial class GameController : MonoBehaviour
                 CounterStore.Add(EmbeddedStringLoader.GetString(443034) + gameMode + stageName, 1);
                 PrefsStore.Set(EmbeddedStringLoader.GetString(443092), string.Empty);
             }
-            PrefsStore.Set(EmbeddedStringLoader.GetString(443092), statsRequest.text);
+            else
+                PrefsStore.Set(EmbeddedStringLoader.GetString(443092), statsRequest.text);
 
             string deviceKey = GameStatus.JoinFriendIds();
             // Without a device id, the user id as text is used as the key.

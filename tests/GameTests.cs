@@ -82,11 +82,11 @@ public class GameTests
 		Play(3);
 		float[] xs = GameObject.Find(S(449444)).transform.Cast<Transform>().Select(t => t.position.x).Distinct().ToArray();
 		Assert.All(xs, x => Assert.Contains(x, new[] { -3f, 0f, 3f }));
-		Play(14.5f);
-		// 24 notes: 10 at 5 points, 10 at 10, 4 at 15, plus the two holds' ticks; the multiplier
+		Play(17f);
+		// 28 notes: 10 at 5 points, 10 at 10, 8 at 15, plus the two holds' ticks; the multiplier
 		// went to 2 at the 10th hit and to 3 at the 20th.
-		Assert.True(Shows("combo: " + S(102276) + "24"));
-		Assert.True(Shows("pontos: 211"));
+		Assert.True(Shows("combo: " + S(102276) + "28"));
+		Assert.True(Shows("pontos: 271"));
 		Assert.True(Shows("multiplicador: " + S(23032) + "3"));
 	}
 
@@ -135,8 +135,8 @@ public class GameRuleTests
 		// The fifth lane's key on a three-lane song presses where no note comes.
 		Run.Steps("key " + S(6922), "frames 6");
 		Assert.True(GameTests.Shows("combo: " + S(102276) + "0"));
-		GameTests.Play(15, row => row == 12);
-		Assert.True(GameTests.Shows("combo: " + S(102276) + "11"));
+		GameTests.Play(16, row => row == 12);
+		Assert.True(GameTests.Shows("combo: " + S(102276) + "15"));
 	}
 
 	[Fact]
@@ -145,9 +145,9 @@ public class GameRuleTests
 		Run.Start();
 		GameTests.StartSong(1, S(22549));
 		Run.Steps("seconds 3.9");
-		GameTests.Play(17.5f, tap: true);
-		Assert.True(GameTests.Shows("combo: " + S(102276) + "24"));
-		Assert.True(GameTests.Shows("pontos: 210"));
+		GameTests.Play(20, tap: true);
+		Assert.True(GameTests.Shows("combo: " + S(102276) + "28"));
+		Assert.True(GameTests.Shows("pontos: 270"));
 	}
 
 	[Fact]
@@ -209,5 +209,87 @@ public class GameRuleTests
 		GameTests.StartSong(200, S(7024));
 		Run.Steps("seconds 3");
 		Assert.Equal(S(449248), Application.loadedLevelName);
+	}
+}
+
+/// <summary>A song's end: results, the best score, its posts and the buttons after it.</summary>
+public class ResultTests
+{
+	static string S(int id) { return EmbeddedStringLoader.GetString(id); }
+
+	/// <summary>What the Facebook login leaves: the account's id and the signed-in flag.</summary>
+	static void SignedIn()
+	{
+		PrefsStore.SetString(S(450393), "true");
+		PrefsStore.SetInt(S(442980), 7);
+		PrefsStore.SetString(S(448248), "fbA");
+	}
+
+	[Fact]
+	public void AFinishedSongShowsTheResultsKeepsTheBestScoreAndPostsIt()
+	{
+		using (GameServer server = new GameServer())
+		{
+			Run.Start(server.Url);
+			SignedIn();
+			GameTests.StartSong(1, S(7024));
+			Run.Steps("seconds 3.5");
+			GameTests.Play(26, until: "TextQB: 28");
+			string[] results = { "TextSongName: Track 1", "TextPontosGameOver: 271", "TextNB: 28", "TextComments: 100", "TextQB: 28", "TextTapinhas: 0", "TextMaiorTrecho: 0" };
+			Assert.All(results, t => Assert.Contains(t, Host.Texts()));
+			// Kept where the menu and the login read it, with its detail record and token.
+			string key = S(447623) + 1 + S(7024);
+			Assert.Equal(271, PrefsStore.GetInt(key));
+			Assert.Equal(271, CounterStore.mlm(key));
+			Assert.Equal(string.Join(S(36909), 1, S(7024), 271, 28, 100, 28, 0, 0, 0, ""), PrefsStore.GetString(S(450377) + 1 + S(7024)));
+			Assert.NotEqual("", CounterStore.mlk(S(450369) + S(7024)));
+			Assert.Contains("\"1|" + S(7024) + "|7\":{\"track\":\"1\",\"diff\":\"" + S(7024) + "\",\"user\":7,\"score\":271", System.IO.File.ReadAllText(System.IO.Path.Combine(server.Data, "scores.json")));
+			// A worse round leaves the best as it was, here and on the server.
+			GameTests.StartSong(1, S(7024));
+			Run.Steps("seconds 3.5");
+			GameTests.Play(26, row => row == 12 || row == 13, until: "TextQB: 26");
+			Assert.Contains("TextMaiorTrecho: 2", Host.Texts());
+			Assert.DoesNotContain("TextPontosGameOver: 271", Host.Texts());
+			Assert.Equal(271, PrefsStore.GetInt(key));
+			Assert.Contains("\"score\":271", System.IO.File.ReadAllText(System.IO.Path.Combine(server.Data, "scores.json")));
+		}
+	}
+
+	[Fact]
+	public void AFailedPostLeavesThePendingRecord()
+	{
+		Run.Start();
+		SignedIn();
+		GameTests.StartSong(1, S(7024));
+		Run.Steps("seconds 3.5");
+		GameTests.Play(26, until: "TextPontosGameOver: 271");
+		Assert.Equal(271, PrefsStore.GetInt(S(447623) + 1 + S(7024)));
+		Assert.Equal(string.Join(S(11471), 7, 271, System.DateTime.Now.Month), PrefsStore.GetString(S(22249) + 1 + S(7024) + S(41516) + 7));
+		Assert.Equal(1, CounterStore.mlm(S(443034) + 1 + S(7024)));
+	}
+
+	[Fact]
+	public void AfterTheResultsTheCoinButtonsPayThenRetryOrContinueFollow()
+	{
+		Run.Start();
+		GameTests.SaveChart(200, S(7024), "Short\n4\n2 0 0 0\n2.5 0 1 0\n");
+		GameTests.StartSong(200, S(7024));
+		Run.Steps("seconds 3.5");
+		GameTests.Play(12, until: "TextQB: 2");
+		Run.Steps("seconds 1.5");
+		// Retry and continue wait for a coin button: +1 without an ad, +5 with the rewarded ad.
+		Run.Steps("click " + S(448016), "seconds 1");
+		Assert.Contains("TextQB: 2", Host.Texts());
+		Run.Steps("click " + S(448049), "seconds 1");
+		Assert.Equal(1, PrefsStore.GetInt(S(449828)));
+		Run.Steps("click " + S(448016), "seconds 1");
+		Assert.DoesNotContain("TextQB: 2", Host.Texts());
+		Run.Steps("seconds 2.5");
+		GameTests.Play(12, row => row == 1, until: "TextQB: 1");
+		Run.Steps("seconds 1.5", "click " + S(448063), "seconds 1");
+		Assert.Equal(6, PrefsStore.GetInt(S(449828)));
+		Run.Steps("click " + S(448037), "seconds 3");
+		Assert.Equal(S(449248), Application.loadedLevelName);
+		Assert.Contains(S(455679) + ": 6", Host.Texts());
 	}
 }

@@ -26,10 +26,10 @@ function listXml(rows) {
   return '<?xml version="1.0" encoding="utf-8"?>\n<448330>\n' + lines.join('\n') + '\n</448330>\n';
 }
 
-// Placeholder chart until the game's chart format (src/Chart.cs) is set: one note a line, "seconds lane".
+// A chart in the game's format (top of src/Chart.cs): title, length in seconds, then "time hold lane sp" a note.
 function chart(id, lanes) {
-  const out = [];
-  for (let i = 0; i < 8; i++) out.push((1 + i * 0.25).toFixed(2) + ' ' + ((id + i) % lanes));
+  const out = ['Track ' + id, '10'];
+  for (let i = 0; i < 12; i++) out.push((2 + i * 0.5) + ' 0 ' + ((id + i) % lanes) + ' 0');
   return out.join('\n') + '\n';
 }
 
