@@ -52,7 +52,7 @@ public class FacebookLoginController : MonoBehaviour {
 			Debug.Log("Sem permissão do jogador");
 			deuErroLoginD = true;
 		} else {
-			PrefsStore.setPrefsString("fbUserId", FB.UserId);
+			PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(448248), FB.UserId);
 			jogData();
 		}
 	}

@@ -749,7 +749,7 @@ public partial class menuMus : MonoBehaviour
 	
 	IEnumerator TrackRoutine(string key, bool reload, bool showInfo)
 	{
-		return EmptyRoutine(key);
+		return EmptyRoutine(key, reload);
 	}
 
 	IEnumerator SaveRoutine(string url, string data, int mode, string path, bool append)

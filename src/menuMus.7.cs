@@ -6,12 +6,11 @@ using UnityEngine.UI;
 
 public partial class menuMus : MonoBehaviour {
 
-    private IEnumerator EmptyRoutine(string Password)
+    private IEnumerator EmptyRoutine(string Password, bool HasError)
     {
         float Delay = Time.realtimeSinceStartup;
         bool IsSubmitting = false;
         bool IsRetry = false;
-        bool HasError = false;
         // Each run stores a fresh random token from 0 to 99 in a shared field and keeps its own
         // copy. A newer run overwrites the field, and the row loop then sees a mismatch and stops
         // this older run.
@@ -168,8 +167,8 @@ public partial class menuMus : MonoBehaviour {
             }
         }
         bool IsDone = false;
-        // A reload happens only when the song changed, a pending entry exists, or the mode
-        // changed. Otherwise the list already on screen is shown again after a short wait.
+        // A reload happens only on a refresh, when the song changed, a pending entry exists, or
+        // the mode changed. Otherwise the list already on screen is shown again after a short wait.
         if (ShareText != Password || HasError || FbShareCount != FbPendingCount)
         {
             ShareText = Password;

@@ -43,8 +43,9 @@ public partial class menuMus : MonoBehaviour
 			} else {
 				GameStatus.CacheTexture (idFB, imageRequest.texture);
 				// The cache file is overwritten on every successful load, keeping it in step with
-				// the server copy.
-				FileHelper.WriteAllBytes (cacheFile, imageRequest.bytes);
+				// the server copy, when the cache folder exists (it is not created here).
+				if (DirectoryHelper.DirectoryExists (cacheBase))
+					FileHelper.WriteAllBytes (cacheFile, imageRequest.bytes);
 			}
 		}
 
