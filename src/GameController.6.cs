@@ -517,14 +517,14 @@ public partial class GameController : MonoBehaviour
 
 		Dictionary<string, object> data = message as Dictionary<string, object>;
 
-		bool cond = data.ContainsKey("error") && data["error"].ToString() == EmbeddedStringLoader.GetString(442598);
+		bool cond = data.ContainsKey(EmbeddedStringLoader.GetString(442603)) && data[EmbeddedStringLoader.GetString(442603)].ToString() == EmbeddedStringLoader.GetString(442598);
 		if (!cond)
 		{
 			return;
 		}
 
 		// Handled only while MaxLives is 3 and the ranking is not shown.
-		bool isComment = data["type"].ToString() == EmbeddedStringLoader.GetString(40992) && MaxLives == 3 && !IsRankShown;
+		bool isComment = data[EmbeddedStringLoader.GetString(36678)].ToString() == EmbeddedStringLoader.GetString(40992) && MaxLives == 3 && !IsRankShown;
 
 		if (isComment)
 		{
@@ -585,7 +585,7 @@ public partial class GameController : MonoBehaviour
 
 		// This is checked even if the comment branch ran. Raising MaxLives from 3 to 4 makes it
 		// happen once and also closes the branch above.
-		bool again = data["type"].ToString() == EmbeddedStringLoader.GetString(41888) && MaxLives == 3;
+		bool again = data[EmbeddedStringLoader.GetString(36678)].ToString() == EmbeddedStringLoader.GetString(41888) && MaxLives == 3;
 
 		if (again)
 		{

@@ -249,7 +249,7 @@ public partial class GameController : MonoBehaviour {
 					IsShareEnabled = true;
 
 					if (IsVungleLoaded) {
-						Connection.SendCommand("play", EmbeddedStringLoader.GetString(33487), EmbeddedStringLoader.GetString(6947), "", "", "");
+						Connection.SendCommand(EmbeddedStringLoader.GetString(449259), EmbeddedStringLoader.GetString(33487), EmbeddedStringLoader.GetString(6947), "", "", "");
 						yield return new WaitForSeconds(0.5f);
 						screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189));
 					}
@@ -257,7 +257,7 @@ public partial class GameController : MonoBehaviour {
 				}
 
 				if (IsVungleLoaded && IsWaiting) {
-					Connection.SendCommand("play", EmbeddedStringLoader.GetString(33487), "", "", "", "");
+					Connection.SendCommand(EmbeddedStringLoader.GetString(449259), EmbeddedStringLoader.GetString(33487), "", "", "", "");
 					yield return new WaitForSeconds(0.5f);
 					screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189));
 					yield break;
@@ -289,7 +289,7 @@ public partial class GameController : MonoBehaviour {
 
 		if (IsVungleLoaded && Level == 4 && isLeader) { 
 			OpponentPanel.transform.localPosition = new Vector3(0f, 0f, 0f); 
-			Connection.SendCommand("play", "GOUNLIMITED","","","","");
+			Connection.SendCommand(EmbeddedStringLoader.GetString(449259), "GOUNLIMITED","","","","");
 
 			// Waits in 0.2 s steps with no timeout until IsMatched is set elsewhere.
 			while (!IsMatched) {

@@ -72,6 +72,24 @@ public class MultiplayerTests
 		return sock;
 	}
 
+	/// <summary>
+	/// Ana (the game) and Bea search and join a room. multiplayer drops every decoded payload at the
+	/// hidden marker S(442560) (see the issue note), so Ana's search and join go through the game's
+	/// socket as multiplayer's handlers would send them. Returns the roster Bea gets with both.
+	/// </summary>
+	static JsonElement Meet(socket sock, Player bea, List<object> rooms)
+	{
+		bea.Next(S(112578), m => Key(m, 442426) == S(33487));
+		sock.SendCommand(S(397705), "", S(33487), S(448733), S(41000), "");
+		Until(() => rooms.Count > 0);
+		string room = ((List<object>)((Dictionary<string, object>)rooms[0])[S(36678)])[0].ToString();
+		sock.SendCommand(S(443257), room, "", "", "", "");
+		bea.Room(S(397705), "", S(33487));
+		Assert.Equal(room, bea.Next(S(402250), m => Key(m, 442603) == S(398663)).GetProperty(S(36678))[0].GetString());
+		bea.Room(S(443257), room);
+		return bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 2);
+	}
+
 	[Fact]
 	public void LobbyConnectsLogsInAndMeetsASecondPlayerInARoom()
 	{
@@ -85,18 +103,8 @@ public class MultiplayerTests
 		Assert.Equal(S(397584), login[S(442603)]);
 		Assert.Equal(S(33487), login[S(442426)]);
 
-		// multiplayer drops every decoded payload at the hidden marker S(442560) (see the issue note),
-		// so the room search and join go through the game's socket as its handlers would send them.
 		using Player bea = new Player(server.Url, "Bea", "fb-bea", 8);
-		bea.Next(S(112578), m => Key(m, 442426) == S(33487));
-		sock.SendCommand(S(397705), "", S(33487), S(448733), S(41000), "");
-		Until(() => rooms.Count > 0);
-		string room = ((List<object>)((Dictionary<string, object>)rooms[0])[S(36678)])[0].ToString();
-		sock.SendCommand(S(443257), room, "", "", "", "");
-		bea.Room(S(397705), "", S(33487));
-		Assert.Equal(room, bea.Next(S(402250), m => Key(m, 442603) == S(398663)).GetProperty(S(36678))[0].GetString());
-		bea.Room(S(443257), room);
-		JsonElement roster = bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 2);
+		JsonElement roster = Meet(sock, bea, rooms);
 		Assert.Equal(new[] { "Ana", "Bea" }, roster.GetProperty(S(36678)).EnumerateArray().Select(p => p.GetProperty(S(4800)).GetString()));
 		Until(() => Rosters(rooms).Any(l => l.Count == 2));
 
@@ -120,5 +128,36 @@ public class MultiplayerTests
 		Until(() => messages.Count > 0);
 		server.Dispose();
 		Until(() => Host.Texts().Contains(S(454199) + ": " + S(397670)));
+	}
+
+	[Fact]
+	public void InTheRoundTheLiveScoresReorderThePlayers()
+	{
+		using GameServer server = new GameServer();
+		List<object> messages = new List<object>(), rooms = new List<object>();
+		socket sock = EnterLobby(server, messages, rooms);
+		Until(() => messages.Count > 0);
+		using Player bea = new Player(server.Url, "Bea", "fb-bea", 8);
+		Meet(sock, bea, rooms);
+		// Ready, a vote for track 1 (shipped with the game), the track ready: the round starts.
+		sock.SendCommand(S(442598), S(46560), "", "", "", "");
+		bea.Game(S(46560));
+		bea.Next(S(112578), m => Key(m, 36678) == S(41000));
+		sock.SendCommand(S(442598), S(41000), "1", "", "", "");
+		bea.Game(S(41000), "1");
+		Assert.Equal("1", Key(bea.Next(S(112578), m => Key(m, 36678) == S(41002)), 447623));
+		sock.SendCommand(S(442598), S(41002), "", "", "", "");
+		bea.Game(S(41002));
+		bea.Next(S(112578), m => Key(m, 36678) == S(40996));
+		Until(() => messages.Cast<Dictionary<string, object>>().Any(m => m.TryGetValue(S(36678), out object t) && (string)t == S(40996)));
+
+		// Ana's game scene, with the socket object kept, waits for the others; then both get the player list.
+		GameTests.StartSong(1, S(22549));
+		bea.Emit(S(449259), "GOUNLIMITED");
+		Until(() => GameTests.Shows(S(448241) + ": 1" + S(38246) + "2"));
+		bea.Next(S(402268), m => m.GetString() == "fb-ana;1|fb-bea;2");
+		// Bea's live score puts her first: her row shows it and Ana's place becomes 2 of 2.
+		bea.Emit(S(449259), "120");
+		Until(() => GameTests.Shows("score: 120") && GameTests.Shows(S(448241) + ": 2" + S(38246) + "2"));
 	}
 }
