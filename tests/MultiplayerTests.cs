@@ -21,10 +21,10 @@ public class MultiplayerTests
 		{
 			client = new SocketIOClient.SocketIO(url, new SocketIOClient.SocketIOOptions { Transport = SocketIOClient.Transport.TransportProtocol.WebSocket });
 			client.OnAny((e, r) => got.Add(Tuple.Create(e, r.GetValue(0))));
-			client.ConnectAsync().Wait(5000);
 			string tag = S(41000);
 			string hash = PrefsStore.mmp(S(402262) + tag + id + S(402257)).ToLower();
-			Emit(S(112578), S(402190) + S(397584) + S(402234) + name + S(402373) + uid + S(402394) + id + S(402413) + hash + S(402402) + tag + S(402238));
+			client.OnConnected += (s, e) => client.EmitAsync(S(112578), S(402190) + S(397584) + S(402234) + name + S(402373) + uid + S(402394) + id + S(402413) + hash + S(402402) + tag + S(402238));
+			client.ConnectAsync();
 		}
 		public void Emit(string e, string text) { client.EmitAsync(e, text).Wait(5000); }
 		public void Room(string command, string first, string second = "") { Emit(S(402250), S(402190) + command + S(402182) + first + S(402198) + second + S(402222) + S(448733) + S(402214) + S(41000) + S(402238)); }
