@@ -315,12 +315,13 @@ public partial class menuMus : MonoBehaviour
 				// Both saved values are set to zero before every track start.
 				PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), 0f);
 				PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), 0f);
-				int @int = PrefsStore.mmj(EmbeddedStringLoader.GetString(447623) + this.MusPreviousIndex + this.UserId);
+				// The count is kept under the track id (column 5), as the list reads it.
+				int @int = PrefsStore.mmj(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId);
 				// Copies the saved count into CounterStore only when it is not zero and differs,
 				// which avoids a write and a flush on every start.
-				if (@int != 0 && @int != CounterStore.mlm(EmbeddedStringLoader.GetString(447623) + this.MusPreviousIndex + this.UserId))
+				if (@int != 0 && @int != CounterStore.mlm(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId))
 				{
-					CounterStore.mlg(EmbeddedStringLoader.GetString(447623) + this.MusPreviousIndex + this.UserId, @int);
+					CounterStore.mlg(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId, @int);
 					CounterStore.mly();
 				}
 

@@ -175,19 +175,18 @@ public partial class menuMus : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Opens a track by id: mode 1 checks the audio folder named by the "map-&lt;id&gt;" pref, mode
-	/// 2 the "map-&lt;id&gt;-basic" pref; any other mode does nothing.
+	/// Opens a track by id: mode 1 checks the audio file the download saves under the hash of
+	/// 447623+id, mode 2 the last file it saves (447623+id+447619); any other mode does nothing.
 	/// </summary>
 	void LoadTrackAudio(int trackId, int mode)
 	{
 		if(mode == 1)
 		{
-			string missaoIni = PrefsStore.mmp("map-" + trackId);
+			string missaoIni = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackId);
 			
-			// The audio counts as present only when fullSong.ogg sits in that folder under
-			// persistentDataPath; if the pref is empty the path points straight under
-			// persistentDataPath.
-			bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + "/" + missaoIni + "/fullSong.ogg");
+			// The audio counts as present only when the file DownloadRoutine saved is there, so a
+			// downloaded track is not fetched again.
+			bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + missaoIni + EmbeddedStringLoader.GetString(447639));
 			
 			if(pecaEx)
 			{
@@ -204,9 +203,9 @@ public partial class menuMus : MonoBehaviour
 		{
 			if(mode == 2)
 			{
-				string missaoIni = PrefsStore.mmp("map-" + trackId + "-basic");
+				string missaoIni = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackId + EmbeddedStringLoader.GetString(447619));
 				
-				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + "/" + missaoIni + "/fullSong.ogg");
+				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + missaoIni + EmbeddedStringLoader.GetString(447639));
 				
 				if(pecaEx)
 				{
@@ -314,25 +313,25 @@ public partial class menuMus : MonoBehaviour
 		// other row this method writes the prefs and stops.
 		if(MusListController.GetCell(MusPreviousIndex, 7) == EmbeddedStringLoader.GetString(41000))
 		{
-			// The folder name is title and author joined by "$"; "!" is stripped and one separator
-			// is replaced, so the same row always maps to the same folder.
-			CachedRegion = MusListController.GetCell(MusPreviousIndex,0) + "$" + MusListController.GetCell(MusPreviousIndex,1);
+			// The folder name is title and author joined by 447627; 113287 is stripped and one
+			// separator is replaced, as the list builds it, so the same row always maps to the same folder.
+			CachedRegion = MusListController.GetCell(MusPreviousIndex,0) + EmbeddedStringLoader.GetString(447627) + MusListController.GetCell(MusPreviousIndex,1);
 			
-			CachedRegion = CachedRegion.Replace ("!","");
+			CachedRegion = CachedRegion.Replace (EmbeddedStringLoader.GetString(113287),"");
 			CachedRegion = CachedRegion.Replace(EmbeddedStringLoader.GetString(38246), EmbeddedStringLoader.GetString(11471));
 			
-			if(!DirectoryHelper.DirectoryExists(DeviceRegion + "/" + CachedRegion))
+			if(!DirectoryHelper.DirectoryExists(DeviceRegion + EmbeddedStringLoader.GetString(443642) + CachedRegion))
 			{
 				// The folder is created only with permission; without it the file list stays empty
 				// and the row falls into the no-files branch.
 				if(HasPermission)
-					DirectoryHelper.CreateDirectory(DeviceRegion + "/" + CachedRegion);
+					DirectoryHelper.CreateDirectory(DeviceRegion + EmbeddedStringLoader.GetString(443642) + CachedRegion);
 			}
 			
 			string[] scr;
 			if(HasPermission)
 			{
-				scr = DirectoryHelper.GetFiles(DeviceRegion + "/" + CachedRegion + EmbeddedStringLoader.GetString(38246), "?**" );
+				scr = DirectoryHelper.GetFiles(DeviceRegion + EmbeddedStringLoader.GetString(443642) + CachedRegion + EmbeddedStringLoader.GetString(38246), EmbeddedStringLoader.GetString(456229) );
 			}
 			else
 			{
@@ -436,9 +435,9 @@ public partial class menuMus : MonoBehaviour
 			{
 				// The folder has files, but playing still needs the basic audio for the id in
 				// column 5; without it the download is started instead.
-				string teStr = PrefsStore.mmp("map-" + MusListController.GetCell(MusPreviousIndex,5) + "-basic");
+				string teStr = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + MusListController.GetCell(MusPreviousIndex,5) + EmbeddedStringLoader.GetString(447619));
 				
-				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + "/" + teStr + "/fullSong.ogg");
+				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + teStr + EmbeddedStringLoader.GetString(447639));
 				if(pecaEx)
 				{
 					
@@ -446,9 +445,9 @@ public partial class menuMus : MonoBehaviour
 					// when several are present.
 					string cc = Path.GetFileName(scr[0]);
 					
-					bool kk = FileHelper.FileExists(DeviceRegion + "/" + CachedRegion + ".txt");
+					bool kk = FileHelper.FileExists(DeviceRegion + EmbeddedStringLoader.GetString(443642) + CachedRegion + EmbeddedStringLoader.GetString(457174));
 					
-					// Without the row's .txt record, or when forceReload is set, the chart is
+					// Without the row's 457174 record, or when forceReload is set, the chart is
 					// opened directly; otherwise the saved result is read and the rank panel is
 					// shown.
 					if(!kk || forceReload)
@@ -473,10 +472,11 @@ public partial class menuMus : MonoBehaviour
 					}
 					else
 					{
-						string txtFile = FileHelper.ReadAllText(DeviceRegion + "/" + CachedRegion + ".txt");
+						string txtFile = FileHelper.ReadAllText(DeviceRegion + EmbeddedStringLoader.GetString(443642) + CachedRegion + EmbeddedStringLoader.GetString(457174));
 						// The record holds entries split on the first character of that string,
-						// each as "key|value"; for example "sco|1200" sets scoreO to 1200. Unknown
-						// keys are skipped, and a later duplicate key overrides an earlier one.
+						// each as key, the first character of 38151, value: key 457098 sets scoreO,
+						// 457095 perceO, 4800 namOS. Unknown keys are skipped, and a later duplicate
+						// key overrides an earlier one.
 						string[] txtLines = txtFile.Split(EmbeddedStringLoader.GetString(40171)[0]);
 						string[] txtWords;
 						
@@ -486,22 +486,22 @@ public partial class menuMus : MonoBehaviour
 						
 						for(int i = 0; i < txtLines.Length; i++)
 						{
-							txtWords = txtLines[i].Split('|');
-							if(txtWords[0] == "sco")
+							txtWords = txtLines[i].Split(EmbeddedStringLoader.GetString(38151)[0]);
+							if(txtWords[0] == EmbeddedStringLoader.GetString(457098))
 							{
 								scoreO = float.Parse(txtWords[1], numberFormat);
 							}
-							if(txtWords[0] == "per")
+							if(txtWords[0] == EmbeddedStringLoader.GetString(457095))
 							{
 								perceO = float.Parse(txtWords[1], numberFormat);
 							}
-							if(txtWords[0] == "nam")
+							if(txtWords[0] == EmbeddedStringLoader.GetString(4800))
 							{
 								namOS = txtWords[1];
 							}
 						}
 						
-						// A stored "nam" entry replaces the file name only when it is not empty.
+						// A stored 4800 entry replaces the file name only when it is not empty.
 						if(namOS != cc && namOS != "")
 						{
 							cc = namOS;

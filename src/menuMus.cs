@@ -494,8 +494,8 @@ public partial class menuMus : MonoBehaviour
 		ShareButtonGO.GetComponent<Button>().onClick.AddListener(OnSyncRequested);
 		ShareButtonGO.GetComponent<Button>().interactable = false;
 		
-		GameObject.Find("psMlt_CrHj_").GetComponent<Button>().onClick.AddListener(OnSyncFlagRequested);
-		GameObject.Find("psMlt_CrHj_").GetComponent<Button>().interactable = false;
+		GameObject.Find(EmbeddedStringLoader.GetString(444725)).GetComponent<Button>().onClick.AddListener(OnSyncFlagRequested);
+		GameObject.Find(EmbeddedStringLoader.GetString(444725)).GetComponent<Button>().interactable = false;
 
 		GameObject.Find("BtnPwOnline").GetComponent<Button>().onClick.AddListener(OnRewardRequested);
 		GameObject.Find("BtnPwOnline").GetComponent<Button>().interactable = false;

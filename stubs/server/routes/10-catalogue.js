@@ -1,6 +1,7 @@
 // The catalogue and the track files. Paths are built by the game from ids (their digits here):
 // musListX asks S(448285)+S(406930) for the list's version and S(448285)+S(406595) for the list file;
-// the menu and multiplayer ask <base>+S(452116)+trackId+suffix for a track's files.
+// the menu and multiplayer ask <base>+S(452116)+trackId+suffix for a track's files (menuMus.6.cs
+// DownloadRoutineState: charts 452147/452297/452295 and audio 452317, or in mode 2 the charts and 452314/452307/452329).
 // The version is files/catalogue-version.txt; the list is files/catalogue.json written as XML, encrypted
 // as the game's afc reads it: Base64 of IV + AES-256-CBC, key = SHA-256 of the key the game passes (S(447679)).
 // The XML's names are the ids' digits (root S(448330), attributes as musListX reads them); the game
@@ -13,6 +14,9 @@ const crypto = require('crypto');
 const LIST_KEY = '447679';
 const CHARTS = { 452147: 3, 452297: 4, 452295: 5 }; // the 3-, 4- and 5-lane charts (saved under S(22549), S(438240), S(7024))
 const AUDIO = '452317';
+// The three more files a track of the player's own folder (menu mode 2) fetches; the game reads
+// only that they were saved, so each is a line of text.
+const OTHER = ['452314', '452307', '452329'];
 
 function encrypt(text, key) {
   const iv = crypto.randomBytes(16);
@@ -50,9 +54,10 @@ module.exports = (ctx) => {
   ctx.route('/448285406930', (req, res) => ctx.send(res, fs.readFileSync(file('catalogue-version.txt'), 'utf8').trim()));
   ctx.route('/448285406595', (req, res) =>
     ctx.send(res, encrypt(listXml(JSON.parse(fs.readFileSync(file('catalogue.json'), 'utf8'))), LIST_KEY)));
-  ctx.route(/^\/.*452116(\d+)(452147|452297|452295|452317)$/, (req, res) => {
+  ctx.route(/^\/.*452116(\d+)(452147|452297|452295|452317|452314|452307|452329)$/, (req, res) => {
     const id = Number(req.match[1]);
     if (req.match[2] === AUDIO) return ctx.send(res, wav(id, 3), 'audio/wav');
+    if (OTHER.includes(req.match[2])) return ctx.send(res, 'file ' + req.match[2] + ' of track ' + id + '\n');
     ctx.send(res, chart(id, CHARTS[req.match[2]]));
   });
 };
