@@ -25,9 +25,10 @@ public static class GameScene
 		}
 		GameObject game = new GameObject("GameController");
 		game.AddComponent<Chart>();
-		game.AddComponent<Musica>();
 		game.AddComponent<ScreenFader>();
 		GameController gc = game.AddComponent<GameController>();
+		// Musica starts after GameController, whose Start adds the video player (mode 3) that Musica's Start looks up.
+		game.AddComponent<Musica>();
 		// The pause menu's buttons and the results' labels sit on their panels, shown with them.
 		gc.pauseControlGO = new GameObject("pauseControl");
 		foreach (int id in new[] { 449532, 449502, 449515, 449521 })
