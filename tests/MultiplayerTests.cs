@@ -117,6 +117,12 @@ public class MultiplayerTests
 		// Bea gets ready: Ana's socket hands on the roster with Bea ready.
 		bea.Game(S(46560));
 		Until(() => Rosters(rooms).Any(l => l.Any(p => (string)p[S(4800)] == "Bea" && (string)p["status"] == "1")));
+
+		// Ana leaves: Bea's room has her alone, the socket object is gone and the song menu is back.
+		Run.Steps("click " + S(454592), "seconds 2");
+		bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 1);
+		Assert.Equal(S(449248), Application.loadedLevelName);
+		Assert.Null(GameObject.Find(S(448237)));
 	}
 
 	[Fact]
