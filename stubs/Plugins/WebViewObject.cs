@@ -2,7 +2,7 @@
 // it runs no page. Loading an existing file answers READYTOGO as the page does when its player is
 // ready; the page's functions (calculate, playhover, play, pause, stop) answer with the page's
 // messages, and while playing the time since secStart advances with game time, sent as
-// "time|buffer" every 0.1 s; at the end the last time is sent and the clock stops (the page's
+// "time|buffer" every frame; at the end the last time is sent and the clock stops (the page's
 // ended state). Every video lasts Length seconds.
 using System;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ public class WebViewObject : MonoBehaviour
 	public bool Visible;
 	Action<string> cb, err;
 	readonly Queue<string> messages = new Queue<string>();
-	float start, time, duration, nextTick;
+	float start, time, duration;
 	bool playing;
 
 	public void Init(Action<string> cb = null, Action<string> err = null, Action<string> httpErr = null, bool enableWKWebView = false)
@@ -58,7 +58,7 @@ public class WebViewObject : MonoBehaviour
 		{
 			time = Mathf.Min(time + Time.deltaTime, duration);
 			playing = time < duration;
-			if (Time.time >= nextTick || !playing) { nextTick = Time.time + 0.1f; messages.Enqueue(Text(time) + "|1"); }
+			messages.Enqueue(Text(time) + "|1");
 		}
 		while (messages.Count > 0) cb?.Invoke(messages.Dequeue());
 	}
