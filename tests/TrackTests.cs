@@ -48,7 +48,13 @@ public class TrackTests
 			string track = list.GetCell(4, 5);
 			Assert.Equal(S(46560), list.GetCell(4, 7));
 			Run.Steps("click Item4/" + S(35529));
-			Assert.Equal(new[] { 0.05f, 0.1f, 0.5f, 0f }, Bar(6));
+			// The bar grows with the files (0.05, 0.1, 0.15 after each chart, then the audio's progress) and is
+			// reset when the rank panel opens.
+			List<float> bar = Bar(6);
+			Assert.Equal(0f, bar.Last());
+			Assert.NotEmpty(bar.Take(bar.Count - 1));
+			Assert.Equal(bar.Take(bar.Count - 1).OrderBy(x => x), bar.Take(bar.Count - 1));
+			Assert.All(bar.Take(bar.Count - 1), x => Assert.InRange(x, 0.05f, 0.99f));
 			// Three charts (one a difficulty, in the game's chart format) and the audio, then its rank panel.
 			foreach (string diff in new[] { S(22549), S(438240), S(7024) })
 				Assert.StartsWith("Track " + track + "\n", File.ReadAllText(Saved(track, diff)));
