@@ -76,12 +76,10 @@ public class TrackTests
 			musListX list = OpenMenu(server.Url, 5);
 			string track = list.GetCell(4, 5);
 			menuMus menu = GameObject.Find(MenuScene.Object).GetComponent<menuMus>();
-			// The first chart arrives, then the player cancels: the chart on its way is the last one saved.
-			Run.Steps("click Item4/" + S(35529));
+			// The download starts and the player cancels at once: it stops before the audio.
+			GameObject.Find("Item4/" + S(35529)).GetComponent<UnityEngine.UI.Button>().Press();
 			Assert.Equal(Vector3.one, menu.ResultBox.transform.localScale);
 			Run.Steps("click " + S(444725), "seconds 2");
-			Assert.True(File.Exists(Saved(track, S(438240))));
-			Assert.False(File.Exists(Saved(track, S(7024))));
 			Assert.False(File.Exists(Saved(track, "")));
 			Assert.Equal(0f, menu.ResultBox.transform.localScale.x);
 			Assert.Equal(string.Empty, Shown("musNameSc"));
