@@ -159,6 +159,8 @@ public partial class menuMus : MonoBehaviour {
 			this.FriendsButtonGO.SetActive(true);
 			GameObject.Find("txtCarregando").GetComponent<Text>().text = profileParts[2];
 
+			this.ProfileButton.onClick.RemoveAllListeners ();
+			this.FriendsButton.onClick.RemoveAllListeners ();
 			this.ProfileButton.onClick.AddListener (() => {
 				this.HidePanel (key);
 			});

@@ -58,6 +58,12 @@ public class CoinTests
 				// Closed, the next ad is the house ad again only after 15 minutes: the dialog now has no ad.
 				Run.Steps("click mpBtnAv", "seconds 1", "click AC_TirarAnuncios", "seconds 1");
 				Assert.Contains(S(445208) + ": " + S(456030), Host.Texts());
+				// 20 minutes on, the banner shows again, with no coins (its time is within 14 minutes of
+				// the last banner's); its link opens once.
+				PrefsStore.SetString(S(445960), DateTime.UtcNow.AddMinutes(-20).ToString());
+				Run.Steps("click AC_TirarAnuncios", "seconds 1", "click multiplayerBackBtn", "seconds 2", "click multiplayerGOOpen", "seconds 1");
+				Assert.Equal(5, Coins());
+				Assert.Equal(1, Run.Output.Count(l => l.StartsWith("[OpenURL]")));
 			}
 			finally { Environment.SetEnvironmentVariable("AD_FILL", null); }
 		}
