@@ -36,9 +36,10 @@ public class GameTests
 	public static void Play(float seconds, System.Func<int, bool> miss = null, bool tap = false, string until = null)
 	{
 		Nota[] holding = new Nota[5];
-		for (int f = 0; f < seconds * 60 && (until == null || !Shows(until)); f++)
+		Transform pool = GameObject.Find(S(449444)).transform;
+		for (int f = 0; f < seconds * 60 && (until == null || f % 6 != 0 || !Shows(until)); f++)
 		{
-			foreach (Transform t in GameObject.Find(S(449444)).transform)
+			foreach (Transform t in pool)
 			{
 				Nota n = t.GetComponent<Nota>();
 				if (n == null || !t.gameObject.activeSelf || n.acertada != 0 || holding[n.qNota] != null) continue;
@@ -181,7 +182,7 @@ public class GameRuleTests
 	}
 
 	[Fact]
-	public void TheMultiplierStepsUpAt10_20And30HitsAndItsBarFollows()
+	public void TheMultiplierStepsUpAt10_20And30HitsAndAKeyboardRoundIsNotKept()
 	{
 		Run.Start();
 		GameTests.SaveChart(200, S(7024), "Downloaded\n22\n" + string.Concat(Enumerable.Range(0, 32).Select(i => (2 + i * 0.5f).ToString(System.Globalization.CultureInfo.InvariantCulture) + " 0 0 0\n")));
@@ -200,6 +201,10 @@ public class GameRuleTests
 		GameTests.Play(20, until: "combo: " + S(102276) + "32");
 		// 10 notes at 5, 10 at 10, 10 at 15, 2 at 20.
 		Assert.True(GameTests.Shows("pontos: 340"));
+		// Over 29 key releases in a round: the results say so and no best score is kept.
+		GameTests.Play(10, until: "TextQB: 32");
+		Assert.True(GameTests.Shows("TextVideoName: " + S(449603)));
+		Assert.Equal(0, PrefsStore.GetInt(S(447623) + 200 + S(7024)));
 	}
 
 	[Fact]
