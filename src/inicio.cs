@@ -34,7 +34,7 @@ public class inicio : MonoBehaviour {
 	private string idTextPrefix = EmbeddedStringLoader.GetString(445415);
 	private string s1 = string.Empty;
 	private string idTextSuffix = EmbeddedStringLoader.GetString(445437);
-	public static string languageCode = "pt";
+	public static string languageCode = EmbeddedStringLoader.GetString(448258);
 
 	void Awake()
 	{
@@ -87,7 +87,7 @@ public class inicio : MonoBehaviour {
 			StartCoroutine(CheckForUpdate());
 		}
 		// An empty saved value means no choice yet, so the device language picks one below. For
-		// Portuguese, languageCode keeps its default "pt".
+		// Portuguese, languageCode keeps its default, S(448258).
 		if (PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009)) != string.Empty)
 		{
 			languageCode = PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009));
@@ -107,7 +107,7 @@ public class inicio : MonoBehaviour {
 		{
 			if (Application.systemLanguage == SystemLanguage.Portuguese)
 			{
-				PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), "pt");
+				PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(448258));
 			}
 			else if (Application.systemLanguage == SystemLanguage.Spanish)
 			{
@@ -242,8 +242,8 @@ public class inicio : MonoBehaviour {
 				if (this.released)
 				{
 					this.audioSrc.audio.Play();
-					PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), "pt");
-					SetLanguage("pt");
+					PlayerPrefs.SetString(EmbeddedStringLoader.GetString(448009), EmbeddedStringLoader.GetString(448258));
+					SetLanguage(EmbeddedStringLoader.GetString(448258));
 					GameObject.Find("bandeira").transform.localPosition = new Vector3(0.43f, 0.647f, 1.21f);
 				}
 			}
@@ -358,7 +358,7 @@ public class inicio : MonoBehaviour {
 					// string.
 					if (inicio.exitAction == 2)
 					{
-						if (inicio.languageCode == "pt")
+						if (inicio.languageCode == EmbeddedStringLoader.GetString(448258))
 						{
 							GameObject.Find("sairNao/nomeBotao").guiText.text = EmbeddedStringLoader.GetString(445889);
 						}
@@ -521,7 +521,7 @@ public class inicio : MonoBehaviour {
 	
 	void SetLanguage(string id)
 	{
-		if (id == "pt")
+		if (id == EmbeddedStringLoader.GetString(448258))
 		{	
 			GameObject.Find(EmbeddedStringLoader.GetString(445913)).guiText.text = EmbeddedStringLoader.GetString(445929);
 			GameObject.Find("botaoFB/nomeBotao").guiText.text = "Conectar";

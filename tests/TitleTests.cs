@@ -21,7 +21,7 @@ public class TitleTests
 		Assert.True(Directory.Exists(Application.persistentDataPath + S(445047)));
 		// The settings panel holds the language buttons.
 		Run.Steps("tap " + S(449521), "seconds 1", "tap botaoPT", "tap pauseBotao", "seconds 1");
-		Assert.Equal("pt", PlayerPrefs.GetString(S(448009)));
+		Assert.Equal(S(448258), PlayerPrefs.GetString(S(448009)));
 		Assert.Contains(Host.Texts(), t => t == "carregandoTxt: Carregando...");
 		Run.Steps("tap " + TitleScene.PlayButton, "seconds 3");
 		Assert.Equal(S(444031), Application.loadedLevelName);
