@@ -392,9 +392,9 @@ public class FacebookLoginController : MonoBehaviour {
 		int pontosCs;
 				
 		for (i = 0; i < tamanho; i++) {
-			int pontosA = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a");
-			int pontosB = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b");
-			int pontosC = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c");
+			int pontosA = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549));
+			int pontosB = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240));
+			int pontosC = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024));
 			
 			pontosAs = ptsGFServer(outroJog, this.lista.GetCell(i, 5), "a");
 			pontosBs = ptsGFServer(outroJog, this.lista.GetCell(i, 5), "b");
@@ -415,7 +415,7 @@ public class FacebookLoginController : MonoBehaviour {
 			if (pontosA + pontosB + pontosC != pontosAs + pontosBs + pontosCs) {
 				if ((pontosA + pontosB + pontosC > 0) && (pontosAs + pontosBs + pontosCs == 0)) {
 						if (pontosA > 0) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549));
 							if (musInfo != String.Empty){
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								// A detail record must have 10 fields, with field 0 the song,
@@ -424,7 +424,7 @@ public class FacebookLoginController : MonoBehaviour {
 								// Records whose field 5 is above 0 are attached to insereMais,
 								// joined by "//".
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosA && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "a") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosA && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(22549)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -438,11 +438,11 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if (!musInfoBloq && pontosB > 0) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240));
 							if (musInfo != String.Empty){
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "b") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(438240)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -456,11 +456,11 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if (!musInfoBloq && pontosC > 0) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024));
 							if (musInfo != String.Empty) {
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "c") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(7024)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -504,11 +504,11 @@ public class FacebookLoginController : MonoBehaviour {
 						// A detail record is attached only for difficulties where the local score
 						// is the one being raised.
 						if ((pontosA > 0) && (pontosA == pontosAt) && (pontosAs != pontosAt)) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549));
 							if (musInfo != String.Empty){
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosA && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "a") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosA && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(22549)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -522,11 +522,11 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if ((!musInfoBloq) && (pontosB > 0) && (pontosB == pontosBt) && (pontosBs != pontosBt)) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240));
 							if (musInfo != String.Empty){
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "b") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosB && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(438240)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -540,11 +540,11 @@ public class FacebookLoginController : MonoBehaviour {
 							}
 						}
 						if ((!musInfoBloq) && (pontosC > 0) && (pontosC == pontosCt) && (pontosCs != pontosCt)) {
-							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c");
+							string musInfo = PrefsStore.getPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024));
 							if (musInfo != String.Empty){
 								string[] arrayMusInfo = musInfo.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
 								if (arrayMusInfo.Length == 10) {	
-									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == "c") {
+									if (int.Parse(arrayMusInfo[2], this.nfi) == pontosC && arrayMusInfo[0] == this.lista.GetCell(i, 5) && arrayMusInfo[1] == EmbeddedStringLoader.GetString(7024)) {
 										if (int.Parse(arrayMusInfo[5], this.nfi) > 0) {
 											if (insereMais != String.Empty) {
 												insereMais += "//";
@@ -571,28 +571,28 @@ public class FacebookLoginController : MonoBehaviour {
 					// detail.
 					if (!outroJog) {
 						if (pontosAs > pontosA) {
-							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
-							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549), pontosAs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549), pontosAs);
 							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
 							musInfo += "a" + EmbeddedStringLoader.GetString(36909);
 							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosAs, 0, 0, 0, 0, 0, 0, 0);
-							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "a", musInfo);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549), musInfo);
 						}
 						if (pontosBs > pontosB) {
-							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
-							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240), pontosBs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240), pontosBs);
 							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
 							musInfo += "b" + EmbeddedStringLoader.GetString(36909);
 							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosBs, 0, 0, 0, 0, 0, 0, 0);
-							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "b", musInfo);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240), musInfo);
 						}
 						if (pontosCs > pontosC) {
-							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
-							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
+							PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024), pontosCs);
+							CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024), pontosCs);
 							String musInfo = this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(36909);
 							musInfo += "c" + EmbeddedStringLoader.GetString(36909);
 							musInfo += String.Join(EmbeddedStringLoader.GetString(36909), pontosCs, 0, 0, 0, 0, 0, 0, 0);
-							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + "c", musInfo);
+							PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450377) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024), musInfo);
 						}
 					}
 					CounterStore.setPrefsIntP();
@@ -659,14 +659,14 @@ public class FacebookLoginController : MonoBehaviour {
 				pontosBs = ptsGFServer(false, this.lista.GetCell(i, 5), "b");
 				pontosCs = ptsGFServer(false, this.lista.GetCell(i, 5), "c");
 				
-				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
-				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "a", pontosAs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549), pontosAs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(22549), pontosAs);
 				
-				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
-				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "b", pontosBs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240), pontosBs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(438240), pontosBs);
 				
-				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
-				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + "c", pontosCs);
+				PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024), pontosCs);
+				CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.lista.GetCell(i, 5) + EmbeddedStringLoader.GetString(7024), pontosCs);
 			}
 			CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(442980), id);
 			CounterStore.setPrefsIntP();

@@ -44,13 +44,13 @@ public class LoginTests
 			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), 80);
 			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), 7);
 			string sep = S(36909);
-			CounterStore.SetInt(S(447623) + t[0] + "a", 300);
-			CounterStore.SetInt(S(447623) + t[1] + "a", 700);
-			PrefsStore.SetString(S(450377) + t[1] + "a", string.Join(sep, t[1], "a", 650, 1, 90, 7, 0, 2, 1, "x"));
-			CounterStore.SetInt(S(447623) + t[2] + "b", 400);
-			string record = string.Join(sep, t[2], "b", 400, 3, 80, 6, 1, 2, 1, "x");
-			PrefsStore.SetString(S(450377) + t[2] + "b", record);
-			CounterStore.SetInt(S(447623) + t[3] + "c", 800);
+			CounterStore.SetInt(S(447623) + t[0] + S(22549), 300);
+			CounterStore.SetInt(S(447623) + t[1] + S(22549), 700);
+			PrefsStore.SetString(S(450377) + t[1] + S(22549), string.Join(sep, t[1], S(22549), 650, 1, 90, 7, 0, 2, 1, "x"));
+			CounterStore.SetInt(S(447623) + t[2] + S(438240), 400);
+			string record = string.Join(sep, t[2], S(438240), 400, 3, 80, 6, 1, 2, 1, "x");
+			PrefsStore.SetString(S(450377) + t[2] + S(438240), record);
+			CounterStore.SetInt(S(447623) + t[3] + S(7024), 800);
 
 			Run.Steps("click botaoFB", "seconds 2");
 
@@ -58,7 +58,7 @@ public class LoginTests
 			Assert.Contains("configId: ID: 1", Host.Texts());
 			Assert.Equal("true", PrefsStore.GetString(S(450393)));
 			Assert.Equal(80, PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828)));
-			Assert.Equal(900, PrefsStore.GetInt(S(447623) + t[0] + "a"));
+			Assert.Equal(900, PrefsStore.GetInt(S(447623) + t[0] + S(22549)));
 			Assert.Equal("fbB-Bia-2", File.ReadAllText(data + "/data/fb/" + PrefsStore.Md5("friends") + ".gf"));
 			JsonElement ana = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.Data, "login.json"))).RootElement
 				.GetProperty("accounts").GetProperty("1");
