@@ -24,8 +24,11 @@ public class TrackTests
 		return Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(447623) + track + suffix) + S(447639);
 	}
 
-	/// <summary>The download's progress bar, frame by frame, while it moves.</summary>
-	static List<float> Bar(int frames)
+	/// <summary>
+	/// The download's progress bar over some frames: it grows with the files saved and is reset to 0
+	/// when the rank panel opens. Returns the values it showed on the way.
+	/// </summary>
+	static float[] Bar(int frames)
 	{
 		List<float> seen = new List<float>();
 		for (int i = 0; i < frames; i++)
@@ -34,7 +37,10 @@ public class TrackTests
 			if (seen.Count == 0 || seen[seen.Count - 1] != x) seen.Add(x);
 			Run.Steps("frames 1");
 		}
-		return seen;
+		Assert.Equal(0f, seen.Last());
+		float[] growing = seen.Take(seen.Count - 1).ToArray();
+		Assert.Equal(growing.OrderBy(x => x), growing);
+		return growing;
 	}
 
 	static string Shown(string name) { return GameObject.Find(name).GetComponent<UnityEngine.UI.Text>().text; }
@@ -48,13 +54,10 @@ public class TrackTests
 			string track = list.GetCell(4, 5);
 			Assert.Equal(S(46560), list.GetCell(4, 7));
 			Run.Steps("click Item4/" + S(35529));
-			// The bar grows with the files (0.05, 0.1, 0.15 after each chart, then the audio's progress) and is
-			// reset when the rank panel opens.
-			List<float> bar = Bar(6);
-			Assert.Equal(0f, bar.Last());
-			Assert.NotEmpty(bar.Take(bar.Count - 1));
-			Assert.Equal(bar.Take(bar.Count - 1).OrderBy(x => x), bar.Take(bar.Count - 1));
-			Assert.All(bar.Take(bar.Count - 1), x => Assert.InRange(x, 0.05f, 0.99f));
+			// The bar: 0.05, 0.1, 0.15 after each chart, then the audio's progress.
+			float[] bar = Bar(6);
+			Assert.NotEmpty(bar);
+			Assert.All(bar, x => Assert.InRange(x, 0.05f, 0.99f));
 			// Three charts (one a difficulty, in the game's chart format) and the audio, then its rank panel.
 			foreach (string diff in new[] { S(22549), S(438240), S(7024) })
 				Assert.StartsWith("Track " + track + "\n", File.ReadAllText(Saved(track, diff)));
@@ -63,7 +66,7 @@ public class TrackTests
 			// Tapped again: the saved audio is found, nothing is fetched.
 			File.WriteAllText(Saved(track, ""), "kept");
 			Run.Steps("click rpBtnFecha", "seconds 2", "click Item4/" + S(35529));
-			Assert.Equal(new[] { 0f }, Bar(6));
+			Assert.Empty(Bar(6));
 			Assert.Equal("kept", File.ReadAllText(Saved(track, "")));
 		}
 	}
@@ -102,6 +105,46 @@ public class TrackTests
 			Chart chart = GameObject.Find("GameController").GetComponent<Chart>();
 			Assert.True(chart.IsLoaded());
 			Assert.Equal("Track " + list.GetCell(4, 5), chart.getSongData());
+		}
+	}
+
+	[Fact]
+	public void ThePlayersOwnTrackFolderIsFoundAfterItsFilesAreFetched()
+	{
+		using (GameServer server = new GameServer())
+		{
+			musListX list = OpenMenu(server.Url, 7);
+			Assert.Equal(S(41000), list.GetCell(6, 7));
+			string track = list.GetCell(6, 5);
+			// The player's folder for this row on the phone's storage, as the menu names it: a chart file and its record.
+			string folder = (list.GetCell(6, 0) + S(447627) + list.GetCell(6, 1)).Replace(S(113287), "").Replace(S(38246), S(11471));
+			string root = DeviceInfo.GetStoragePath() + S(443642) + folder;
+			Directory.CreateDirectory(root + S(38246));
+			File.WriteAllText(Path.Combine(root + S(38246), S(456229)), "chart");
+			File.WriteAllText(root + S(457174), "");
+			Run.Steps("click Item6/" + S(35529));
+			// The bar: 0.2, 0.4, 0.6 after the charts, then 0.75, 0.9 and 1 after the other three files.
+			Assert.All(Bar(8), x => Assert.Contains(x, new[] { 0.2f, 0.4f, 0.6f, 0.75f, 0.9f, 1f }));
+			foreach (string suffix in new[] { S(22549), S(438240), S(7024), S(452311), S(451970), S(447619) })
+				Assert.True(File.Exists(Saved(track, suffix)));
+			// The folder's chart is the one the game is told to open, and the rank panel shows the track.
+			Assert.Equal(folder + S(38246) + S(456229), PrefsStore.GetString(S(443618)));
+			Assert.Equal(int.Parse(track), PrefsStore.GetInt(S(449430)));
+			Assert.Equal(list.GetCell(6, 0), Shown("musNameSc"));
+		}
+	}
+
+	[Fact]
+	public void ADeepLinkPlaysTheRowOfItsTrack()
+	{
+		using (GameServer server = new GameServer())
+		{
+			musListX list = OpenMenu(server.Url, 0);
+			// A link to a track the list doesn't have opens nothing.
+			Run.Steps("deeplink rhythmapp://" + S(455492) + "999", "seconds 1");
+			Assert.Equal(string.Empty, Shown("musNameSc"));
+			Run.Steps("deeplink http://app.example/mobile/link/" + S(455492) + list.GetCell(2, 5), "seconds 1");
+			Assert.Equal(list.GetCell(2, 0), Shown("musNameSc"));
 		}
 	}
 }
