@@ -158,7 +158,7 @@ public class GameRuleTests
 		PlayerPrefs.SetInt(S(449295), 1);
 		GameTests.StartSong(1, S(7024));
 		Run.Steps("seconds 3.5");
-		GameTests.Play(11.6f);
+		GameTests.Play(10.6f);
 		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "2"));
 		Run.Steps("key " + S(449175));
 		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "4"));

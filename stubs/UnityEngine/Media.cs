@@ -121,12 +121,14 @@ namespace UnityEngine
 			get { return (int)(time * (clip != null ? clip.frequency : 44100)); }
 			set { time = (float)value / (clip != null ? clip.frequency : 44100); }
 		}
-		public void Play() { if (!playing) { offset = 0; startedAt = Time.time; playing = true; } else { offset = 0; startedAt = Time.time; } }
+		bool paused;
+		/// <summary>Starts the clip from its beginning, or goes on from where Pause left it.</summary>
+		public void Play() { if (!paused) offset = 0; paused = false; startedAt = Time.time; playing = true; }
 		public void Play(ulong delay) { Play(); }
 		public void PlayOneShot(AudioClip c) { }
-		public void Pause() { if (playing) { offset = CurrentTime(); playing = false; } }
-		public void UnPause() { if (!playing) { startedAt = Time.time; playing = true; } }
-		public void Stop() { playing = false; offset = 0; }
+		public void Pause() { if (playing) { offset = CurrentTime(); playing = false; paused = true; } }
+		public void UnPause() { if (!playing) { startedAt = Time.time; playing = true; paused = false; } }
+		public void Stop() { playing = false; paused = false; offset = 0; }
 	}
 
 	public class AnimatorStateInfo
