@@ -16,7 +16,8 @@ using UnityEngine;
 
 /// <summary>
 /// The notes of one song and difficulty: bundled under Resources/Charts for the tracks that are
-/// never downloaded, else read from the file the song menu's download saved.
+/// never downloaded, else read from the file the song menu's download saved, or for the player's own
+/// track (mode 2) the chart file that the menu found in its folder.
 /// </summary>
 public class Chart : MonoBehaviour {
 	private List<float[]> notes = new List<float[]>();
@@ -34,11 +35,11 @@ public class Chart : MonoBehaviour {
 				TextAsset asset = Resources.Load<TextAsset>("Charts/" + song + "-" + diff);
 				text = asset != null ? asset.text : null;
 			} else {
-				string folder = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640);
+				string path = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + song + diff) + EmbeddedStringLoader.GetString(447639);
 				if (mode == 2) {
-					folder = DeviceInfo.GetStoragePath().Replace("file://", "") + "/";
+					// The player's own track: the chart file the menu found in the track's folder.
+					path = DeviceInfo.GetStoragePath().Replace("file://", "") + EmbeddedStringLoader.GetString(443642) + PrefsStore.mmh(EmbeddedStringLoader.GetString(443618));
 				}
-				string path = folder + PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + song + diff) + EmbeddedStringLoader.GetString(447639);
 				text = FileHelper.FileExists(path) ? FileHelper.ReadAllText(path) : null;
 			}
 			if (text == null) {
