@@ -84,7 +84,7 @@ public class Musica : MonoBehaviour {
 			}
 			ytAdaptado = true;
 			ytsou.CallJavaScript(PrefsStore.mmh(EmbeddedStringLoader.GetString(443527)), PrefsStore.mmj(EmbeddedStringLoader.GetString(443545)), PrefsStore.mmh(EmbeddedStringLoader.GetString(443539)), PrefsStore.mmj(EmbeddedStringLoader.GetString(443558)));
-			ytSincro = PrefsStore.mml("iosy");
+			ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443400));
 		}
 		// The stored offset becomes a percentage of the clip length. For example, 0.5 on a 200 s
 		// clip gives 0.25, so tempoAlvo runs 0.25% ahead.
@@ -189,15 +189,15 @@ public class Musica : MonoBehaviour {
 				if (songLoaded == false){
 					if (ytsou.songLoaded){
 						if (!ytsou.reserva){
-							if (PrefsStore.mml("list_avp") != 0){
-								delaySongClass = PrefsStore.mml("list_avp")*100/ytsou.GetDuration();
+							if (PrefsStore.mml(EmbeddedStringLoader.GetString(443394)) != 0){
+								delaySongClass = PrefsStore.mml(EmbeddedStringLoader.GetString(443394))*100/ytsou.GetDuration();
 							}
-							ytSincro = PrefsStore.mml("iosy");
+							ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443400));
 						} else {
-							if (PrefsStore.mml("list_avq") != 0){
-								delaySongClass = PrefsStore.mml("list_avq")*100/ytsou.GetDuration();
+							if (PrefsStore.mml(EmbeddedStringLoader.GetString(443432)) != 0){
+								delaySongClass = PrefsStore.mml(EmbeddedStringLoader.GetString(443432))*100/ytsou.GetDuration();
 							}
-							ytSincro = PrefsStore.mml("iou");
+							ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443413));
 						}
 					}
 				}
