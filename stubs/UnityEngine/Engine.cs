@@ -222,6 +222,16 @@ namespace UnityEngine
 					else if (v == null) f.SetValue(c, Blank(f.FieldType, c.go, f.Name));
 				}
 		}
+		/// <summary>A blank texture, sprite, audio clip, material or mesh (art and sound that are not here); null for other types.</summary>
+		internal static Object BlankAsset(Type t, string name)
+		{
+			if (t == typeof(Texture) || t == typeof(Texture2D)) return new Texture2D(2, 2);
+			if (t == typeof(Sprite)) return Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), Vector2.zero);
+			if (t == typeof(AudioClip)) return AudioClip.Blank(name, 1f);
+			if (t == typeof(Material)) return new Material();
+			if (t == typeof(Mesh)) return new Mesh();
+			return null;
+		}
 		static object Blank(Type t, GameObject owner, string name)
 		{
 			if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(Engine).Assembly && !t.IsAbstract)
@@ -234,11 +244,8 @@ namespace UnityEngine
 				if (t == typeof(GameObject)) return go;
 				return t == typeof(Transform) ? go.transform : go.AddComponentInternal(t, false);
 			}
-			if (t == typeof(Texture) || t == typeof(Texture2D)) return new Texture2D(2, 2);
-			if (t == typeof(Sprite)) return Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), Vector2.zero);
-			if (t == typeof(AudioClip)) return AudioClip.Blank(name, 1f);
-			if (t == typeof(Material)) return new Material();
-			if (t == typeof(Mesh)) return new Mesh();
+			object asset = BlankAsset(t, name);
+			if (asset != null) return asset;
 			if (typeof(UnityEngine.Events.UnityEventBase).IsAssignableFrom(t) && !t.IsAbstract) return Activator.CreateInstance(t);
 			if (t == typeof(string)) return "";
 			return null;
@@ -407,14 +414,14 @@ namespace UnityEngine
 			for (Type t = src.GetType(); t != null && t != typeof(Object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (skipFields.Contains(f.Name) || f.IsInitOnly && f.FieldType.IsGenericType) continue;
+					if (skipFields.Contains(f.Name)) continue;
 					object v = f.GetValue(src);
+					// A readonly list or generic field keeps the new instance's own (the constructor made it).
+					if (f.IsInitOnly && (f.FieldType.IsGenericType || v is IList)) continue;
 					object mapped;
 					if (v != null && map.TryGetValue(v, out mapped)) v = mapped;
-					else if (v is IList list && !(v is Array) && f.IsInitOnly) continue;
-					else if (v is ICloneable cl && (v is Array)) v = cl.Clone();
+					else if (v is Array a) v = a.Clone();
 					else if (v is UnityEngine.Events.UnityEventBase ev) v = ev.Copy();
-					if (f.IsInitOnly) { if (!(v is IList)) f.SetValue(dst, v); continue; }
 					f.SetValue(dst, v);
 				}
 		}

@@ -195,12 +195,7 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object
 		{
 			Object o = Load(path);
-			if (o is T t) return t;
-			if (typeof(T) == typeof(TextAsset)) return null;
-			if (typeof(T) == typeof(AudioClip)) return (T)(Object)AudioClip.Blank(path, 1f);
-			if (typeof(T) == typeof(Texture2D) || typeof(T) == typeof(Texture)) return (T)(Object)new Texture2D(2, 2);
-			if (typeof(T) == typeof(Sprite)) return (T)(Object)Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), Vector2.zero);
-			return null;
+			return o as T ?? (T)Engine.BlankAsset(typeof(T), path);
 		}
 	}
 
