@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
 using UnityEngine;
 using Xunit;
 
@@ -132,5 +136,34 @@ public class CoinTests
 		Assert.Equal(0, PrefsStore.GetInt(S(449828)));
 		Assert.Equal(1, PrefsStore.GetInt(S(449295)));
 		Assert.Contains("[scene] " + S(444023), Run.Output);
+	}
+
+	[Fact]
+	public void CoinsFromAnAdInTheMenuReachTheServersAccountAtTheNextMenuStart()
+	{
+		using (GameServer server = new GameServer())
+		{
+			string user = Path.Combine(server.Data, "fb-user.json"), login = Path.Combine(server.Data, "login.json");
+			File.WriteAllText(user, "{\"id\":\"fbA\",\"first_name\":\"Ana\",\"friends\":{\"data\":[]}}");
+			Environment.SetEnvironmentVariable("FB_USER", user);
+			try
+			{
+				Run.Start(server.Url);
+				Run.Steps("seconds 2", "click botaoFB", "seconds 2");
+				OpenMenu();
+				Run.Steps("click AC_TirarAnuncios", "seconds 1", "click multiplayerBackBtn", "seconds 1", "click configClose", "seconds 2");
+				// The ad's 5 coins (counter 2) reach Ana's account at the next menu start; the menu keeps the answer.
+				Run.Steps("tap " + DifficultyScene.Buttons[0], "seconds 4");
+				JsonElement ana = JsonDocument.Parse(File.ReadAllText(login)).RootElement.GetProperty("accounts").GetProperty("1");
+				Assert.Equal(new[] { 5, 2 }, new[] { ana.GetProperty("moeda").GetInt32(), ana.GetProperty("moedaAt").GetInt32() });
+				Assert.Equal(2, PrefsStore.GetInt("coinsAtD"));
+				// A post signed with a wrong chavePost is refused and changes nothing.
+				string before = File.ReadAllText(login);
+				Dictionary<string, string> post = new Dictionary<string, string> { { "email", "1" }, { "pass", "fbA" }, { "moeda", "99" }, { "moedaAt", "9" }, { "chavePost", PrefsStore.Md5("1") } };
+				Assert.Equal(403, (int)new HttpClient().PostAsync(server.Url + "/" + S(448285) + "salvarScoreJump", new FormUrlEncodedContent(post)).Result.StatusCode);
+				Assert.Equal(before, File.ReadAllText(login));
+			}
+			finally { Environment.SetEnvironmentVariable("FB_USER", null); }
+		}
 	}
 }

@@ -3,6 +3,9 @@
 // answers the account's coins, unlocked count, scores and friends' accounts; atualiza.asp keeps the
 // better scores the device sends. Signatures (Seg, seg) are the lowercase hex MD5 of the values
 // joined by "-", as PrefsStore.textoSegurancaC on the client. Accounts live in SERVER_DATA/login.json.
+// The song menu's coin sync (menuMus CoinSyncer) posts to S(448285) + "salvarScoreJump": email is the
+// account id the login keeps (442980), pass its Facebook id (448248), moeda the coins, moedaAt their
+// counter, chavePost the MD5 of the four joined by "11471"; it answers the account's "moeda&moedaAt".
 'use strict';
 const fs = require('fs');
 const path = require('path');
@@ -15,6 +18,13 @@ module.exports = (ctx) => {
   const md5 = (...parts) => crypto.createHash('md5').update(parts.join('-'), 'utf8').digest('hex');
   const signed = (f, sig, ...parts) => String(f[sig] || '').toLowerCase() === md5(...parts);
   const int = (v) => parseInt(v, 10) || 0;
+  // The device's coins are kept when their counter is newer, or the same with more coins.
+  const takeCoins = (acc, f) => {
+    if (int(f.moedaAt) > acc.moedaAt || (int(f.moedaAt) === acc.moedaAt && int(f.moeda) > acc.moeda)) {
+      acc.moeda = int(f.moeda);
+      acc.moedaAt = int(f.moedaAt);
+    }
+  };
   // Scores as the client reads them: "track-a-b-c" joined by "/", "0" when there are none.
   const scores = (acc) => Object.keys(acc.pts).map((t) => [t, ...acc.pts[t]].join('-')).join('/') || '0';
 
@@ -33,10 +43,7 @@ module.exports = (ctx) => {
     acc.email = f.email;
     // The account the device's data belong to; a device without one joins this player's.
     const dev = db.accounts[int(f.idGFAtual)] || acc;
-    if (int(f.moedaAt) > dev.moedaAt || (int(f.moedaAt) === dev.moedaAt && int(f.moeda) > dev.moeda)) {
-      dev.moeda = int(f.moeda);
-      dev.moedaAt = int(f.moedaAt);
-    }
+    takeCoins(dev, f);
     dev.musLib = Math.max(dev.musLib, int(f.musLib));
     // Friends: the Facebook ids sent, answered as "fbId-accountId" of those who have an account.
     let friendsGF = '1';
@@ -55,6 +62,18 @@ module.exports = (ctx) => {
       friendsGF, seg: md5(acc.id, acc.musLib, ptsGF, ptsGFd, dev.id, acc.moeda), dataS: acc.dataS,
       moeda: acc.moeda, moedaAt: acc.moedaAt,
     }), 'application/json');
+  });
+
+  ctx.route('/448285salvarScoreJump', (req, res) => {
+    const f = req.fields;
+    const key = crypto.createHash('md5').update([f.email, f.pass, f.moeda, f.moedaAt].join('11471'), 'utf8').digest('hex');
+    if (String(f.chavePost || '').toLowerCase() !== key) return ctx.fail(res, 403, 'bad signature');
+    const db = load();
+    const acc = db.accounts[int(f.email)];
+    if (!acc || acc.idRede !== f.pass) return ctx.fail(res, 404, 'no account');
+    takeCoins(acc, f);
+    save(db);
+    ctx.send(res, acc.moeda + '&' + acc.moedaAt);
   });
 
   ctx.route('/mobile/asp/v2/atualiza.asp', (req, res) => {
