@@ -24,6 +24,8 @@ public static class MenuScene
 		new GameObject("AC_VIP").transform.SetParent(list.transform);
 		Scenes.Add<MYScrollRect>("fcBsc");
 		Children(new GameObject("PwObj"), 451653, 451710);
+		// The settings panel's storage toggle is on in the scene; Start turns it off when its setting is 2.
+		Scenes.Add<Toggle>(Scenes.S(454870)).isOn = true;
 
 		GameObject go = new GameObject(Object);
 		menuMus menu = go.AddComponent<menuMus>();

@@ -71,13 +71,16 @@ public class MenuTests
 		Assert.Equal(Vector3.one, menu.configGO.transform.localScale);
 		string[] toggles = { S(454870), S(454890), S(454909), S(454796) };
 		string[] keys = { S(455500), S(445584), S(448780), S(448868) };
-		// Storage and the video list on, sound (on at first) off, music on; then each the other way.
+		// Storage (on at first) off, the video list on, sound (on at first) off, music on; then each the other way.
 		Run.Steps(toggles.Select(t => "click " + t).ToArray());
 		Run.Steps("seconds 2");
-		Assert.Equal(new[] { 1, 1, 1, 1 }, keys.Select(PrefsStore.GetInt).ToArray());
+		Assert.Equal(new[] { 2, 1, 1, 1 }, keys.Select(PrefsStore.GetInt).ToArray());
 		Run.Steps(toggles.Select(t => "click " + t).ToArray());
 		Run.Steps("seconds 2", "click cfrh", "seconds 1");
-		Assert.Equal(new[] { 2, 2, 2, 2 }, keys.Select(PrefsStore.GetInt).ToArray());
+		Assert.Equal(new[] { 1, 2, 2, 2 }, keys.Select(PrefsStore.GetInt).ToArray());
 		Assert.Equal(Vector3.zero, menu.configGO.transform.localScale);
+		// The menu opened again shows what is saved: storage and sound on, the video list and music off.
+		Run.Steps("click configClose", "seconds 2", "tap " + DifficultyScene.Buttons[0], "seconds 4");
+		Assert.Equal(new[] { true, false, true, false }, toggles.Select(t => GameObject.Find(t).GetComponent<UnityEngine.UI.Toggle>().isOn).ToArray());
 	}
 }
