@@ -39,7 +39,7 @@ public static class MenuScene
 		menu.musObj = Engine.Prefab("musObj", row => Children(row, 452087, 452093, 451978, 455424, 35529, 455539));
 		menu.musObjD = Engine.Prefab("musObjD", row => Children(row, 452093, 35529));
 		menu.musFaixa = Engine.Prefab("musFaixa", bar => bar.AddComponent<RectTransform>());
-		menu.rankObj = Engine.Prefab("rankObj", rank => rank.AddComponent<RectTransform>());
+		menu.rankObj = Engine.Prefab("rankObj", rank => Children(rank, 453399, 453417, 453406, 453381));
 	}
 
 	/// <summary>The children that the code finds by name under an object (texts, buttons, icons).</summary>

@@ -238,6 +238,7 @@ public class FacebookLoginController : MonoBehaviour {
 		int moedaAtS = int.Parse(dict["moedaAt"].ToString());
 			
 		string friendsTxt = "";
+		string friendsLst = "";
 		int i = 0;
 			
 		if (friendsGF == "" || friendsGF == "1" || friendsGF == "0") {
@@ -261,10 +262,16 @@ public class FacebookLoginController : MonoBehaviour {
 						friendsTxt += "/";
 					}
 					friendsTxt += entry.Key + "-" + entry.Value;
+					// GameStatus.LoadFriends reads them as "fbId:name:gfId", one a line.
+					friendsLst += entry.Key + ":" + entry.Value.Replace("-", ":") + Environment.NewLine;
 				}
 			}
 			string arqNomeFr = PrefsStore.textoSegurancaC("friends");
 			FileHelper.WriteAllText(pathGF+"/data/fb/" + arqNomeFr + ".gf", friendsTxt);
+			if (!DirectoryHelper.DirectoryExists(pathGF + "/fotosfb")) {
+				DirectoryHelper.CreateDirectory(pathGF + "/fotosfb");
+			}
+			FileHelper.WriteAllText(pathGF + "/fotosfb/" + PrefsStore.mmp("lmso") + ".txt", friendsLst);
 		}
 		
 		// The server signs id, musLib, ptsGF, ptsGFd, idGFAtual and moeda in that order with "-"

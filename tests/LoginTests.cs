@@ -14,7 +14,7 @@ public class LoginTests
 	static string S(int id) { return EmbeddedStringLoader.GetString(id); }
 
 	/// <summary>The Facebook stand-in's user: Ana, with two friends who use the app.</summary>
-	static void SignInAsAna()
+	internal static void SignInAsAna()
 	{
 		string file = Path.Combine(Path.GetTempPath(), "fb-user-" + Guid.NewGuid().ToString("N") + ".json");
 		File.WriteAllText(file, "{\"id\":\"fbA\",\"first_name\":\"Ana\",\"email\":\"ana@mail.example\",\"friends\":{\"data\":"

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net.Http;
 using UnityEngine;
 using Xunit;
@@ -23,29 +24,49 @@ public class RankingTests
 				{ { S(443053), track }, { S(442889), S(22549) }, { S(41516), "0" } })).Result.Content.ReadAsStringAsync().Result;
 	}
 
+	/// <summary>A player's score on a track and difficulty, as their game posts it (signed as PrefsStore signs).</summary>
+	static void Post(GameServer server, string user, string player, string score, string track, string diff)
+	{
+		using (HttpClient http = new HttpClient())
+			Assert.True(http.PostAsync(server.Url + "/" + S(448285) + S(443113), new FormUrlEncodedContent(new Dictionary<string, string>
+			{
+				{ S(442980), user }, { S(442998), player }, { S(442893), score }, { S(447623), track }, { S(442889), diff }, { S(442885), "4" },
+				{ S(443117), PrefsStore.Md5(string.Join(S(11471), user, player, score, track, diff, "4")) },
+			})).Result.IsSuccessStatusCode);
+	}
+
+	static string Cell(int row, int id) { return GameObject.Find(S(453389) + row + S(id)).GetComponent<UnityEngine.UI.Text>().text; }
+
 	[Fact]
-	public void TheRankPanelReadsTheTracksGlobalRankingFromTheServer()
+	public void TheRankPanelFillsTheGlobalAndTheFriendsRankingsRows()
 	{
 		using (GameServer server = new GameServer())
 		{
 			Run.Start(server.Url);
-			Run.Steps("frames 5");
+			// Ana signs in with Facebook; her friend Bia (account 2) plays too, and so does Dani, who isn't her friend.
+			File.WriteAllText(Path.Combine(server.Data, "login.json"), "{\"next\":3,\"accounts\":{\"2\":{\"id\":2,\"rede\":\"fb\",\"idRede\":\"fbB\","
+				+ "\"nome\":\"Bia\",\"musLib\":0,\"moeda\":0,\"moedaAt\":0,\"pts\":{},\"det\":[],\"dataS\":\"0\"}}}");
+			LoginTests.SignInAsAna();
+			Run.Steps("seconds 2", "click botaoFB", "seconds 2");
 			OpenMenu();
-			// Another player's score for the first track, as their game posts it (signed as PrefsStore signs).
-			string track = Track(), sep = S(11471);
-			using (HttpClient http = new HttpClient())
-				Assert.True(http.PostAsync(server.Url + "/" + S(448285) + S(443113), new FormUrlEncodedContent(new Dictionary<string, string>
-				{
-					{ S(442980), "2" }, { S(442998), "fbB" }, { S(442893), "500" }, { S(447623), track }, { S(442889), S(22549) }, { S(442885), "4" },
-					{ S(443117), PrefsStore.Md5(string.Join(sep, "2", "fbB", "500", track, S(22549), "4")) },
-				})).Result.IsSuccessStatusCode);
+			string track = Track(), easy = S(22549), flag = S(443034) + track + easy;
+			Post(server, "2", "fbB", "500", track, easy);
+			Post(server, "2", "fbB", "900", track, S(438240));
+			Post(server, "4", "fbD", "600", track, easy);
+			// Ana's own score on the track, whose post failed.
+			PrefsStore.SetInt(S(447623) + track + easy, 300);
+			CounterStore.Add(flag, 1);
 			Run.Steps("click Item0/" + S(35529), "seconds 2");
-			// The first row is made from the rank row prefab and the player's photo is fetched by their Facebook id.
-			// (The row's texts are children found by hidden paths S(453389)+n+S(453399)...: they are not found here.)
-			GameObject row = GameObject.Find(S(453389) + "0");
-			Assert.NotNull(row);
-			Assert.Equal(new Vector3(.85f, .85f, 1f), row.transform.localScale);
+			// Every row shows its name, score and position, with the player's photo fetched by their Facebook id.
+			Assert.Equal(new[] { "fbD", "600", "1", "Bia", "500", "2" }, new[] { Cell(0, 453399), Cell(0, 453417), Cell(0, 453406), Cell(1, 453399), Cell(1, 453417), Cell(1, 453406) });
+			Assert.Equal(GameStatus.GetCachedTexture("fbB"), GameObject.Find(S(453389) + "1" + S(453381)).GetComponent<UnityEngine.UI.RawImage>().texture);
 			Assert.NotNull(GameStatus.GetCachedTexture("fbB"));
+			Assert.NotNull(GameStatus.GetCachedTexture("fbD"));
+			Assert.Equal(0, CounterStore.mlm(flag));
+			// The friends ranking: Bia alone, with her Easy score.
+			Run.Steps("click rpBtnFcCancel", "seconds 2");
+			Assert.Equal(new[] { "Bia", "500", "1" }, new[] { Cell(0, 453399), Cell(0, 453417), Cell(0, 453406) });
+			Assert.Equal(Vector3.zero, GameObject.Find(S(453389) + "1").transform.localScale);
 		}
 	}
 

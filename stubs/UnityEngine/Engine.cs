@@ -143,6 +143,9 @@ namespace UnityEngine
 			GameObject found = SceneObjects().FirstOrDefault(g => g.name == parts[0] && g.activeInHierarchy && (parts.Length > 1 ? g.transform.parent == null : true));
 			if (found == null && parts.Length > 1) found = SceneObjects().FirstOrDefault(g => g.name == parts[0] && g.activeInHierarchy);
 			bool exists = SceneObjects().Any(g => g.name == parts[0]);
+			// Unity's "a/b" with the separator inside a hidden name: an object's name followed by one of its children's.
+			if (found == null && !exists) found = SceneObjects().Where(g => g.activeInHierarchy && g.name.Length > 0 && parts[0].StartsWith(g.name, StringComparison.Ordinal))
+				.Select(g => g.transform.Find(parts[0].Substring(g.name.Length))).FirstOrDefault(t => t != null && t.go.activeInHierarchy)?.go;
 			if (found == null && !exists && !IsRuntimeName(parts[0])) found = new GameObject(parts[0]);
 			for (int i = 1; i < parts.Length && found != null; i++)
 			{

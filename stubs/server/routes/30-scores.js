@@ -7,7 +7,8 @@
 //   <base>443746 the track's ranking: 443053 track, 442889 difficulty, 41516 user id and, when a score
 //     comes with it, 443755 score and 443117 = MD5 of user, score, track and difficulty joined by
 //     "11471"; answers rows "name 11471 player 11471 score" joined by "38246", best first;
-//   <base>443064 the friends' ranking: 443053 track, 443046 user ids joined by ","; rows "user 11471 score";
+//   <base>443064 the friends' ranking: 443053 track, 443046 user ids joined by ",", 442889 difficulty (the
+//     menu sends it; without it, each friend's best on any difficulty); rows "user 11471 score";
 //   <base>443682 the difficulty's overall ranking: 442889 difficulty, 442980 user id; rows as 443746's with
 //     each player's scores over all tracks added up.
 // Scores live in SERVER_DATA/scores.json; names come from the login's accounts (login.json) when known.
@@ -66,7 +67,7 @@ module.exports = (ctx) => {
     const ids = String(f['443046'] || '').split(',').map(int);
     const best = {};
     for (const b of Object.values(load().best)) {
-      if (b.track !== f['443053'] || !ids.includes(b.user)) continue;
+      if (b.track !== f['443053'] || !ids.includes(b.user) || (f['442889'] !== undefined && b.diff !== f['442889'])) continue;
       best[b.user] = Math.max(best[b.user] || 0, b.score);
     }
     ctx.send(res, Object.keys(best).sort((a, b) => best[b] - best[a]).map((u) => u + FIELD + best[u]).join(ROW));
