@@ -3,7 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The game scene S(444023): GameController with Chart, Musica and ScreenFader on its object, the
-/// note pool, the note and trail prefabs, the five lanes with their colours and the pause buttons.
+/// note pool, the note and trail prefabs, the five lanes with their colours, the pause buttons and the
+/// main camera.
 /// </summary>
 public static class GameScene
 {
@@ -12,6 +13,12 @@ public static class GameScene
 
 	public static void Build()
 	{
+		// Orthographic over the origin: the touch zones GameController reads (lanes below y 0 within x ±12,
+		// star power up to y 3.5, the paused swipe below y -0.35 or beyond x ±14) all lie on the screen.
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(0f, 0f, -10f);
+		camera.AddComponent<Camera>().orthographicSize = 9f;
 		GameObject pool = new GameObject(S(449444));
 		pool.AddComponent<SpawnPool>().poolName = S(449444);
 		for (int i = 1; i <= 5; i++)

@@ -18,7 +18,7 @@ public static class Host
 		Engine.LoadScene(TitleScene.Name);
 	}
 
-	/// <summary>Runs one step: frames N, seconds S, tap NAME, touch X Y, key KEY, click NAME, type NAME TEXT, keyboard TEXT, scroll NAME Y, deeplink URL, screen.</summary>
+	/// <summary>Runs one step: frames N, seconds S, tap NAME, touch X Y, touchdown X Y, touchup X Y, key KEY, click NAME, type NAME TEXT, keyboard TEXT, scroll NAME Y, deeplink URL, screen.</summary>
 	public static void Step(string line)
 	{
 		string[] p = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
@@ -29,7 +29,9 @@ public static class Host
 			case "frames": Engine.Frames(int.Parse(arg)); break;
 			case "seconds": Engine.Seconds(float.Parse(arg, CultureInfo.InvariantCulture)); break;
 			case "tap": Tap(GameObject.Find(arg).GetComponent<GUITexture>().screenRect.center); break;
-			case "touch": Tap(new Vector2(float.Parse(p[1], CultureInfo.InvariantCulture), float.Parse(p[2], CultureInfo.InvariantCulture))); break;
+			case "touch": Tap(Point(p)); break;
+			case "touchdown": Input.TouchDown(Point(p)); Engine.Frame(); break;
+			case "touchup": Input.TouchUp(Point(p)); Engine.Frame(); break;
 			case "key": Input.KeyDown(arg); Engine.Frame(); Input.KeyUp(arg); Engine.Frame(); break;
 			case "keydown": Input.KeyDown(arg); Engine.Frame(); break;
 			case "keyup": Input.KeyUp(arg); Engine.Frame(); break;
@@ -50,6 +52,8 @@ public static class Host
 			default: Console.WriteLine("unknown step: " + line); break;
 		}
 	}
+
+	static Vector2 Point(string[] p) { return new Vector2(float.Parse(p[1], CultureInfo.InvariantCulture), float.Parse(p[2], CultureInfo.InvariantCulture)); }
 
 	static void Tap(Vector2 at)
 	{

@@ -32,9 +32,12 @@ public class GameTests
 	/// Plays like a player watching the notes: a lane's key goes down when a note of that lane
 	/// reaches the fret line and comes up on the next frame, or once the trail of a held note ends
 	/// (at once when tap is set). miss(row) picks the notes left to pass; until stops at a text.
+	/// With lanes, a finger goes down on the lane's screen point instead of the key.
 	/// </summary>
-	public static void Play(float seconds, System.Func<int, bool> miss = null, bool tap = false, string until = null)
+	public static void Play(float seconds, System.Func<int, bool> miss = null, bool tap = false, string until = null, Vector2[] lanes = null)
 	{
+		System.Action<int> down = lane => { if (lanes != null) Input.TouchDown(lanes[lane]); else Input.KeyDown(Keys[lane]); };
+		System.Action<int> up = lane => { if (lanes != null) Input.TouchUp(lanes[lane]); else Input.KeyUp(Keys[lane]); };
 		Nota[] holding = new Nota[5];
 		Transform pool = GameObject.Find(S(449444)).transform;
 		for (int f = 0; f < seconds * 60 && (until == null || f % 6 != 0 || !Shows(until)); f++)
@@ -46,20 +49,20 @@ public class GameTests
 				int row = int.Parse(t.name.Substring(S(449097).Length));
 				if (t.position.z > -11.6f || t.position.z < -14f || miss != null && miss(row)) continue;
 				holding[n.qNota] = n;
-				Input.KeyDown(Keys[n.qNota]);
+				down(n.qNota);
 			}
 			for (int lane = 0; lane < 5; lane++)
 			{
 				Nota n = holding[lane];
 				if (n == null || n.acertada == 0 && n.gameObject.activeSelf || n.acertada == 1 && n.acertRastro < 2 && !tap) continue;
-				Input.KeyUp(Keys[lane]);
+				up(lane);
 				holding[lane] = null;
 			}
 			Engine.Frame();
 		}
 		if (holding.Any(n => n != null))
 		{
-			foreach (Nota n in holding) if (n != null) Input.KeyUp(Keys[n.qNota]);
+			foreach (Nota n in holding) if (n != null) up(n.qNota);
 			Engine.Frame();
 		}
 	}
@@ -89,6 +92,19 @@ public class GameTests
 		Assert.True(Shows("combo: " + S(102276) + "28"));
 		Assert.True(Shows("pontos: 271"));
 		Assert.True(Shows("multiplicador: " + S(23032) + "3"));
+	}
+
+	[Fact]
+	public void TouchesHeldOnTheLanesScoreAsTheKeysDo()
+	{
+		// The title sets the screen to 960x540, where the README's points of the five lanes are.
+		Run.Start();
+		Run.Steps("seconds 1");
+		StartSong(1, S(7024));
+		Run.Steps("seconds 3.9");
+		Play(20, lanes: new[] { 240, 375, 480, 585, 720 }.Select(x => new Vector2(x, 75)).ToArray());
+		Assert.True(Shows("combo: " + S(102276) + "28"));
+		Assert.True(Shows("pontos: 271"));
 	}
 
 	[Fact]

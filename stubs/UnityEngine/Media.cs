@@ -1,6 +1,6 @@
 // Stand-in for Unity's media and rendering components: blank Texture2D/Sprite/Material/Mesh, AudioClip
 // (length from WAV bytes), AudioSource (time advances with game time while playing), Animator state,
-// GUIText, GUITexture (a screen rect for HitTest), TextMesh, Camera, Renderer, ParticleSystem. Nothing is drawn.
+// GUIText, GUITexture (a screen rect for HitTest), TextMesh, Camera (orthographic), Renderer, ParticleSystem. Nothing is drawn.
 using System;
 
 namespace UnityEngine
@@ -202,6 +202,7 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public Rect rect = new Rect(0, 0, 1, 1);
+		public float orthographicSize = 5f;
 		public Color backgroundColor;
 		public static Camera main
 		{
@@ -212,8 +213,14 @@ namespace UnityEngine
 				return go.GetComponent<Camera>();
 			}
 		}
-		public Vector3 ScreenToWorldPoint(Vector3 p) { return new Vector3(p.x / Screen.width, p.y / Screen.height, p.z); }
-		public Vector3 WorldToScreenPoint(Vector3 p) { return new Vector3(p.x * Screen.width, p.y * Screen.height, p.z); }
+		/// <summary>Unity's mapping for an orthographic camera looking along +z: its rect on the screen spans
+		/// orthographicSize above and below its position, and that times the rect's aspect to either side.</summary>
+		public Vector3 ScreenToWorldPoint(Vector3 p)
+		{
+			float w = rect.width * Screen.width, h = rect.height * Screen.height;
+			Vector3 at = transform.position;
+			return new Vector3(at.x + ((p.x - rect.x * Screen.width) * 2f / w - 1f) * orthographicSize * w / h, at.y + ((p.y - rect.y * Screen.height) * 2f / h - 1f) * orthographicSize, at.z + p.z);
+		}
 	}
 
 	public class Renderer : Component

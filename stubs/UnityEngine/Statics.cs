@@ -42,6 +42,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		static readonly List<Touch> touches = new List<Touch>();
+		static readonly List<Vector2> fingers = new List<Vector2>();
 		static readonly HashSet<string> down = new HashSet<string>(), held = new HashSet<string>(), up = new HashSet<string>();
 		public static Vector3 acceleration;
 		public static int touchCount { get { return touches.Count; } }
@@ -58,11 +59,14 @@ namespace UnityEngine
 
 		/// <summary>Host: a touch in the next frame.</summary>
 		public static void AddTouch(Vector2 pos, TouchPhase phase) { touches.Add(new Touch { position = pos, phase = phase, tapCount = 1 }); }
+		/// <summary>Host: a finger goes down at pos and stays there, a Stationary touch each frame, until TouchUp(pos).</summary>
+		public static void TouchDown(Vector2 pos) { AddTouch(pos, TouchPhase.Began); fingers.Add(pos); }
+		public static void TouchUp(Vector2 pos) { fingers.Remove(pos); touches.RemoveAll(t => t.position == pos); AddTouch(pos, TouchPhase.Ended); }
 		/// <summary>Host: a key goes down (and stays held until KeyUp).</summary>
 		public static void KeyDown(string key) { down.Add(key); held.Add(key); }
 		public static void KeyUp(string key) { up.Add(key); held.Remove(key); }
-		internal static void EndFrame() { touches.Clear(); down.Clear(); up.Clear(); }
-		internal static void Reset() { EndFrame(); held.Clear(); acceleration = Vector3.zero; }
+		internal static void EndFrame() { touches.Clear(); down.Clear(); up.Clear(); foreach (Vector2 f in fingers) AddTouch(f, TouchPhase.Stationary); }
+		internal static void Reset() { fingers.Clear(); EndFrame(); held.Clear(); acceleration = Vector3.zero; }
 	}
 
 	public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
