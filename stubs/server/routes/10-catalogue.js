@@ -31,13 +31,16 @@ function listXml(rows) {
 }
 
 // A chart in the game's format (top of src/Chart.cs): title, length in seconds, then "time hold lane sp" a note.
+// 28 notes, as the bundled charts: enough hits that a perfect round passes GameController's plausibility
+// ceiling (RecordScore), and fewer than the 30 key releases past which a round is not kept.
+const LENGTH = 18;
 function chart(id, lanes) {
-  const out = ['Track ' + id, '10'];
-  for (let i = 0; i < 12; i++) out.push((2 + i * 0.5) + ' 0 ' + ((id + i) % lanes) + ' 0');
+  const out = ['Track ' + id, String(LENGTH)];
+  for (let i = 0; i < 28; i++) out.push((2 + i * 0.5) + ' 0 ' + ((id + i) % lanes) + ' 0');
   return out.join('\n') + '\n';
 }
 
-// A short mono 16-bit WAV: a tone whose pitch follows the track id.
+// A mono 16-bit WAV as long as the chart: a tone whose pitch follows the track id.
 function wav(id, seconds) {
   const rate = 8000, n = rate * seconds, b = Buffer.alloc(44 + n * 2);
   b.write('RIFF', 0); b.writeUInt32LE(36 + n * 2, 4); b.write('WAVEfmt ', 8);
@@ -56,7 +59,7 @@ module.exports = (ctx) => {
     ctx.send(res, encrypt(listXml(JSON.parse(fs.readFileSync(file('catalogue.json'), 'utf8'))), LIST_KEY)));
   ctx.route(/^\/.*452116(\d+)(452147|452297|452295|452317|452314|452307|452329)$/, (req, res) => {
     const id = Number(req.match[1]);
-    if (req.match[2] === AUDIO) return ctx.send(res, wav(id, 3), 'audio/wav');
+    if (req.match[2] === AUDIO) return ctx.send(res, wav(id, LENGTH), 'audio/wav');
     if (OTHER.includes(req.match[2])) return ctx.send(res, 'file ' + req.match[2] + ' of track ' + id + '\n');
     ctx.send(res, chart(id, CHARTS[req.match[2]]));
   });
