@@ -28,14 +28,19 @@ public static class Host
 		{
 			case "frames": Engine.Frames(int.Parse(arg)); break;
 			case "seconds": Engine.Seconds(float.Parse(arg, CultureInfo.InvariantCulture)); break;
-			case "tap": Tap(GameObject.Find(arg).GetComponent<GUITexture>().screenRect.center); break;
+			case "tap":
+			case "click":
+				GameObject target = Engine.FindShown(arg);
+				if (target == null) Console.WriteLine("no active object " + arg + " to " + p[0]);
+				else if (p[0] == "tap") Tap(target.GetComponent<GUITexture>().screenRect.center);
+				else { Click(target); Engine.Frame(); }
+				break;
 			case "touch": Tap(Point(p)); break;
 			case "touchdown": Input.TouchDown(Point(p)); Engine.Frame(); break;
 			case "touchup": Input.TouchUp(Point(p)); Engine.Frame(); break;
 			case "key": Input.KeyDown(arg); Engine.Frame(); Input.KeyUp(arg); Engine.Frame(); break;
 			case "keydown": Input.KeyDown(arg); Engine.Frame(); break;
 			case "keyup": Input.KeyUp(arg); Engine.Frame(); break;
-			case "click": Click(GameObject.Find(arg)); Engine.Frame(); break;
 			case "type":
 				GameObject field = GameObject.Find(p[1]);
 				InputField input = field.GetComponent<InputField>();

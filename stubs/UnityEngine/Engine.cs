@@ -137,7 +137,10 @@ namespace UnityEngine
 
 		internal static void Register(GameObject go) { objects.Add(go); }
 
-		internal static GameObject Find(string path)
+		internal static GameObject Find(string path) { return Find(path, true); }
+		/// <summary>Host: the active object of that name or path that a player can touch; null when there is none (no placeholder is made).</summary>
+		public static GameObject FindShown(string path) { return Find(path, false); }
+		static GameObject Find(string path, bool placeholders)
 		{
 			string[] parts = path.TrimStart('/').Split('/');
 			GameObject found = SceneObjects().FirstOrDefault(g => g.name == parts[0] && g.activeInHierarchy && (parts.Length > 1 ? g.transform.parent == null : true));
@@ -146,11 +149,11 @@ namespace UnityEngine
 			// Unity's "a/b" with the separator inside a hidden name: an object's name followed by one of its children's.
 			if (found == null && !exists) found = SceneObjects().Where(g => g.activeInHierarchy && g.name.Length > 0 && parts[0].StartsWith(g.name, StringComparison.Ordinal))
 				.Select(g => g.transform.Find(parts[0].Substring(g.name.Length))).FirstOrDefault(t => t != null && t.go.activeInHierarchy)?.go;
-			if (found == null && !exists && !IsRuntimeName(parts[0])) found = new GameObject(parts[0]);
+			if (found == null && placeholders && !exists && !IsRuntimeName(parts[0])) found = new GameObject(parts[0]);
 			for (int i = 1; i < parts.Length && found != null; i++)
 			{
 				Transform child = found.transform.Find(parts[i]);
-				if (child == null && !IsRuntimeName(parts[i]))
+				if (child == null && placeholders && !IsRuntimeName(parts[i]))
 				{
 					child = new GameObject(parts[i]).transform;
 					child.SetParent(found.transform);
