@@ -78,9 +78,7 @@ public class CoinTests
 	{
 		using (GameServer server = new GameServer())
 		{
-			string user = System.IO.Path.Combine(server.Data, "fb-user.json");
-			System.IO.File.WriteAllText(user, "{\"id\":\"fbA\",\"first_name\":\"Ana\",\"email\":\"ana@mail.example\",\"friends\":{\"data\":[]}}");
-			Environment.SetEnvironmentVariable("FB_USER", user);
+			LoginTests.SignInAsAna();
 			try
 			{
 				// Signed in (the panel's buttons are for signed-in players), ten tracks unlocked and yesterday's pass.
@@ -143,9 +141,8 @@ public class CoinTests
 	{
 		using (GameServer server = new GameServer())
 		{
-			string user = Path.Combine(server.Data, "fb-user.json"), login = Path.Combine(server.Data, "login.json");
-			File.WriteAllText(user, "{\"id\":\"fbA\",\"first_name\":\"Ana\",\"friends\":{\"data\":[]}}");
-			Environment.SetEnvironmentVariable("FB_USER", user);
+			string login = Path.Combine(server.Data, "login.json");
+			LoginTests.SignInAsAna();
 			try
 			{
 				Run.Start(server.Url);
