@@ -251,12 +251,12 @@ public partial class GameController : MonoBehaviour {
         try
         {
             OsBuild = 0;
-            // Reads the two characters after "OS X" as a number, e.g. "Mac OS X 10.9.5" gives 10.
+            // Reads the two characters after "OS X " as a number, e.g. "Mac OS X 10.9.5" gives 10.
             // Any non-OS X system keeps 0. If those characters are not digits, Parse throws and
             // the catch below skips the rest of Awake's ad setup.
             if (SystemInfo.operatingSystem.IndexOf("OS X") != -1)
             {
-                OsBuild = Int32.Parse(SystemInfo.operatingSystem.Substring(SystemInfo.operatingSystem.IndexOf("OS X") + 4, 2).ToString());
+                OsBuild = Int32.Parse(SystemInfo.operatingSystem.Substring(SystemInfo.operatingSystem.IndexOf("OS X") + 5, 2).ToString());
             }
             // Day of the month (1 to 31) in local time. It is compared with the stored "paRand"
             // value below.
