@@ -258,9 +258,9 @@ public partial class GameController : MonoBehaviour {
             {
                 OsBuild = Int32.Parse(SystemInfo.operatingSystem.Substring(SystemInfo.operatingSystem.IndexOf("OS X") + 5, 2).ToString());
             }
-            // Day of the month (1 to 31) in local time. It is compared with the stored "paRand"
+            // Days since 1 January of year 1, in local time. It is compared with the stored "paRand"
             // value below.
-            Today = DateTime.Now.Day;
+            Today = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerDay);
             StartRealtime = Time.realtimeSinceStartup;
             // Provider setup runs when a provider other than 0 is selected or the Unity Ads
             // provider has no ad ready yet. With AdProvider still at its default of 0, that means
@@ -282,10 +282,9 @@ public partial class GameController : MonoBehaviour {
                 // still configures it.
                 if (Application.internetReachability != NetworkReachability.NotReachable)
                 {
-                    // Once-a-day flag. "paRand" stores the day of the month from the last run that
+                    // Once-a-day flag. "paRand" stores the day number from the last run that
                     // passed this check. A new day switches AdShowMode to 0 and configures
-                    // AdColony. Comparing only the day number means the same day in a later month
-                    // does not count as new.
+                    // AdColony.
                     if (Today != UnityEngine.PlayerPrefs.GetInt("paRand"))
                     {
                         AdShowMode = 0;
