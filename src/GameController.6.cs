@@ -210,8 +210,8 @@ public partial class GameController : MonoBehaviour
 
 		string bestKey = EmbeddedStringLoader.GetString(447623) + level + stage;
 
-		// The raw score is compared, but the clamped points are what gets stored.
-		if (score > PrefsStore.GetInt(bestKey))
+		// The clamped points are compared and stored.
+		if (points > PrefsStore.GetInt(bestKey))
 		{
 			isRecord = "true";
 			PrefsStore.SetInt(bestKey, points);
