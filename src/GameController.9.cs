@@ -87,8 +87,10 @@ public partial class GameController : MonoBehaviour {
 						yield return null;
 					}
 					GameStatus.CacheTexture (idFB, cachedDownload.texture);
+					cachedDownload.Dispose ();
 				}
 			}
+			download.Dispose ();
 
 		}
 
