@@ -77,6 +77,7 @@ public partial class GameController : MonoBehaviour {
 			}
 			if (string.IsNullOrEmpty(download.error)){
 				GameStatus.CacheTexture (idFB, download.texture);
+				DirectoryHelper.CreateDirectory (cacheFolder + idFB);
 				FileHelper.WriteAllBytes (cacheFolder + idFB + "/picture_square.jpg", download.bytes);
 			} else {
 				// On a failed download, the disk copy from an earlier success is used. Without
