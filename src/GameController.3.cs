@@ -81,10 +81,9 @@ public partial class GameController : MonoBehaviour {
 			Round++;
 			n.notaSP = Round;
 			cSolo = true;
-			// The next note's column 3 decides the ending: 0 ends the phrase here (notaSPab 4 or
-			// 3), otherwise it continues (1 opens a run, 2 mid-run).
-			if (nota+1 < NoteChart.GetNoteCount()) {
-				if ((int)NoteChart.GetNoteValue(nota+1, 3) == 0) {	
+			// The next note's column 3 decides the ending: 0 or no next note ends the phrase here
+			// (notaSPab 4 or 3), otherwise it continues (1 opens a run, 2 mid-run).
+				if (nota+1 >= NoteChart.GetNoteCount() || (int)NoteChart.GetNoteValue(nota+1, 3) == 0) {	
 					if (!IsSoundOn) {		
 						n.notaSPab = 4;
 						Chapter++;
@@ -100,7 +99,6 @@ public partial class GameController : MonoBehaviour {
 						n.notaSPab = 2;
 					}
 				}
-			}
 			n.notaSPseq = Chapter;
 		}
 		// Any ordinary note resets the phrase run, so Round restarts at 1 on the next special

@@ -181,6 +181,20 @@ public class GameRuleTests
 	}
 
 	[Fact]
+	public void AStarNoteEndingTheChartClosesItsPhrase()
+	{
+		Run.Start();
+		PlayerPrefs.SetInt(S(449295), 1);
+		GameTests.SaveChart(200, S(7024), "Stars\n12\n2 0 0 1\n2.5 0 1 1\n3 0 2 0\n3.5 0 3 1\n");
+		GameTests.StartSong(200, S(7024));
+		Run.Steps("seconds 3.5");
+		GameTests.Play(10, until: "combo: " + S(102276) + "4");
+		// The last note is a phrase of its own: its hit is the second phrase, so star power starts.
+		Run.Steps("key " + S(449175));
+		Assert.True(GameTests.Shows("multiplicador: " + S(23032) + "2"));
+	}
+
+	[Fact]
 	public void MissingEveryNoteEmptiesTheMeterIntoTheFailMenu()
 	{
 		Run.Start();
