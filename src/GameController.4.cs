@@ -754,7 +754,9 @@ public partial class GameController : MonoBehaviour {
 		if(DaysInMonth > 0){
 			DaysInMonth = DaysInMonth-2;
 		}else if(!IsVungleLoaded){
-			StartCoroutine(IntroCoroutine());
+			if(!IsFinalShown){
+				StartCoroutine(IntroCoroutine());
+			}
 			IsFinalShown = true;
 		}else if(!IsRankReady){
 			IsRankReady = true;

@@ -212,6 +212,24 @@ public class GameRuleTests
 	}
 
 	[Fact]
+	public void MoreMissesOnTheEmptyMeterFailOnlyOnce()
+	{
+		Run.Start();
+		GameTests.SaveChart(200, S(7024), "Late\n30\n25 0 0 0\n");
+		GameTests.StartSong(200, S(7024));
+		Run.Steps("seconds 4");
+		// 16 presses where no note comes take the meter from 31 below 0.
+		for (int i = 0; i < 16; i++) Run.Steps("key " + S(449173), "frames 6");
+		Assert.False(GameController.isPaused);
+		// Two more a few frames apart: the first fails, the second comes due in the fail's 3 s.
+		Run.Steps("key " + S(449173), "frames 2", "key " + S(22906));
+		for (int f = 0; f < 300 && Screen.sleepTimeout != 60; f++) Engine.Frame();
+		// Restart as the fail menu's buttons come back: the new round keeps the screen awake.
+		Run.Steps("tap " + S(449502), "frames 10");
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+	}
+
+	[Fact]
 	public void TheMultiplierStepsUpAt10_20And30HitsAndAKeyboardRoundIsNotKept()
 	{
 		Run.Start();
