@@ -69,6 +69,10 @@ public class botaoD : MonoBehaviour {
 			{
 				musPadrao = true;
 			}
+			else
+			{
+				musPadrao = false;
+			}
 		}
 		
 		// In the other scene it is active only after the first run. This is recomputed every
