@@ -104,7 +104,7 @@ public partial class GameController : MonoBehaviour {
 		// Any ordinary note resets the phrase run, so Round restarts at 1 on the next special
 		// note.
 		if (!cSolo) {
-			if (HitNotes[(HitNotes.Count)-1].GetComponent<MeshFilter>().mesh.name != "Plano2") {
+			if (HitNotes[(HitNotes.Count)-1].GetComponent<MeshFilter>().sharedMesh.name != "Plano2") {
 				HitNotes[(HitNotes.Count)-1].GetComponent<MeshFilter>().mesh = notaMesh[0];
 			}
 			HitNotes[(HitNotes.Count)-1].renderer.material = notaCor[i];
