@@ -138,9 +138,9 @@ public class fadeUI : MonoBehaviour
 							RImage.enabled = false;
 							LoadingMessage.enabled = false; 
 							FindingGame.enabled = false; 
-							// LoadingBar is not null-checked here, unlike elsewhere, so the
-							// fade-out end relies on it existing.
-							LoadingBar.SetActive(false); 
+							if (LoadingBar != null) {
+								LoadingBar.SetActive(false); 
+							}
 							fadePanel.SetActive(false); 
 						} 
 						else 

@@ -44,6 +44,20 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TheMenusFadeEndsInASceneWithNoLoadingBar()
+	{
+		Run.Start();
+		Run.Steps("frames 5", "tap " + TitleScene.PlayButton, "seconds 3", "tap " + DifficultyScene.Buttons[0]);
+		for (int i = 0; i < 600 && Application.loadedLevelName != MenuScene.Name; i++) Run.Steps("frames 1");
+		// This menu scene has no loading bar: its one object of that name is inactive, so fadeUI finds none.
+		new GameObject(S(444140)).SetActive(false);
+		Run.Steps("seconds 4");
+		// The list is built and the fade-out has ended: the fade panel is put away.
+		Assert.Equal(new[] { 0, 1, 2, 3 }, ShownRows());
+		Assert.Null(GameObject.Find(S(444108)));
+	}
+
+	[Fact]
 	public void SearchShowsTheRowsWhoseTitleOrArtistMatches()
 	{
 		Run.Start();
