@@ -95,13 +95,11 @@ public partial class menuMus : MonoBehaviour
 
 	private IEnumerator PauseMenuRoutine ()
 	{
-		// The ranking panel is closed silently and this waits the same 0.4 seconds as its close
-		// animation before the pause dialog is built.
-		StartCoroutine (ExitRoutine (true));
-		yield return new WaitForSeconds (0.4f);
+		// The ranking panel is closed silently and this waits for its close to finish before the
+		// pause dialog is built.
+		yield return StartCoroutine (ExitRoutine (true));
 
-		// -1 marks the dialog as open; ExitRoutine sets 0 when it finishes, but it ends at the
-		// same 0.4 seconds, so which write lands last depends on frame timing.
+		// -1 marks the dialog as open; it is written after ExitRoutine has set 0.
 		MusPreviousIndex = -1;
 
 		Text titleText = GameObject.Find (EmbeddedStringLoader.GetString (445208)).GetComponent<Text> ();

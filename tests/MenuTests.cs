@@ -58,6 +58,22 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void TooFewCoinsForThePassOnTheRankPanelLeavesItsDialogMarkedOpen()
+	{
+		Run.Start();
+		OpenMenu(0);
+		menuMus menu = GameObject.Find(MenuScene.Object).GetComponent<menuMus>();
+		// The first track's rank panel, then its pass button with no coins: the panel closes and the coins dialog opens.
+		Run.Steps("click Item0/" + S(35529), "seconds 1");
+		Assert.Equal(Vector3.one, menu.rankPainelGO.transform.localScale);
+		Run.Steps("click rpRankBt", "seconds 1");
+		Assert.Equal(Vector3.zero, menu.rankPainelGO.transform.localScale);
+		Assert.Equal(Vector3.one, menu.ResultBox.transform.localScale);
+		// -1 marks that dialog as open (no track row selected).
+		Assert.Equal(-1, typeof(menuMus).GetField("MusPreviousIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(menu));
+	}
+
+	[Fact]
 	public void SearchShowsTheRowsWhoseTitleOrArtistMatches()
 	{
 		Run.Start();
