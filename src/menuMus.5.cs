@@ -17,7 +17,7 @@ public partial class menuMus : MonoBehaviour
 		if (!isRebuild) {
 			visibleCount = MusListIndex;
 		} else {
-			visibleCount = RetryCount;
+			visibleCount = Mathf.Min (RetryCount, MusListController.GetRowCount ());
 		}
 
 		for (int scanIndex = 0; scanIndex < MusListController.GetRowCount (); scanIndex++) {
@@ -190,7 +190,7 @@ public partial class menuMus : MonoBehaviour
 		}
 
 		if (isRebuild) {
-			MusListIndex = RetryCount;
+			MusListIndex = visibleCount;
 			// Only one range bar exists at a time. The old bar is removed before a new one is
 			// attached to the last row. An index of 0 is never cleaned up.
 			if (MusCurrentIndex != 0 && MusObjects [MusCurrentIndex].transform.Find (EmbeddedStringLoader.GetString (451663)) != null) {
