@@ -31,9 +31,8 @@ public class ytPlayer : MonoBehaviour
                     Debug.Log(printo);
                 }
 
-                // A bare number is the current time; TryParse writes timer even on failure,
-                // resetting it to 0 before the other branches run.
-                if (float.TryParse(msg, NumberStyles.Float, provider, out timer)) { }
+                // A bare number is the current time; any other message leaves timer as it was.
+                if (float.TryParse(msg, NumberStyles.Float, provider, out float now)) { timer = now; }
                 else if (msg.Contains("|"))
                 {
                     // "time|buffer" form; more than two parts are ignored, and a non-numeric part

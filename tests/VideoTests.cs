@@ -42,6 +42,8 @@ public class VideoTests
 		Run.Steps("seconds 2");
 		Assert.Equal(notes, GameTests.Notes());
 		Assert.Equal(clock, track.GetTargetTime());
+		// The video's own clock stays where it paused (the page's pause message is not a time).
+		Assert.InRange(video.GetCurrentTime(), at, at + 0.2f);
 		Run.Steps("tap " + S(449532), "seconds 4");
 		Assert.InRange(video.GetCurrentTime(), at + 0.2f, at + 1.2f);
 		Assert.InRange(track.GetTargetTime() - video.GetCurrentTime(), -0.1f, 0.1f);
