@@ -37,8 +37,9 @@ public class menuDif : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape) && !isOnMenu)
         {
+            isOnMenu = true;
             clFade.FadeToLevel(EmbeddedStringLoader.GetString(449248));
         }
 
