@@ -45,16 +45,16 @@ public class GameStatus : MonoBehaviour {
 			for (int i = 0; i < parses.Length; i++) {
 				string[] parsesAux = parses [i].Split (new string[] {":"}, StringSplitOptions.None);
 				if (parsesAux.Length == 3) {
-					// Dictionary.Add throws on a repeated key, so a duplicate first or third field
-					// stops the load partway.
-					friendsFB.Add(parsesAux[0], parsesAux[1]);
-					idsFriends.Add(parsesAux[2], parsesAux[0]);
+					// A repeated first or third field replaces the earlier entry.
+					friendsFB[parsesAux[0]] = parsesAux[1];
+					idsFriends[parsesAux[2]] = parsesAux[0];
 				}
 			}
 		}
-		// Added after the file is read, so this entry exists even when there is no file.
-		friendsFB.Add(mdxx, extraProfile1);
-		idsFriends.Add (idExtra2, mdxx);
+		// Set after the file is read, so this entry exists even when there is no file, and it
+		// replaces a file entry with the same key.
+		friendsFB[mdxx] = extraProfile1;
+		idsFriends[idExtra2] = mdxx;
 	}
 	/// <summary>
 	/// Called when a login finishes: reloads the signed-in player's friends.

@@ -71,6 +71,18 @@ public class RankingTests
 	}
 
 	[Fact]
+	public void AFriendListedTwiceInTheFriendsFileLeavesTheOthersKnown()
+	{
+		string data = Run.Start();
+		Directory.CreateDirectory(data + "/fotosfb");
+		File.WriteAllText(data + "/fotosfb/" + PrefsStore.mmp("lmso") + ".txt", "fbB:Bia:2\nfbB:Bia:2\nfbC:Caio:3\n");
+		Run.Steps("frames 2");
+		Assert.Equal("Bia", GameStatus.GetFriendName("2"));
+		Assert.Equal("Caio", GameStatus.GetFriendName("3"));
+		Assert.Equal("fbC", GameStatus.friendIdFB("3"));
+	}
+
+	[Fact]
 	public void AScoreThatFailedToReachTheServerIsResentWhenThePanelOpensAgain()
 	{
 		using (GameServer server = new GameServer())
