@@ -12,5 +12,5 @@ internal class LcgRandom
 	/// <summary>
 	/// max must differ from min or the modulo divides by zero.
 	/// </summary>
-	public int Next(int min, int max) { return Math.Abs(min + (NextSeed() % (max - min))); }
+	public int Next(int min, int max) { return min + Math.Abs(NextSeed() % (max - min)); }
 }

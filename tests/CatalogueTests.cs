@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -31,5 +32,16 @@ public class CatalogueTests
 		Assert.True(list.HasErrorState());
 		Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
 		Assert.Equal(191, list.GetRowCount());
+	}
+
+	[Fact]
+	public void LcgRandomStaysWithinMinAndMax()
+	{
+		// LcgRandom is internal to the game's assembly.
+		Type type = typeof(inicio).Assembly.GetType("LcgRandom");
+		object random = Activator.CreateInstance(type, 12345);
+		MethodInfo next = type.GetMethod("Next");
+		for (int i = 0; i < 100; i++)
+			Assert.InRange((int)next.Invoke(random, new object[] { 10, 20 }), 10, 19);
 	}
 }
