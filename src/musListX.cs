@@ -278,37 +278,49 @@ public class musListX : MonoBehaviour
 			// example from a failed decrypt, goes to the fallback instead of reaching LoadXml.
 			if (expanded.Contains(EmbeddedStringLoader.GetString(406581)) && expanded.Contains(EmbeddedStringLoader.GetString(406731)))
 			{
-				// LoadXml throws on malformed text that still contains both markers. That
-				// exception ends this coroutine before the fallback can run.
-				xml.LoadXml(expanded);
+				// LoadXml throws on malformed text that still contains both markers. The
+				// document is then emptied, so node below is null and the fallback runs.
+				try
+				{
+					xml.LoadXml(expanded);
+				}
+				catch (XmlException)
+				{
+					xml.RemoveAll();
+				}
 				// LastChild is the last top-level node, which is normally the document element
 				// when the file has no trailing comments or processing instructions.
 				XmlNode node = xml.LastChild;
 
-				// The root must have one fixed name. Any other name leaves the flag at 0 and
-				// triggers the fallback.
-				if (node.Name != EmbeddedStringLoader.GetString(448330))
+				// The root must have one fixed name. No root or any other name leaves the flag at
+				// 0 and triggers the fallback.
+				if (node == null || node.Name != EmbeddedStringLoader.GetString(448330))
 				{
 					ifTagExists = 0;
 				}
 				else
 				{
 					ifTagExists = 1;
+					// Every child must be an element carrying each attribute read below without a
+					// null check. A comment node, or a row missing one, leaves the flag at 0 before
+					// the grid is replaced, and the fallback runs.
+					foreach (XmlNode row in node.ChildNodes)
+						foreach (int id in new int[] { 22249, 438240, 7497, 23034, 449173, 442603, 406750, 406746, 406743, 406764, 406761, 406757, 406754, 406783 })
+							if (row.Attributes == null || row.Attributes[EmbeddedStringLoader.GetString(id)] == null)
+								ifTagExists = 0;
 				}
 
 				if (ifTagExists == 1)
 				{
-					// One row per child node of the root. Every child is expected to be an element
-					// carrying the required attributes. A comment or whitespace node has no
-					// attributes and would fail on the first lookup.
+					// One row per child node of the root. Every child has been checked above to be
+					// an element carrying the required attributes.
 					this.musiclist = new string[node.ChildNodes.Count, 17];
 					// Each row maps named attributes to fixed columns. Column 2 is always set to
 					// one fixed value rather than read from the file.
 					for (int i = 0; i < node.ChildNodes.Count; i++)
 					{
-						// Required attributes are read without a null check, so a missing one
-						// throws and stops the load partway, after the grid has already been
-						// replaced.
+						// Required attributes are read without a null check; the check above has
+						// found each one on every row.
 						this.musiclist[i, 0] = node.ChildNodes.Item(i).Attributes[EmbeddedStringLoader.GetString(22249)].Value;
 						this.musiclist[i, 1] = node.ChildNodes.Item(i).Attributes[EmbeddedStringLoader.GetString(438240)].Value;
 						this.musiclist[i, 2] = EmbeddedStringLoader.GetString(33487);

@@ -1,6 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -32,6 +38,58 @@ public class CatalogueTests
 		Assert.True(list.HasErrorState());
 		Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
 		Assert.Equal(191, list.GetRowCount());
+	}
+
+	[Fact]
+	public void ACachedListThatIsNotWellFormedXmlFallsBackToTheBuiltInList()
+	{
+		// A cut-off cached list that still holds both markers, encrypted as afc reads it.
+		string plain = "<" + S(448330) + "><row " + S(406581) + "=\"1\" " + S(406731) + "=\"1\"";
+		string cipher;
+		using (Aes aes = Aes.Create())
+		{
+			aes.Key = SHA256.HashData(Encoding.UTF8.GetBytes(S(447679)));
+			byte[] iv = new byte[16];
+			cipher = Convert.ToBase64String(iv.Concat(aes.EncryptCbc(Encoding.UTF8.GetBytes(plain), iv)).ToArray());
+		}
+		// The cache is read through WWW(S(447654) + path), which goes to the server: this one answers it with the file.
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+		free.Stop();
+		using (HttpListener http = new HttpListener())
+		{
+			http.Prefixes.Add(url);
+			http.Start();
+			new Thread(() =>
+			{
+				try
+				{
+					while (true)
+					{
+						HttpListenerContext c = http.GetContext();
+						byte[] body = Encoding.UTF8.GetBytes(c.Request.Url.AbsolutePath.StartsWith("/" + S(447654)) ? cipher : "");
+						c.Response.StatusCode = body.Length > 0 ? 200 : 404;
+						c.Response.OutputStream.Write(body, 0, body.Length);
+						c.Response.Close();
+					}
+				}
+				catch (HttpListenerException) { }
+			}) { IsBackground = true }.Start();
+
+			Run.Start(url);
+			// A saved version above the built-in 314 with its cache file: Start loads the cache.
+			PlayerPrefs.SetInt(S(399403), 320);
+			Directory.CreateDirectory(Application.persistentDataPath);
+			File.WriteAllText(Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(399408)) + S(447639), cipher);
+			musListX list = GameObject.Find(TitleScene.Name).GetComponent<musListX>();
+			Run.Steps("seconds 1");
+
+			Assert.True(list.IsLoaded());
+			Assert.Equal(191, list.GetRowCount());
+			Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
+			Assert.True(list.HasErrorState());
+		}
 	}
 
 	[Fact]
