@@ -144,6 +144,7 @@ public class musListX : MonoBehaviour
 			// The minute is saved before the request is sent, so a failed request still counts
 			// toward the throttle.
 			PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(399421), minuto);
+			this.minutoSalvo = minuto;
 			requesttxt = new WWW(this.rootCLOUD + EmbeddedStringLoader.GetString(406930));
 			// Polls once per frame until the request completes. There is no timeout, so a request
 			// that never finishes keeps this coroutine alive.
@@ -209,12 +210,14 @@ public class musListX : MonoBehaviour
 						// cache up to date.
 						StartCoroutine(lerArquivoSalvoXML(false));
 					}
+					file.Dispose();
 				}
 				else
 				{
 					this.mostraAddons = true;
 				}
 			}
+			requesttxt.Dispose();
 		}
 		else
 		{
@@ -258,6 +261,7 @@ public class musListX : MonoBehaviour
 				yield return null;
 
 			buffer = file.text;
+			file.Dispose();
 			
 			expanded = string.Empty;
 			if (!modeBrasil)
