@@ -504,18 +504,13 @@ public partial class GameController : MonoBehaviour
 			return;
 		}
 
-		string text = message.ToString();
-		// A cheap text check runs before the cast, so payloads without the marker are skipped.
-		int index = text.IndexOf(EmbeddedStringLoader.GetString(442560));
+		// Only decoded objects reach the key lookups; other payloads are skipped.
+		Dictionary<string, object> data = message as Dictionary<string, object>;
 
-		const int notFound = -1;
-
-		if (index == notFound)
+		if (data == null)
 		{
 			return;
 		}
-
-		Dictionary<string, object> data = message as Dictionary<string, object>;
 
 		bool cond = data.ContainsKey(EmbeddedStringLoader.GetString(442603)) && data[EmbeddedStringLoader.GetString(442603)].ToString() == EmbeddedStringLoader.GetString(442598);
 		if (!cond)

@@ -85,13 +85,12 @@ public partial class GameController : MonoBehaviour {
 	 
 	void HandleRoomUpdate (object message) {
 
-		string response = message.ToString();
+		Dictionary<string, object> responseSplit = message as Dictionary<string, object>;  
 
-		// The cheap text check runs first so that only room messages reach the dictionary lookups.
-		if (response.IndexOf("USERS_ROOM") == -1) { 
+		// Only decoded objects reach the dictionary lookups.
+		if (responseSplit == null) { 
 			return;
 		}
-		Dictionary<string, object> responseSplit = message as Dictionary<string, object>;  
 
 		if ( responseSplit.ContainsKey("type") ) {
 

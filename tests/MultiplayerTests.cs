@@ -157,11 +157,14 @@ public class MultiplayerTests
 		bea.Next(S(112578), m => Key(m, 36678) == S(40996));
 		Until(() => messages.Cast<Dictionary<string, object>>().Any(m => m.TryGetValue(S(36678), out object t) && (string)t == S(40996)));
 
-		// Ana's game scene, with the socket object kept, waits for the others; then both get the player list.
+		// Ana's game scene, with the socket object kept, waits for the others; then both get the player list,
+		// and the server's all-loaded signal starts Ana's countdown.
 		GameTests.StartSong(1, S(22549));
+		Assert.False(GameTests.Shows("regressiva: 3"));
 		bea.Emit(S(449259), "GOUNLIMITED");
 		Until(() => GameTests.Shows(S(448241) + ": 1" + S(38246) + "2"));
 		bea.Next(S(402268), m => m.GetString() == "fb-ana;1|fb-bea;2");
+		Until(() => GameTests.Shows("regressiva: 1"));
 		// Bea's live score puts her first: her row shows it and Ana's place becomes 2 of 2.
 		bea.Emit(S(449259), "120");
 		Until(() => GameTests.Shows("score: 120") && GameTests.Shows(S(448241) + ": 2" + S(38246) + "2"));
