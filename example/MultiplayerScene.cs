@@ -3,7 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The multiplayer scene S(449189): multiplayer with fadeUI and musListX on its object, the socket prefab
-/// gfSocketGO (socket on it) and the chat and ranking row prefabs.
+/// gfSocketGO (socket on it), the chat row prefabs and the room's player row prefab (name, points, rounds, wins
+/// and photo children).
 /// </summary>
 public static class MultiplayerScene
 {
@@ -17,7 +18,7 @@ public static class MultiplayerScene
 		go.AddComponent<musListX>();
 		multiplayer mp = go.AddComponent<multiplayer>();
 		mp.gfSocketGO = Engine.Prefab("gfSocketGO", p => p.AddComponent<socket>());
-		mp.mpRankJogs = Engine.Prefab("mpRankJogs", null);
+		mp.mpRankJogs = Engine.Prefab("mpRankJogs", p => { foreach (int id in new[] { 443176, 443199, 398695, 398706, 443503 }) new GameObject(Scenes.S(id)).transform.SetParent(p.transform); });
 		mp.mpChatJogs = Row("mpChatJogs", 398013, 398002);
 		mp.mpChatMJogs = Row("mpChatMJogs", 398002);
 		mp.mpChatAJogs = Row("mpChatAJogs", 398002);

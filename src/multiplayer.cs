@@ -300,7 +300,7 @@ public partial class multiplayer : MonoBehaviour {
 			return;
 		}
 
-		if(obj.ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) == -1){
+		if(!(obj is Dictionary<string, object>)){
 			return;
 		}
 		Dictionary<string, object> mpEntry = obj as Dictionary<string, object>;
@@ -367,7 +367,7 @@ public partial class multiplayer : MonoBehaviour {
 						countdownRunning = true;
 						StartCoroutine(CountdownRoutine());
 					}
-					if(mpEntry[EmbeddedStringLoader.GetString(447623)].ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) != -1){
+					if(mpEntry[EmbeddedStringLoader.GetString(447623)] is List<object>){
 						List<object> mpOptions = mpEntry[EmbeddedStringLoader.GetString(447623)] as List<object>;
 						if(mpOptions.Count > 3){
 							for(int mpI = 0; mpI < 4; mpI++){
@@ -563,7 +563,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(41516)) && mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(397924)) && mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(397927))){
 			mpNumSnd = mpEntrySrT[EmbeddedStringLoader.GetString(41516)].ToString();
 			mpNameSnd = mpEntrySrT[EmbeddedStringLoader.GetString(397924)].ToString();
-			if(mpEntrySrT[EmbeddedStringLoader.GetString(397927)].ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) != -1){
+			if(mpEntrySrT[EmbeddedStringLoader.GetString(397927)] is Dictionary<string, object>){
 				Dictionary<string, object> mpEntryGet = mpEntrySrT[EmbeddedStringLoader.GetString(397927)] as Dictionary<string, object>;
 				if(mpEntryGet.ContainsKey(EmbeddedStringLoader.GetString(36678))){
 					mpType = mpEntryGet[EmbeddedStringLoader.GetString(36678)].ToString();
@@ -669,7 +669,7 @@ public partial class multiplayer : MonoBehaviour {
 	}
 
 	void mpListOnRoom(object room){
-		if(room.ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) == -1){
+		if(!(room is Dictionary<string, object>)){
 			return;
 		}
 		Dictionary<string, object> mroom = room as Dictionary<string, object>;

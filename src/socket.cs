@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -151,9 +152,9 @@ public class socket : MonoBehaviour
     private void onChat(Socket socket, Packet packet, params object[] args)
     {
         ResetActivity();
-        // Chat events are forwarded only when the payload contains the marker string. Everything
-        // else is dropped, but it still counts as activity.
-        if (args[0].ToString().IndexOf(EmbeddedStringLoader.GetString(442560)) != -1)
+        // Chat events are forwarded only when the payload is a decoded object. Everything else is
+        // dropped, but it still counts as activity.
+        if (args[0] is Dictionary<string, object>)
         {
             mpOnChat.Invoke(args[0]);
         }

@@ -27,7 +27,7 @@ public class MultiplayerTests
 			client.ConnectAsync();
 		}
 		public void Emit(string e, string text) { client.EmitAsync(e, text).Wait(5000); }
-		public void Room(string command, string first, string second = "") { Emit(S(402250), S(402190) + command + S(402182) + first + S(402198) + second + S(402222) + S(448733) + S(402214) + S(41000) + S(402238)); }
+		public void Room(string command, string first, string second = "") { Emit(S(402250), S(402190) + command + S(402182) + first + S(402198) + second + S(402222) + S(22549) + S(402214) + S(41000) + S(402238)); }
 		public void Game(string type, string value = "") { Emit(S(112578), S(402190) + S(442598) + S(402421) + type + S(402312) + value + S(101361)); }
 
 		/// <summary>The next event of that name whose payload matches (5 s at most).</summary>
@@ -64,6 +64,7 @@ public class MultiplayerTests
 		PlayerPrefs.SetString(S(443517), "Ana");
 		PlayerPrefs.SetString(S(448248), "fb-ana");
 		PlayerPrefs.SetInt(S(442980), 7);
+		PlayerPrefs.SetString(S(448733), S(22549));
 		Application.LoadLevel(MultiplayerScene.Name);
 		Run.Steps("frames 2");
 		socket sock = GameObject.Find(S(448237)).GetComponent<socket>();
@@ -73,21 +74,20 @@ public class MultiplayerTests
 	}
 
 	/// <summary>
-	/// Ana (the game) and Bea search and join a room. multiplayer drops every decoded payload at the
-	/// hidden marker S(442560) (see the issue note), so Ana's search and join go through the game's
-	/// socket as multiplayer's handlers would send them. Returns the roster Bea gets with both.
+	/// Ana's lobby, on the login reply, searches a room and joins the one found; Bea searches and
+	/// joins the same room. Returns the roster Bea gets with both.
 	/// </summary>
-	static JsonElement Meet(socket sock, Player bea, List<object> rooms)
+	static JsonElement Meet(Player bea, List<object> rooms)
 	{
-		bea.Next(S(112578), m => Key(m, 442426) == S(33487));
-		sock.SendCommand(S(397705), "", S(33487), S(448733), S(41000), "");
-		Until(() => rooms.Count > 0);
+		Until(() => Rosters(rooms).Any(l => l.Any(p => (string)p[S(4800)] == "Ana")));
 		string room = ((List<object>)((Dictionary<string, object>)rooms[0])[S(36678)])[0].ToString();
-		sock.SendCommand(S(443257), room, "", "", "", "");
+		bea.Next(S(112578), m => Key(m, 442426) == S(33487));
 		bea.Room(S(397705), "", S(33487));
 		Assert.Equal(room, bea.Next(S(402250), m => Key(m, 442603) == S(398663)).GetProperty(S(36678))[0].GetString());
 		bea.Room(S(443257), room);
-		return bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 2);
+		JsonElement roster = bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 2);
+		Until(() => Rosters(rooms).Any(l => l.Count == 2));
+		return roster;
 	}
 
 	[Fact]
@@ -95,31 +95,38 @@ public class MultiplayerTests
 	{
 		using GameServer server = new GameServer();
 		List<object> messages = new List<object>(), rooms = new List<object>();
-		socket sock = EnterLobby(server, messages, rooms);
-		// Connected: the lobby says so, the login goes out and the server accepts it.
+		EnterLobby(server, messages, rooms);
+		// Connected: the login goes out, the server accepts it and the lobby says it searches a room.
 		Until(() => messages.Count > 0);
-		Assert.Contains(Host.Texts(), t => t == S(454199) + ": " + S(454394));
 		var login = (Dictionary<string, object>)messages[0];
 		Assert.Equal(S(397584), login[S(442603)]);
 		Assert.Equal(S(33487), login[S(442426)]);
+		Run.Steps("frames 2");
+		Assert.Contains(Host.Texts(), t => t == S(454199) + ": " + S(397800));
 
 		using Player bea = new Player(server.Url, "Bea", "fb-bea", 8);
-		JsonElement roster = Meet(sock, bea, rooms);
+		JsonElement roster = Meet(bea, rooms);
 		Assert.Equal(new[] { "Ana", "Bea" }, roster.GetProperty(S(36678)).EnumerateArray().Select(p => p.GetProperty(S(4800)).GetString()));
-		Until(() => Rosters(rooms).Any(l => l.Count == 2));
+		// Ana's room lists both players, and with two idle players she may get ready.
+		Until(() => Host.Texts().Contains(S(443176) + ": Bea"));
+		Assert.Contains(S(443176) + ": Ana", Host.Texts());
+		Assert.True(GameObject.Find(S(454634)) != null);
 
-		// Ana writes in the chat; Bea reads it with Ana's slot and name.
+		// Ana writes in the chat; Bea reads it with Ana's slot and name, and Bea's answer shows in Ana's chat.
 		Run.Steps("type " + S(454560) + " hola", "frames 2");
 		JsonElement chat = bea.Next(S(402247), m => Key(m, 397927) == "hola");
 		Assert.Equal("Ana", Key(chat, 397924));
 		Assert.Equal("1", Key(chat, 41516));
+		bea.Emit(S(402247), "hi ana");
+		Until(() => Host.Texts().Contains(S(398002) + ": hi ana"));
+		Assert.Contains(S(398013) + ": Bea", Host.Texts());
 
 		// Bea gets ready: Ana's socket hands on the roster with Bea ready.
 		bea.Game(S(46560));
 		Until(() => Rosters(rooms).Any(l => l.Any(p => (string)p[S(4800)] == "Bea" && (string)p["status"] == "1")));
 
 		// Ana leaves: Bea's room has her alone, the socket object is gone and the song menu is back.
-		Run.Steps("click " + S(454592), "seconds 2");
+		Run.Steps("click " + S(454616), "seconds 2");
 		bea.Next(S(402250), m => Key(m, 442603) == S(443257) && m.GetProperty(S(36678)).GetArrayLength() == 1);
 		Assert.Equal(S(449248), Application.loadedLevelName);
 		Assert.Null(GameObject.Find(S(448237)));
@@ -141,24 +148,28 @@ public class MultiplayerTests
 	{
 		using GameServer server = new GameServer();
 		List<object> messages = new List<object>(), rooms = new List<object>();
-		socket sock = EnterLobby(server, messages, rooms);
+		EnterLobby(server, messages, rooms);
 		Until(() => messages.Count > 0);
 		using Player bea = new Player(server.Url, "Bea", "fb-bea", 8);
-		Meet(sock, bea, rooms);
-		// Ready, a vote for track 1 (shipped with the game), the track ready: the round starts.
-		sock.SendCommand(S(442598), S(46560), "", "", "", "");
+		Meet(bea, rooms);
+		// Both get ready and vote for track 1 (shipped with the game): Ana's lobby readies the track, and once
+		// Bea's is ready too the round starts and Ana's game scene loads.
+		Run.Steps("click " + S(454634));
 		bea.Game(S(46560));
 		bea.Next(S(112578), m => Key(m, 36678) == S(41000));
-		sock.SendCommand(S(442598), S(41000), "1", "", "", "");
+		Until(() => GameTests.Shows(S(398111) + "2" + S(398102) + ": Track 1"));
+		Run.Steps("click " + S(454534));
 		bea.Game(S(41000), "1");
 		Assert.Equal("1", Key(bea.Next(S(112578), m => Key(m, 36678) == S(41002)), 447623));
-		sock.SendCommand(S(442598), S(41002), "", "", "", "");
+		Until(() => GameTests.Shows(S(398111) + "2" + S(398141) + ": 2"));
+		Until(() => messages.Cast<Dictionary<string, object>>().Any(m => m.TryGetValue(S(7497), out object r) && (string)r == S(46560)));
 		bea.Game(S(41002));
 		bea.Next(S(112578), m => Key(m, 36678) == S(40996));
-		Until(() => messages.Cast<Dictionary<string, object>>().Any(m => m.TryGetValue(S(36678), out object t) && (string)t == S(40996)));
+		Until(() => Application.loadedLevelName == S(444023));
 
-		// Ana's game scene, with the socket object kept, waits for the others; then both get the player list,
-		// and the server's all-loaded signal starts Ana's countdown.
+		// The built-in track list's ids are hidden strings, so the lobby's prefs can't name track 1 here: the
+		// game scene is started again with the song menu's prefs for it. With the socket object kept, it waits
+		// for the others; then both get the player list, and the server's all-loaded signal starts Ana's countdown.
 		GameTests.StartSong(1, S(22549));
 		Assert.False(GameTests.Shows("regressiva: 3"));
 		bea.Emit(S(449259), "GOUNLIMITED");
