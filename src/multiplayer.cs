@@ -234,6 +234,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(exiting){
 			yield break;
 		}
+		exiting = true;
 		if(online){
 			SOCKIO.SendCommand(EmbeddedStringLoader.GetString(442405), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 		}
@@ -241,7 +242,6 @@ public partial class multiplayer : MonoBehaviour {
 		Destroy(GameObject.Find(EmbeddedStringLoader.GetString(448237)));
 		downloadCancelled = true;
 		clFade.FadeToLevel(EmbeddedStringLoader.GetString(449248));
-		exiting = true;
 	}
 
 	void ShowChatTab(bool playSound){
@@ -819,7 +819,6 @@ public partial class multiplayer : MonoBehaviour {
 						readyButton.SetActive(true);
 						waitPanel.SetActive(false);
 						progressPanel.SetActive(false);
-						countdownRunning = false;
 						countdownAction = string.Empty;
 					}
 				}else{
@@ -908,6 +907,9 @@ public partial class multiplayer : MonoBehaviour {
 	}
 
 	public void SubmitChat(InputField input){
+		if(input.text.Length == 0){
+			return;
+		}
 		SOCKIO.SendCommand(EmbeddedStringLoader.GetString(399081), input.text, string.Empty, string.Empty, string.Empty, string.Empty);
 		input.text = string.Empty;
 		sendChatButton.SetActive(false);
@@ -933,6 +935,7 @@ public partial class multiplayer : MonoBehaviour {
 		while(countdownSeconds > 0){
 			if(countdownAction == string.Empty){
 				countdownText.text = EmbeddedStringLoader.GetString(397972);
+				countdownRunning = false;
 				yield break;
 			}
 			if(language == EmbeddedStringLoader.GetString(448258)){
@@ -1144,7 +1147,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(kind == 1){
 			WWW audioRequest = new WWW(serverUrl + EmbeddedStringLoader.GetString(452116) + trackNumber + EmbeddedStringLoader.GetString(452317));
 			while(!audioRequest.isDone){
-				if(audioRequest.progress > 0.15f){
+				if(audioRequest.progress > 0.15f && audioRequest.progress < 1f){
 					UpdateDownloadProgress(audioRequest.progress * 100f);
 				}
 				if(downloadCancelled){
