@@ -326,15 +326,15 @@ public partial class GameController : MonoBehaviour
 
         BackingTrack.PausePlayback();
 
-        // Positions and clips set before this wait form the intro; the lines after it put the
-        // scene back for play.
+        // Positions and clips set before this wait form the fail intro; the lines after it bring in
+        // the fail menu's restart and quit buttons.
         yield return new WaitForSeconds(3f);
 
         GameObject.Find(EmbeddedStringLoader.GetString(443876)).transform.localPosition = new Vector3(0f, 0f, 0f);
         GameObject.Find(EmbeddedStringLoader.GetString(449502)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
         GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 
-        // A 60 s sleep timeout applies after the intro.
+        // A 60 s sleep timeout applies while the fail menu shows, as while paused.
         Screen.sleepTimeout = 60;
     }
 
