@@ -2,11 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -53,30 +51,8 @@ public class CatalogueTests
 			cipher = Convert.ToBase64String(iv.Concat(aes.EncryptCbc(Encoding.UTF8.GetBytes(plain), iv)).ToArray());
 		}
 		// The cache is read through WWW(S(447654) + path), which goes to the server: this one answers it with the file.
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-		free.Stop();
-		using (HttpListener http = new HttpListener())
+		using (HttpListener http = Run.Serve(path => path.StartsWith("/" + S(447654)) ? cipher : "", out string url))
 		{
-			http.Prefixes.Add(url);
-			http.Start();
-			new Thread(() =>
-			{
-				try
-				{
-					while (true)
-					{
-						HttpListenerContext c = http.GetContext();
-						byte[] body = Encoding.UTF8.GetBytes(c.Request.Url.AbsolutePath.StartsWith("/" + S(447654)) ? cipher : "");
-						c.Response.StatusCode = body.Length > 0 ? 200 : 404;
-						c.Response.OutputStream.Write(body, 0, body.Length);
-						c.Response.Close();
-					}
-				}
-				catch (HttpListenerException) { }
-			}) { IsBackground = true }.Start();
-
 			Run.Start(url);
 			// A saved version above the built-in 314 with its cache file: Start loads the cache.
 			PlayerPrefs.SetInt(S(399403), 320);

@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Text.Json;
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -76,32 +73,10 @@ public class LoginTests
 	public void AnAnswerWithAWrongSignatureChangesNothing()
 	{
 		// A server that answers the login with a signature of other values.
-		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-		free.Start();
-		string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-		free.Stop();
-		using (HttpListener http = new HttpListener())
+		using (HttpListener http = Run.Serve(path => path.EndsWith("inicial.asp")
+			? "{\"id\":5,\"musLib\":9,\"ptsGF\":\"0\",\"ptsGFd\":\"0\",\"idGFAtual\":5,\"dataI\":1,\"friendsGF\":\"0\","
+				+ "\"seg\":\"" + PrefsStore.Md5("5-9-0-0-5-999") + "\",\"dataS\":\"1\",\"moeda\":500,\"moedaAt\":50}" : "", out string url))
 		{
-			http.Prefixes.Add(url);
-			http.Start();
-			new Thread(() =>
-			{
-				try
-				{
-					while (true)
-					{
-						HttpListenerContext c = http.GetContext();
-						byte[] body = Encoding.UTF8.GetBytes(c.Request.Url.AbsolutePath.EndsWith("inicial.asp")
-							? "{\"id\":5,\"musLib\":9,\"ptsGF\":\"0\",\"ptsGFd\":\"0\",\"idGFAtual\":5,\"dataI\":1,\"friendsGF\":\"0\","
-								+ "\"seg\":\"" + PrefsStore.Md5("5-9-0-0-5-999") + "\",\"dataS\":\"1\",\"moeda\":500,\"moedaAt\":50}" : "");
-						c.Response.StatusCode = body.Length > 0 ? 200 : 404;
-						c.Response.OutputStream.Write(body, 0, body.Length);
-						c.Response.Close();
-					}
-				}
-				catch (HttpListenerException) { }
-			}) { IsBackground = true }.Start();
-
 			Run.Start(url);
 			SignInAsAna();
 			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), 10);

@@ -2,8 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Text;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -42,4 +46,32 @@ public static class Run
 	}
 
 	public static void Steps(params string[] steps) { foreach (string s in steps) Host.Step(s); }
+
+	/// <summary>A server of the test's own on a free port: answer gives the body for a path, an empty one is a 404.</summary>
+	public static HttpListener Serve(Func<string, string> answer, out string url)
+	{
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+		free.Stop();
+		HttpListener http = new HttpListener();
+		http.Prefixes.Add(url);
+		http.Start();
+		new Thread(() =>
+		{
+			try
+			{
+				while (true)
+				{
+					HttpListenerContext c = http.GetContext();
+					byte[] body = Encoding.UTF8.GetBytes(answer(c.Request.Url.AbsolutePath));
+					c.Response.StatusCode = body.Length > 0 ? 200 : 404;
+					c.Response.OutputStream.Write(body, 0, body.Length);
+					c.Response.Close();
+				}
+			}
+			catch (HttpListenerException) { }
+		}) { IsBackground = true }.Start();
+		return http;
+	}
 }
