@@ -35,10 +35,10 @@ public class Chart : MonoBehaviour {
 				TextAsset asset = Resources.Load<TextAsset>("Charts/" + song + "-" + diff);
 				text = asset != null ? asset.text : null;
 			} else {
-				string path = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + song + diff) + EmbeddedStringLoader.GetString(447639);
+				string path = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + song + diff) + EmbeddedStringLoader.GetString(447639);
 				if (mode == 2) {
 					// The player's own track: the chart file the menu found in the track's folder.
-					path = DeviceInfo.GetStoragePath().Replace("file://", "") + EmbeddedStringLoader.GetString(443642) + PrefsStore.mmh(EmbeddedStringLoader.GetString(443618));
+					path = DeviceInfo.GetStoragePath().Replace("file://", "") + EmbeddedStringLoader.GetString(443642) + PrefsStore.GetString(EmbeddedStringLoader.GetString(443618));
 				}
 				text = FileHelper.FileExists(path) ? FileHelper.ReadAllText(path) : null;
 			}

@@ -2,29 +2,25 @@ using UnityEngine;
 
 /// <summary>
 /// The play counters and best-score copies, kept in PlayerPrefs apart from PrefsStore's keys. Each
-/// method has several names in the scripts (mlm and getPrefsIntP read the same int); all go to the
-/// one store. Writes are kept at once; Save, mly and setPrefsIntP() flush them.
+/// setter has several names in the scripts (setPrefsIntP and SetInt write the same int); all go to the
+/// one store. Writes are kept at once; Save and setPrefsIntP() flush them.
 /// </summary>
 public static class CounterStore {
 
 	private const string prefix = "counter.";
 
 	public static int getPrefsIntP(string key) { return PlayerPrefs.GetInt(prefix + key); }
-	public static int mlm(string key) { return getPrefsIntP(key); }
 
 	public static void setPrefsIntP(string key, int value) { PlayerPrefs.SetInt(prefix + key, value); }
-	public static void mlg(string key, int value) { setPrefsIntP(key, value); }
 	public static void SetInt(string key, int value) { setPrefsIntP(key, value); }
 	/// <summary>Marks the key with value: the menu reads a 1 as "this score is waiting to be re-sent".</summary>
 	public static void Add(string key, int value) { setPrefsIntP(key, value); }
 
-	public static string mlk(string key) { return PlayerPrefs.GetString(prefix + key); }
-	public static void mlf(string key, string value) { PlayerPrefs.SetString(prefix + key, value); }
-	public static void SetString(string key, string value) { mlf(key, value); }
+	public static string GetString(string key) { return PlayerPrefs.GetString(prefix + key); }
+	public static void SetString(string key, string value) { PlayerPrefs.SetString(prefix + key, value); }
 
-	public static void mlu(string key) { PlayerPrefs.DeleteKey(prefix + key); }
+	public static void DeleteKey(string key) { PlayerPrefs.DeleteKey(prefix + key); }
 
 	public static void setPrefsIntP() { PlayerPrefs.Save(); }
-	public static void mly() { setPrefsIntP(); }
 	public static void Save() { setPrefsIntP(); }
 }

@@ -271,7 +271,7 @@ public class FacebookLoginController : MonoBehaviour {
 			if (!DirectoryHelper.DirectoryExists(pathGF + "/fotosfb")) {
 				DirectoryHelper.CreateDirectory(pathGF + "/fotosfb");
 			}
-			FileHelper.WriteAllText(pathGF + "/fotosfb/" + PrefsStore.mmp("lmso") + ".txt", friendsLst);
+			FileHelper.WriteAllText(pathGF + "/fotosfb/" + PrefsStore.Md5("lmso") + ".txt", friendsLst);
 		}
 		
 		// The server signs id, musLib, ptsGF, ptsGFd, idGFAtual and moeda in that order with "-"

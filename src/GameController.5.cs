@@ -88,7 +88,7 @@ public partial class GameController : MonoBehaviour {
 					// PitchSpeed is derived as RegressiveTimer minus BestCombo × 0.02083. For
 					// example, BestCombo 48 subtracts about 1.0. BestCombo and Lifetime are saved
 					// before resuming.
-					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); PlaySound(6); GameObject.Find(EmbeddedStringLoader.GetString(449869)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449856)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449873)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); PrefsStore.mmi(EmbeddedStringLoader.GetString(448721), BestCombo); PrefsStore.mmi(EmbeddedStringLoader.GetString(449308), Lifetime); PitchSpeed = RegressiveTimer - (BestCombo * 0.02083f); StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
+					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); PlaySound(6); GameObject.Find(EmbeddedStringLoader.GetString(449869)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490)); GameObject.Find(EmbeddedStringLoader.GetString(449856)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449873)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); PrefsStore.SetInt(EmbeddedStringLoader.GetString(448721), BestCombo); PrefsStore.SetInt(EmbeddedStringLoader.GetString(449308), Lifetime); PitchSpeed = RegressiveTimer - (BestCombo * 0.02083f); StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); ResumeGame(); UpdateButtonAlpha(0); StartCoroutine(CreateStepState(false)); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449914)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449914)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; PlaySound(6); EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449888)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436)); GameObject.Find(EmbeddedStringLoader.GetString(449412)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449801)); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449820)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449820)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
@@ -138,11 +138,11 @@ public partial class GameController : MonoBehaviour {
 		Bounce = Time.realtimeSinceStartup + 0.3f;
 		PopupObject.GetComponent<Button>().interactable = false;
 		StarObject.GetComponent<Button>().interactable = false;
-		int coins = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
-		int plays = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
+		int coins = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+		int plays = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449826));
 		if (CanShowAd()) {
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 5));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); ShowAd(AdProvider); IsSwipeActive = true; StartCoroutine(SoundToggleCoroutine(false)); } else { PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1)); }
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), (coins + 5));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), (plays + 1)); ShowAd(AdProvider); IsSwipeActive = true; StartCoroutine(SoundToggleCoroutine(false)); } else { PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), (plays + 1)); }
 		LaneObject.GetComponent<Button>().interactable = true;
 		ShutterObject.GetComponent<Button>().interactable = true; GameObject.Find(EmbeddedStringLoader.GetString(449850)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841)); }
 	/// <summary>
@@ -154,9 +154,9 @@ public partial class GameController : MonoBehaviour {
 		Bounce = Time.realtimeSinceStartup + 0.3f;
 		PopupObject.GetComponent<Button>().interactable = false;
 		StarObject.GetComponent<Button>().interactable = false;
-		int coins = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
-		int plays = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), (plays + 1));
+		int coins = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+		int plays = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449826));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), (coins + 1)); PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), (plays + 1));
 		LaneObject.GetComponent<Button>().interactable = true;
 		ShutterObject.GetComponent<Button>().interactable = true; GameObject.Find(EmbeddedStringLoader.GetString(449850)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449841)); }
 	void ShowPauseMessage() { PlaySound(6); if (Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } }

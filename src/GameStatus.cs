@@ -32,13 +32,13 @@ public class GameStatus : MonoBehaviour {
 	/// fields; lines with any other count are skipped.
 	/// </summary>
 	public static void LoadFriends(){
-		int idExtra = PrefsStore.mmj ("022f831c846cb25e2185de379f3b2f0b");
+		int idExtra = PrefsStore.GetInt ("022f831c846cb25e2185de379f3b2f0b");
 		string idExtra2 = idExtra.ToString ();
-		string mdxx = PrefsStore.mmh ("lthg");
-		string extraProfile1 = PrefsStore.mmh ("F09B04A690BAF7FA93EF668A7C31B86F");
+		string mdxx = PrefsStore.GetString ("lthg");
+		string extraProfile1 = PrefsStore.GetString ("F09B04A690BAF7FA93EF668A7C31B86F");
 		friendsFB.Clear ();
 		idsFriends.Clear ();
-		string myId = PrefsStore.mmp ("lmso");
+		string myId = PrefsStore.Md5 ("lmso");
 		if (FileHelper.FileExists (persistentDirArq + "/fotosfb/" + myId + ".txt") == true) {
 			string leitura = FileHelper.ReadAllText (persistentDirArq + "/fotosfb/" + myId + ".txt");
 			string[] parses = leitura.Split (new string[] {Environment.NewLine}, StringSplitOptions.None);
@@ -136,11 +136,11 @@ public class GameStatus : MonoBehaviour {
 			return minutosAnt;
 		}
 		if (tipIda == 0) {
-			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443695) + liberacao + fbIda);
+			hashLib = PrefsStore.Md5 (EmbeddedStringLoader.GetString(443695) + liberacao + fbIda);
 		} else if (tipIda == 1) {
-			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443752) + liberacao);
+			hashLib = PrefsStore.Md5 (EmbeddedStringLoader.GetString(443752) + liberacao);
 		} else if (tipIda == 2) {
-			hashLib = PrefsStore.mmp (EmbeddedStringLoader.GetString(443880) + fbIda);
+			hashLib = PrefsStore.Md5 (EmbeddedStringLoader.GetString(443880) + fbIda);
 		}
 		if (FileHelper.FileExists (Application.persistentDataPath + EmbeddedStringLoader.GetString(448230) + hashLib + EmbeddedStringLoader.GetString(447639)) == true) {
 			FileInfo fileInfo = new FileInfo(Application.persistentDataPath + EmbeddedStringLoader.GetString(448230) + hashLib + EmbeddedStringLoader.GetString(447639));

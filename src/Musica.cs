@@ -57,7 +57,7 @@ public class Musica : MonoBehaviour {
 			audio.clip = Resources.Load(b_AudioUrl) as AudioClip;
 			vl_loop = true;
 		} else if (podi == 1){
-			string b_FileLocated = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623)+ayt);
+			string b_FileLocated = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623)+ayt);
 			WWW backgroundMusicFile = new WWW("file:///" + @Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + b_FileLocated + EmbeddedStringLoader.GetString(447639));
 			while (!backgroundMusicFile.isDone) {
 				yield return null;
@@ -67,7 +67,7 @@ public class Musica : MonoBehaviour {
 		} else if (podi == 2) {
 			b_LoadedTemp = DeviceInfo.GetStoragePath();
 			b_LoadedTemp = b_LoadedTemp.Replace("file://","");
-			string b_AudioUrl = PrefsStore.mmh("nctuf");
+			string b_AudioUrl = PrefsStore.GetString("nctuf");
 			WWW backgroundMusicFile = new WWW("file:///"+b_LoadedTemp+"/"+b_AudioUrl);
 			while (!backgroundMusicFile.isDone) {
 				yield return null;
@@ -83,15 +83,15 @@ public class Musica : MonoBehaviour {
 				yield return null;
 			}
 			ytAdaptado = true;
-			ytsou.CallJavaScript(PrefsStore.mmh(EmbeddedStringLoader.GetString(443527)), PrefsStore.mmj(EmbeddedStringLoader.GetString(443545)), PrefsStore.mmh(EmbeddedStringLoader.GetString(443539)), PrefsStore.mmj(EmbeddedStringLoader.GetString(443558)));
-			ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443400));
+			ytsou.CallJavaScript(PrefsStore.GetString(EmbeddedStringLoader.GetString(443527)), PrefsStore.GetInt(EmbeddedStringLoader.GetString(443545)), PrefsStore.GetString(EmbeddedStringLoader.GetString(443539)), PrefsStore.GetInt(EmbeddedStringLoader.GetString(443558)));
+			ytSincro = PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443400));
 		}
 		// The stored offset becomes a percentage of the clip length. For example, 0.5 on a 200 s
 		// clip gives 0.25, so tempoAlvo runs 0.25% ahead.
 		if (podi != 3) {
 			vl_volume = true;
 			audio.loop = false;
-			delaySongClass = PrefsStore.mml("list_awa")*100/audio.clip.length;
+			delaySongClass = PrefsStore.GetFloat("list_awa")*100/audio.clip.length;
 		}
 	}
 	/// <summary>
@@ -189,15 +189,15 @@ public class Musica : MonoBehaviour {
 				if (songLoaded == false){
 					if (ytsou.songLoaded){
 						if (!ytsou.reserva){
-							if (PrefsStore.mml(EmbeddedStringLoader.GetString(443394)) != 0){
-								delaySongClass = PrefsStore.mml(EmbeddedStringLoader.GetString(443394))*100/ytsou.GetDuration();
+							if (PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443394)) != 0){
+								delaySongClass = PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443394))*100/ytsou.GetDuration();
 							}
-							ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443400));
+							ytSincro = PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443400));
 						} else {
-							if (PrefsStore.mml(EmbeddedStringLoader.GetString(443432)) != 0){
-								delaySongClass = PrefsStore.mml(EmbeddedStringLoader.GetString(443432))*100/ytsou.GetDuration();
+							if (PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443432)) != 0){
+								delaySongClass = PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443432))*100/ytsou.GetDuration();
 							}
-							ytSincro = PrefsStore.mml(EmbeddedStringLoader.GetString(443413));
+							ytSincro = PrefsStore.GetFloat(EmbeddedStringLoader.GetString(443413));
 						}
 					}
 				}

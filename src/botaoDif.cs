@@ -70,7 +70,7 @@ public class botaoDif : MonoBehaviour {
 						// This is set before the save and fade so later frames skip input and both
 						// run once.
 						cena2 = true;	
-						PrefsStore.mmg(EmbeddedStringLoader.GetString(448733), dificuldade);
+						PrefsStore.SetString(EmbeddedStringLoader.GetString(448733), dificuldade);
 						clFade.FadeToLevel(EmbeddedStringLoader.GetString(449248));
 						}
 						click = false;

@@ -102,7 +102,7 @@ public partial class menuMus : MonoBehaviour
 			if (this.RetryCount > 6 && this.AdRetryCount == 0)
 			{
 				this.AdRetryCount = 1;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
 			}
 		}
 	}
@@ -313,16 +313,16 @@ public partial class menuMus : MonoBehaviour
 				this.audioSrc.audio.Play();
 				this.MusPreviousIndex = a;
 				// Both saved values are set to zero before every track start.
-				PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), 0f);
-				PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), 0f);
+				PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), 0f);
+				PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), 0f);
 				// The count is kept under the track id (column 5), as the list reads it.
-				int @int = PrefsStore.mmj(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId);
+				int @int = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId);
 				// Copies the saved count into CounterStore only when it is not zero and differs,
 				// which avoids a write and a flush on every start.
-				if (@int != 0 && @int != CounterStore.mlm(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId))
+				if (@int != 0 && @int != CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId))
 				{
-					CounterStore.mlg(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId, @int);
-					CounterStore.mly();
+					CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId, @int);
+					CounterStore.Save();
 				}
 
 				// Column 7 picks the action: the 33487 value opens the ranking, 46560 loads the
@@ -505,8 +505,8 @@ public partial class menuMus : MonoBehaviour
 		this.audioSrc.audio.Play();
 		if (this.MusListIndex < this.MusListController.GetRowCount())
 		{
-			int @int = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
-			int int2 = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
+			int @int = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+			int int2 = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449826));
 			int num3 = int.Parse(this.MusListController.GetCell(this.MusListIndex, 3), this.numberFormat);
 			int num4 = 1;
 			if (this.MusListController.GetCell(this.MusListIndex, 7) == EmbeddedStringLoader.GetString(41000) && this.AdRetryCount == 2)
@@ -531,10 +531,10 @@ public partial class menuMus : MonoBehaviour
 			if (@int >= num3)
 			{
 				this.RetryCount = this.MusListIndex + num4;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(442977), this.RetryCount);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), @int - num3);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), int2 + 1);
-				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<Text>().text = string.Empty + PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(442977), this.RetryCount);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), @int - num3);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), int2 + 1);
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<Text>().text = string.Empty + PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
 				base.StartCoroutine(this.RankRoutine());
 			}
 			else
@@ -663,7 +663,7 @@ public partial class menuMus : MonoBehaviour
 				if (value)
 				{
 					this.AdRetryCount = 1;
-					PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+					PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
 					base.StartCoroutine(this.FilterRoutine(string.Empty));
 				}
 				else
@@ -674,7 +674,7 @@ public partial class menuMus : MonoBehaviour
 			else
 			{
 				this.AdRetryCount = 2;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
 				base.StartCoroutine(this.FilterRoutine(string.Empty));
 			}
 		}
@@ -699,7 +699,7 @@ public partial class menuMus : MonoBehaviour
 			// The toggle is turned off on denial, so the setting matches the AdRetryCount of 2 saved below.
 			GameObject.Find(EmbeddedStringLoader.GetString(454870)).GetComponent<Toggle>().isOn = false;
 		}
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
 		base.StartCoroutine(this.FilterRoutine(string.Empty));
 	}
 }

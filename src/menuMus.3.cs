@@ -67,7 +67,7 @@ public partial class menuMus : MonoBehaviour
 				ScrollIndex = 2;
 			}
 			
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(445584),ScrollIndex);
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(445584),ScrollIndex);
 			
 			StartCoroutine(FilterRoutine(string.Empty));
 		}
@@ -85,11 +85,11 @@ public partial class menuMus : MonoBehaviour
 
 			if(enabled)
 			{
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448780), 2);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448780), 2);
 			}
 			else
 			{
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448780), 1);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448780), 1);
 			}
 		}
 	}
@@ -102,11 +102,11 @@ public partial class menuMus : MonoBehaviour
 
 			if(enabled)
 			{
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448868), 1);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448868), 1);
 			}
 			else
 			{
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448868), 2);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448868), 2);
 			}
 		}
 	}
@@ -182,7 +182,7 @@ public partial class menuMus : MonoBehaviour
 	{
 		if(mode == 1)
 		{
-			string missaoIni = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackId);
+			string missaoIni = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackId);
 			
 			// The audio counts as present only when the file DownloadRoutine saved is there, so a
 			// downloaded track is not fetched again.
@@ -203,7 +203,7 @@ public partial class menuMus : MonoBehaviour
 		{
 			if(mode == 2)
 			{
-				string missaoIni = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackId + EmbeddedStringLoader.GetString(447619));
+				string missaoIni = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackId + EmbeddedStringLoader.GetString(447619));
 				
 				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + missaoIni + EmbeddedStringLoader.GetString(447639));
 				
@@ -299,12 +299,12 @@ public partial class menuMus : MonoBehaviour
 	/// </summary>
 	void PrepareTrack(bool keepBox, bool forceReload)
 	{
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449430), int.Parse(MusListController.GetCell(MusPreviousIndex,5), numberFormat));
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), int.Parse(MusListController.GetCell(MusPreviousIndex,7), numberFormat));
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449316), int.Parse(MusListController.GetCell(MusPreviousIndex,6), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449430), int.Parse(MusListController.GetCell(MusPreviousIndex,5), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), int.Parse(MusListController.GetCell(MusPreviousIndex,7), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449316), int.Parse(MusListController.GetCell(MusPreviousIndex,6), numberFormat));
 
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), 0);
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), 0);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), 0);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), 0);
 		
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239),MusListController.GetCell(MusPreviousIndex, 4));
 		
@@ -390,7 +390,7 @@ public partial class menuMus : MonoBehaviour
 						// reads IsProfileOpen and writes the extra columns 9 to 16.
 						IsProfileOpen = true;
 						
-						PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
+						PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
 						
 						ShowRankPanel();
 					}
@@ -435,7 +435,7 @@ public partial class menuMus : MonoBehaviour
 			{
 				// The folder has files, but playing still needs the basic audio for the id in
 				// column 5; without it the download is started instead.
-				string teStr = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + MusListController.GetCell(MusPreviousIndex,5) + EmbeddedStringLoader.GetString(447619));
+				string teStr = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + MusListController.GetCell(MusPreviousIndex,5) + EmbeddedStringLoader.GetString(447619));
 				
 				bool pecaEx = FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + teStr + EmbeddedStringLoader.GetString(447639));
 				if(pecaEx)
@@ -463,10 +463,10 @@ public partial class menuMus : MonoBehaviour
 							cc = cc.Replace("!", "|");
 						}
 						
-						PrefsStore.mmg(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
+						PrefsStore.SetString(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
 
-						PrefsStore.mmg("chart_eseMat", cc);
-						PrefsStore.mmg("chart_eseMet", CachedRegion);
+						PrefsStore.SetString("chart_eseMat", cc);
+						PrefsStore.SetString("chart_eseMet", CachedRegion);
 						
 						clFade.FadeToLevel("tarefa");
 					}
@@ -507,10 +507,10 @@ public partial class menuMus : MonoBehaviour
 							cc = namOS;
 						}
 						
-						PrefsStore.mmg(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
+						PrefsStore.SetString(EmbeddedStringLoader.GetString(443618), CachedRegion + EmbeddedStringLoader.GetString(38246) + cc);
 							
-						PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), scoreO);
-						PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), perceO);
+						PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), scoreO);
+						PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), perceO);
 						
 						ShowRankPanel();
 					}
@@ -564,13 +564,13 @@ public partial class menuMus : MonoBehaviour
 		{
 			if(AdProvider != 3)
 			{
-				int kmls = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
-				int kmls2 = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
+				int kmls = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+				int kmls2 = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449826));
 			
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), kmls + 5);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), kmls2 + 1);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), kmls + 5);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), kmls2 + 1);
 				
-				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
 			}
 			
 			// Both panels are marked closed before the ad so they do not stay marked open behind
@@ -625,7 +625,7 @@ public partial class menuMus : MonoBehaviour
 
 			string trackId = MusListController.GetCell(MusPreviousIndex,5);
 			
-			int rankCount = CounterStore.mlm("map-" + trackId + UserId);
+			int rankCount = CounterStore.getPrefsIntP("map-" + trackId + UserId);
 		
 			GameObject.Find("pMg1").GetComponent<UnityEngine.Animator>().Play("scoAnim1");
 			
@@ -782,28 +782,28 @@ public partial class menuMus : MonoBehaviour
 			PlayerPrefs.SetFloat(EmbeddedStringLoader.GetString(446394), ScrollRectView.verticalNormalizedPosition);
 		}
 		
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449430), int.Parse(MusListController.GetCell(MusPreviousIndex,5), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449430), int.Parse(MusListController.GetCell(MusPreviousIndex,5), numberFormat));
 
 		// Profile rows are saved as type 3 with columns 9 to 16; other rows keep their type from
 		// column 7.
 		if(!IsProfileOpen)
 		{
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), int.Parse(MusListController.GetCell(MusPreviousIndex,7), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), int.Parse(MusListController.GetCell(MusPreviousIndex,7), numberFormat));
 		}
 		else
 		{
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(443527), MusListController.GetCell(MusPreviousIndex,9));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443394), float.Parse(MusListController.GetCell(MusPreviousIndex,10), numberFormat));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(443545), int.Parse(MusListController.GetCell(MusPreviousIndex,11), numberFormat));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443400), float.Parse(MusListController.GetCell(MusPreviousIndex,12), numberFormat));
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(443539), MusListController.GetCell(MusPreviousIndex,13));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443432), float.Parse(MusListController.GetCell(MusPreviousIndex,14), numberFormat));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(443558), int.Parse(MusListController.GetCell(MusPreviousIndex,15), numberFormat));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443413), float.Parse(MusListController.GetCell(MusPreviousIndex,16), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(443527), MusListController.GetCell(MusPreviousIndex,9));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443394), float.Parse(MusListController.GetCell(MusPreviousIndex,10), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(443545), int.Parse(MusListController.GetCell(MusPreviousIndex,11), numberFormat));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443400), float.Parse(MusListController.GetCell(MusPreviousIndex,12), numberFormat));
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(443539), MusListController.GetCell(MusPreviousIndex,13));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443432), float.Parse(MusListController.GetCell(MusPreviousIndex,14), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(443558), int.Parse(MusListController.GetCell(MusPreviousIndex,15), numberFormat));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443413), float.Parse(MusListController.GetCell(MusPreviousIndex,16), numberFormat));
 		}
 
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449316), int.Parse(MusListController.GetCell(MusPreviousIndex,6), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449316), int.Parse(MusListController.GetCell(MusPreviousIndex,6), numberFormat));
 
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239), MusListController.GetCell(MusPreviousIndex,4));
 
@@ -857,21 +857,21 @@ public partial class menuMus : MonoBehaviour
 
 		if(!IsFbInvited)
 		{
-			int sco = PrefsStore.mmj (EmbeddedStringLoader.GetString(449828));
-			int used = PrefsStore.mmj (EmbeddedStringLoader.GetString(449826));
+			int sco = PrefsStore.GetInt (EmbeddedStringLoader.GetString(449828));
+			int used = PrefsStore.GetInt (EmbeddedStringLoader.GetString(449826));
 			
 			if(sco > 9)
 			{
 				AdFailCount = 1;
 
 				// The UTC time of the purchase is stored with the new AdFailCount of 1.
-				PrefsStore.mmg(EmbeddedStringLoader.GetString(456902), System.DateTime.UtcNow.ToString());
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449295), AdFailCount);
+				PrefsStore.SetString(EmbeddedStringLoader.GetString(456902), System.DateTime.UtcNow.ToString());
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449295), AdFailCount);
 				
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), sco - 10);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), used + 1);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), sco - 10);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), used + 1);
 				
-				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.mmj (EmbeddedStringLoader.GetString(449828));
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<UnityEngine.UI.Text>().text = "" + PrefsStore.GetInt (EmbeddedStringLoader.GetString(449828));
 				
 				SaveProgress();
 				

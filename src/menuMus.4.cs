@@ -19,8 +19,8 @@ public partial class menuMus : MonoBehaviour {
 			// The fail count is reset to 1 and stored with a fresh timestamp right after the ad is
 			// requested.
 			AdFailCount = 1;
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(456902), DateTime.UtcNow.ToString());
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(449295), AdFailCount);
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(456902), DateTime.UtcNow.ToString());
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(449295), AdFailCount);
 			Rank26Root.SetActive(false);
 
 			// For provider 3, progress is not saved here and the invited flag stays false, so this
@@ -128,11 +128,11 @@ public partial class menuMus : MonoBehaviour {
 		// key+1200.
 		if (slot >= 1000)
 		{
-			saveName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + slot + EmbeddedStringLoader.GetString(447619));
+			saveName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + slot + EmbeddedStringLoader.GetString(447619));
 		}
 		else
 		{
-			saveName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + slot);
+			saveName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + slot);
 		}
 
 		// The file path is persistent data path + prefix + stored save name + extension. A missing
@@ -143,7 +143,7 @@ public partial class menuMus : MonoBehaviour {
 		}
 		else
 		{
-			saveName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + slot);
+			saveName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + slot);
 
 			if (FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + saveName + EmbeddedStringLoader.GetString(447639)))
 			{
@@ -190,8 +190,8 @@ public partial class menuMus : MonoBehaviour {
 		{
 			audioSrc.GetComponent<AudioSource>().Play();
 
-			int coins = PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
-			int rewards = PrefsStore.mmj(EmbeddedStringLoader.GetString(449826));
+			int coins = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
+			int rewards = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449826));
 
 			// A reward costs 10 coins, so at least 10 are needed. For example, 23 coins and 4
 			// rewards become 13 coins and 5 rewards.
@@ -200,14 +200,14 @@ public partial class menuMus : MonoBehaviour {
 				RankPageIndex = 1;
 				// The time is stored as UtcNow.ToString(), which follows the current culture
 				// format. Any code that reads it must parse it the same way.
-				PrefsStore.mmg(EmbeddedStringLoader.GetString(456941), DateTime.UtcNow.ToString());
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(456928), RankPageIndex);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449828), coins - 10);
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(449826), rewards + 1);
+				PrefsStore.SetString(EmbeddedStringLoader.GetString(456941), DateTime.UtcNow.ToString());
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(456928), RankPageIndex);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449828), coins - 10);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(449826), rewards + 1);
 
 				// The label is read back from the store instead of using coins - 10, so it shows
 				// exactly what was saved.
-				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<Text>().text = string.Empty + PrefsStore.mmj(EmbeddedStringLoader.GetString(449828));
+				GameObject.Find(EmbeddedStringLoader.GetString(455679)).GetComponent<Text>().text = string.Empty + PrefsStore.GetInt(EmbeddedStringLoader.GetString(449828));
 
 				StartCoroutine(LobbyAnimationRoutine());
 				// IsBoardOpen blocks a second collect until it is cleared elsewhere. This stops
@@ -233,8 +233,8 @@ public partial class menuMus : MonoBehaviour {
 			IsStoreOpen = true;
 			ShowAdOfType(AdProvider, EmbeddedStringLoader.GetString(456959));
 			RankPageIndex = 1;
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(456941), DateTime.UtcNow.ToString());
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(456928), RankPageIndex);
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(456941), DateTime.UtcNow.ToString());
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(456928), RankPageIndex);
 			StoreGO.SetActive(false);
 
 			// As in OnModeOneClicked, provider 3 skips the sync and leaves the board closed.
@@ -258,7 +258,7 @@ public partial class menuMus : MonoBehaviour {
 	void ShowMessage(string qAvisoPpl)
 	{
 		// The message is stored before the level change so the next scene can read it.
-		PrefsStore.mmg (EmbeddedStringLoader.GetString(443965), qAvisoPpl);
+		PrefsStore.SetString (EmbeddedStringLoader.GetString(443965), qAvisoPpl);
 		clFade.FadeToLevel (EmbeddedStringLoader.GetString(449189));
 	}
 

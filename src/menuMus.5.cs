@@ -118,27 +118,27 @@ public partial class menuMus : MonoBehaviour
 			if (!IsRankRefreshing) {
 				// Saved counts are copied from PrefsStore into CounterStore only while UserIdKey
 				// is empty or differs from UserIdHash. On the last visible row the key is stored
-				// and CounterStore.mly is called, so that step runs once per pass.
+				// and CounterStore.Save is called, so that step runs once per pass.
 				if (UserIdKey == string.Empty || UserIdKey != UserIdHash) {
-					int downloadCount = PrefsStore.mmj (countKey);
+					int downloadCount = PrefsStore.GetInt (countKey);
 					if (downloadCount != 0) {
-						CounterStore.mlg (countKey, downloadCount);
+						CounterStore.setPrefsIntP (countKey, downloadCount);
 					}
 					// This checks against visibleCount, so if the last row is skipped, for example
 					// because its GameObject already exists, the final step never runs in this
 					// pass.
 					if (itemIndex + 1 == visibleCount) {
 						if (UserIdKey != string.Empty) {
-							CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
 						} else {
-							PrefsStore.mmg (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
-							CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+							PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
 						}
-						CounterStore.mly ();
+						CounterStore.Save ();
 					}
 					itemObject.transform.Find (EmbeddedStringLoader.GetString (451978)).GetComponent<Text> ().text = string.Empty + downloadCount;
 				} else {
-					itemObject.transform.Find (EmbeddedStringLoader.GetString (451978)).GetComponent<Text> ().text = string.Empty + CounterStore.mlm (countKey);
+					itemObject.transform.Find (EmbeddedStringLoader.GetString (451978)).GetComponent<Text> ().text = string.Empty + CounterStore.getPrefsIntP (countKey);
 				}
 
 				isLocked = false;
@@ -159,7 +159,7 @@ public partial class menuMus : MonoBehaviour
 					} else if (!FileHelper.FileExists (DeviceRegion + EmbeddedStringLoader.GetString (443642) + CachedRegion + EmbeddedStringLoader.GetString (457174))) {
 						isLocked = true;
 					} else {
-						itemPath = PrefsStore.mmp (EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + EmbeddedStringLoader.GetString (451970));
+						itemPath = PrefsStore.Md5 (EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + EmbeddedStringLoader.GetString (451970));
 						if (!FileHelper.FileExists (Application.persistentDataPath + EmbeddedStringLoader.GetString (447640) + itemPath + EmbeddedStringLoader.GetString (447639))) {
 							isLocked = true;
 						}
@@ -171,22 +171,22 @@ public partial class menuMus : MonoBehaviour
 					BindSelectButton (itemObject, itemIndex);
 				}
 			} else if (UserIdKey == string.Empty || UserIdKey != UserIdHash) {
-				int savedCount = PrefsStore.mmj (countKey);
+				int savedCount = PrefsStore.GetInt (countKey);
 				if (savedCount != 0) {
-					CounterStore.mlg (countKey, savedCount);
+					CounterStore.setPrefsIntP (countKey, savedCount);
 				}
 				if (itemIndex + 1 == visibleCount) {
 					if (UserIdKey != string.Empty) {
-						CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
 					} else {
-						PrefsStore.mmg (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
-						CounterStore.mlf (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+						PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
 					}
-					CounterStore.mly ();
+					CounterStore.Save ();
 				}
 			}
 
-			LastPlayTicks += CounterStore.mlm (countKey);
+			LastPlayTicks += CounterStore.getPrefsIntP (countKey);
 		}
 
 		if (isRebuild) {

@@ -56,7 +56,7 @@ public partial class menuMus : MonoBehaviour
                     Owner.StartTime = Time.realtimeSinceStartup + 1.8f;
                     // The chosen value is stored before any wait, so it is kept even if the
                     // routine is stopped during a later step.
-                    PrefsStore.mmi(EmbeddedStringLoader.GetString(455500), ToggleValue);
+                    PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), ToggleValue);
                     GameObject indicator = GameObject.Find(EmbeddedStringLoader.GetString(451796));
                     // Find returns null when the object is absent or inactive, so the animation is
                     // skipped instead of throwing.
@@ -272,7 +272,7 @@ public partial class menuMus : MonoBehaviour
                 }
                 // The file name comes from a hash of a key built from ItemId, so each item and
                 // file kind maps to its own stable file.
-                PrimaryHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(22549));
+                PrimaryHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(22549));
                 PrimaryPath = Save(PrimaryHash, PrimaryRequest);
                 // Progress scales differ per variant: Variant 1 reaches only 0.15 after three
                 // files because file 4 fills the rest; Variant 2 reaches 0.2, 0.4 and 0.6, then
@@ -291,7 +291,7 @@ public partial class menuMus : MonoBehaviour
                 {
                     return false;
                 }
-                SecondaryHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(438240));
+                SecondaryHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(438240));
                 SecondaryPath = Save(SecondaryHash, SecondaryRequest);
                 SetProgress(Variant == 1 ? 0.1f : 0.4f);
                 ThirdRequest = Request(EmbeddedStringLoader.GetString(452295));
@@ -307,7 +307,7 @@ public partial class menuMus : MonoBehaviour
                 {
                     return false;
                 }
-                ThirdHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(7024));
+                ThirdHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(7024));
                 ThirdPath = Save(ThirdHash, ThirdRequest);
                 SetProgress(Variant == 1 ? 0.15f : 0.6f);
                 if (Variant == 1)
@@ -349,7 +349,7 @@ public partial class menuMus : MonoBehaviour
                     return false;
                 }
                 // Unlike the other files, the key for file 4 has no suffix after ItemId.
-                FourthHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId);
+                FourthHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId);
                 FourthPath = Save(FourthHash, FourthRequest);
                 // Variant 1 ends by showing the rank panel; Variant 2 ends by preparing the track.
                 Owner.IsMusicPaused = true;
@@ -366,7 +366,7 @@ public partial class menuMus : MonoBehaviour
                 {
                     return false;
                 }
-                FifthHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(452311));
+                FifthHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(452311));
                 FifthPath = Save(FifthHash, FifthRequest);
                 SetProgress(0.75f);
                 SixthRequest = Request(EmbeddedStringLoader.GetString(452307));
@@ -382,7 +382,7 @@ public partial class menuMus : MonoBehaviour
                 {
                     return false;
                 }
-                SixthHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(451970));
+                SixthHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(451970));
                 SixthPath = Save(SixthHash, SixthRequest);
                 SetProgress(0.9f);
                 SeventhRequest = Request(EmbeddedStringLoader.GetString(452329));
@@ -398,7 +398,7 @@ public partial class menuMus : MonoBehaviour
                 {
                     return false;
                 }
-                SeventhHash = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(447619));
+                SeventhHash = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + ItemId + EmbeddedStringLoader.GetString(447619));
                 SeventhPath = Save(SeventhHash, SeventhRequest);
                 SetProgress(1f);
                 Owner.PrepareTrack(true, false);
@@ -557,7 +557,7 @@ public partial class menuMus : MonoBehaviour
             State = -1;
             if (resume == 0)
             {
-                Hash = PrefsStore.mmp(EmbeddedStringLoader.GetString(452326) + Name);
+                Hash = PrefsStore.Md5(EmbeddedStringLoader.GetString(452326) + Name);
                 LocalPath = Application.persistentDataPath + EmbeddedStringLoader.GetString(452322) + Hash + EmbeddedStringLoader.GetString(447639);
                 if (FileHelper.FileExists(LocalPath))
                 {

@@ -303,7 +303,7 @@ public partial class menuMus : MonoBehaviour
 					// Provider 3 is the last resort when no network has an ad. It is offered only
 					// if the time stored under "AD_S2" is more than 15 whole minutes old and the
 					// device is online, or if nothing is stored yet and the device is online.
-					CachedMultiplayerTime = PrefsStore.mmh(EmbeddedStringLoader.GetString(445960)); 
+					CachedMultiplayerTime = PrefsStore.GetString(EmbeddedStringLoader.GetString(445960)); 
 
 					if (CachedMultiplayerTime != string.Empty)
 					{
@@ -401,12 +401,12 @@ public partial class menuMus : MonoBehaviour
 			AudioController.SetImersiveMode(false);
 		}
 
-		UserId = PrefsStore.mmh(EmbeddedStringLoader.GetString(448733));
-		UserIdKey = PrefsStore.mmh(EmbeddedStringLoader.GetString(450369) + UserId);
-		UserIdHash = CounterStore.mlk(EmbeddedStringLoader.GetString(450369) + UserId);
-		FbAttFlag = PrefsStore.mmh(EmbeddedStringLoader.GetString(450393));
-		FbPromoIndex = PrefsStore.mmj(EmbeddedStringLoader.GetString(442980)); 
-		PendingTitle = PrefsStore.mmh(EmbeddedStringLoader.GetString(448248));
+		UserId = PrefsStore.GetString(EmbeddedStringLoader.GetString(448733));
+		UserIdKey = PrefsStore.GetString(EmbeddedStringLoader.GetString(450369) + UserId);
+		UserIdHash = CounterStore.GetString(EmbeddedStringLoader.GetString(450369) + UserId);
+		FbAttFlag = PrefsStore.GetString(EmbeddedStringLoader.GetString(450393));
+		FbPromoIndex = PrefsStore.GetInt(EmbeddedStringLoader.GetString(442980)); 
+		PendingTitle = PrefsStore.GetString(EmbeddedStringLoader.GetString(448248));
 
 		clFade = GetComponent<fadeUI>();
 		MusListController = GetComponent<musListX>();
@@ -586,9 +586,9 @@ public partial class menuMus : MonoBehaviour
 			yield return null;
 		}
 
-		RetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (442977));
-		AdRetryCount = PrefsStore.mmj (EmbeddedStringLoader.GetString (455500));
-		ScrollIndex = PrefsStore.mmj (EmbeddedStringLoader.GetString (445584));
+		RetryCount = PrefsStore.GetInt (EmbeddedStringLoader.GetString (442977));
+		AdRetryCount = PrefsStore.GetInt (EmbeddedStringLoader.GetString (455500));
+		ScrollIndex = PrefsStore.GetInt (EmbeddedStringLoader.GetString (445584));
 
 		// Without permission, a nonzero setting is forced to 2, which the toggle and the list
 		// filter read as off.
@@ -605,9 +605,9 @@ public partial class menuMus : MonoBehaviour
 
 		if (RetryCount < 10) {
 			AdFailCount = 1;
-			PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
+			PrefsStore.SetString (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
 		} else {
-			CachedRankText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456902));
+			CachedRankText = PrefsStore.GetString (EmbeddedStringLoader.GetString (456902));
 
 			if (CachedRankText != string.Empty) {
 				// If the stored text does not parse, TryParse leaves CacheTimestamp at
@@ -624,22 +624,22 @@ public partial class menuMus : MonoBehaviour
 				} else if ((int)CacheAge.TotalHours > -1) {
 					AdFailCount = 1; 
 				} else {
-					PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), EmbeddedStringLoader.GetString (452058));
+					PrefsStore.SetString (EmbeddedStringLoader.GetString (456902), EmbeddedStringLoader.GetString (452058));
 					AdFailCount = 0;
 				}	
 			}else{
 				AdFailCount = 1;
-				PrefsStore.mmg (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
+				PrefsStore.SetString (EmbeddedStringLoader.GetString (456902), System.DateTime.UtcNow.ToString ());
 			}
 		}
 		
-		PrefsStore.mmi (EmbeddedStringLoader.GetString (449295), AdFailCount);
+		PrefsStore.SetInt (EmbeddedStringLoader.GetString (449295), AdFailCount);
 
 		if (RetryCount < 10) {
 			RankPageIndex = 1;
-			PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
+			PrefsStore.SetString (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
 		} else {
-			RankDataText = PrefsStore.mmh (EmbeddedStringLoader.GetString (456941));
+			RankDataText = PrefsStore.GetString (EmbeddedStringLoader.GetString (456941));
 
 			if (RankDataText != string.Empty) {
 				System.DateTime.TryParse (RankDataText, out RankDataTimestamp);
@@ -653,16 +653,16 @@ public partial class menuMus : MonoBehaviour
 				} else if ((int)RankDataAge.TotalHours > -1) {
 					RankPageIndex = 1; 
 				} else {
-					PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), EmbeddedStringLoader.GetString (452058)); 
+					PrefsStore.SetString (EmbeddedStringLoader.GetString (456941), EmbeddedStringLoader.GetString (452058)); 
 					RankPageIndex = 0;
 				}		
 			}else{
 				RankPageIndex = 1;
-				PrefsStore.mmg (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
+				PrefsStore.SetString (EmbeddedStringLoader.GetString (456941), System.DateTime.UtcNow.ToString ());
 			}
 		}
 		
-		PrefsStore.mmi (EmbeddedStringLoader.GetString (456928), RankPageIndex);
+		PrefsStore.SetInt (EmbeddedStringLoader.GetString (456928), RankPageIndex);
 
 		// An unset value of 0 is given a default after the first sessions, 1 with permission and 2
 		// without, and then saved.
@@ -672,7 +672,7 @@ public partial class menuMus : MonoBehaviour
 			} else {
 				AdRetryCount = 2;
 			}
-			PrefsStore.mmi (EmbeddedStringLoader.GetString (455500), AdRetryCount);
+			PrefsStore.SetInt (EmbeddedStringLoader.GetString (455500), AdRetryCount);
 		}
 
 		if (RetryCount < 13) {
@@ -684,19 +684,19 @@ public partial class menuMus : MonoBehaviour
 			GameObject.Find (EmbeddedStringLoader.GetString (454870)).GetComponent<Toggle> ().isOn = false;
 		}
 
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (445584)) != 1) {
+		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString (445584)) != 1) {
 			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = false;
 		} else { 
 			GameObject.Find (EmbeddedStringLoader.GetString (454890)).GetComponent<Toggle> ().isOn = true;
 		}
 
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448780)) != 1) {
+		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString (448780)) != 1) {
 			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = true;
 		} else {
 			GameObject.Find (EmbeddedStringLoader.GetString (454909)).GetComponent<Toggle> ().isOn = false;
 		}
 		
-		if (PrefsStore.mmj (EmbeddedStringLoader.GetString (448868)) != 1) {
+		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString (448868)) != 1) {
 			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = false; 
 		} else {
 			GameObject.Find (EmbeddedStringLoader.GetString (454796)).GetComponent<Toggle> ().isOn = true;
@@ -715,8 +715,8 @@ public partial class menuMus : MonoBehaviour
 		
 		StartCoroutine (ReloadRoutine (false, true));
 
-		if(PrefsStore.mmj(EmbeddedStringLoader.GetString (449828)) > 0){
-			GameObject.Find (EmbeddedStringLoader.GetString (455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.mmj (EmbeddedStringLoader.GetString (449828));
+		if(PrefsStore.GetInt(EmbeddedStringLoader.GetString (449828)) > 0){
+			GameObject.Find (EmbeddedStringLoader.GetString (455679)).GetComponent<Text> ().text = string.Empty + PrefsStore.GetInt (EmbeddedStringLoader.GetString (449828));
 		} 
 
 		PendingText = Application.internetReachability.ToString ();

@@ -108,7 +108,7 @@ public partial class multiplayer : MonoBehaviour {
 		language = PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009));
 		setLanguage(language);
 
-		if(PrefsStore.mmh(EmbeddedStringLoader.GetString(443965)) == EmbeddedStringLoader.GetString(443956)){
+		if(PrefsStore.GetString(EmbeddedStringLoader.GetString(443965)) == EmbeddedStringLoader.GetString(443956)){
 			roomFlag = EmbeddedStringLoader.GetString(33487);
 		}else{
 			roomFlag = EmbeddedStringLoader.GetString(41000);
@@ -190,7 +190,7 @@ public partial class multiplayer : MonoBehaviour {
 		}else{
 			EnterRoom(string.Empty);
 		}
-		userId = PrefsStore.mmh(EmbeddedStringLoader.GetString(448248));
+		userId = PrefsStore.GetString(EmbeddedStringLoader.GetString(448248));
 		scores = new int[maxPlayers];
 	}
 
@@ -319,7 +319,7 @@ public partial class multiplayer : MonoBehaviour {
 				}else{
 					statusText.text = EmbeddedStringLoader.GetString(397800);
 				}
-				SOCKIO.SendCommand(EmbeddedStringLoader.GetString(397705), string.Empty, EmbeddedStringLoader.GetString(33487), PrefsStore.mmh(EmbeddedStringLoader.GetString(448733)), roomFlag, string.Empty);
+				SOCKIO.SendCommand(EmbeddedStringLoader.GetString(397705), string.Empty, EmbeddedStringLoader.GetString(33487), PrefsStore.GetString(EmbeddedStringLoader.GetString(448733)), roomFlag, string.Empty);
 			}else{
 				if(mpResult == EmbeddedStringLoader.GetString(41000)){
 					if(language == EmbeddedStringLoader.GetString(448258)){
@@ -521,8 +521,8 @@ public partial class multiplayer : MonoBehaviour {
 		if(!int.TryParse(trackId, out mpTrack)){
 			yield break;
 		}
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), 0f);
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), 0f);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), 0f);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), 0f);
 		if(mpTrack < 1000){
 			StartCoroutine(RankRefreshRoutine(mpTrack, 1));
 		}else{
@@ -705,7 +705,7 @@ public partial class multiplayer : MonoBehaviour {
 		}
 		if(mroom[EmbeddedStringLoader.GetString(442603)].ToString() == EmbeddedStringLoader.GetString(398686)){
 			if(mroom[EmbeddedStringLoader.GetString(442426)].ToString() == EmbeddedStringLoader.GetString(46560) || mroom[EmbeddedStringLoader.GetString(442426)].ToString() == EmbeddedStringLoader.GetString(41000)){
-				SOCKIO.SendCommand(EmbeddedStringLoader.GetString(397705), string.Empty, EmbeddedStringLoader.GetString(33487), PrefsStore.mmh(EmbeddedStringLoader.GetString(448733)), roomFlag, string.Empty);
+				SOCKIO.SendCommand(EmbeddedStringLoader.GetString(397705), string.Empty, EmbeddedStringLoader.GetString(33487), PrefsStore.GetString(EmbeddedStringLoader.GetString(448733)), roomFlag, string.Empty);
 			}
 		}
 	}
@@ -1022,21 +1022,21 @@ public partial class multiplayer : MonoBehaviour {
 
 	void StartSong(){
 		PlayerPrefs.SetFloat(EmbeddedStringLoader.GetString(446394), base.transform.position.y);
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449430), int.Parse(trackList.GetCell(selectedTrack, 5), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449430), int.Parse(trackList.GetCell(selectedTrack, 5), numberFormat));
 		if(remoteTrack){
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(443527), trackList.GetCell(selectedTrack, 9));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443394), float.Parse(trackList.GetCell(selectedTrack, 10), numberFormat));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(443545), int.Parse(trackList.GetCell(selectedTrack, 11), numberFormat));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443400), float.Parse(trackList.GetCell(selectedTrack, 12), numberFormat));
-			PrefsStore.mmg(EmbeddedStringLoader.GetString(443539), trackList.GetCell(selectedTrack, 13));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443432), float.Parse(trackList.GetCell(selectedTrack, 14), numberFormat));
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(443558), int.Parse(trackList.GetCell(selectedTrack, 15), numberFormat));
-			PrefsStore.mmk(EmbeddedStringLoader.GetString(443413), float.Parse(trackList.GetCell(selectedTrack, 16), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(443527), trackList.GetCell(selectedTrack, 9));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443394), float.Parse(trackList.GetCell(selectedTrack, 10), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(443545), int.Parse(trackList.GetCell(selectedTrack, 11), numberFormat));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443400), float.Parse(trackList.GetCell(selectedTrack, 12), numberFormat));
+			PrefsStore.SetString(EmbeddedStringLoader.GetString(443539), trackList.GetCell(selectedTrack, 13));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443432), float.Parse(trackList.GetCell(selectedTrack, 14), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(443558), int.Parse(trackList.GetCell(selectedTrack, 15), numberFormat));
+			PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443413), float.Parse(trackList.GetCell(selectedTrack, 16), numberFormat));
 		}else{
-			PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), int.Parse(trackList.GetCell(selectedTrack, 7), numberFormat));
+			PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), int.Parse(trackList.GetCell(selectedTrack, 7), numberFormat));
 		}
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449316), int.Parse(trackList.GetCell(selectedTrack, 6), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449316), int.Parse(trackList.GetCell(selectedTrack, 6), numberFormat));
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239), trackList.GetCell(selectedTrack, 4));
 		clFade.FadeToLevel(EmbeddedStringLoader.GetString(444023));
 	}
@@ -1062,7 +1062,7 @@ public partial class multiplayer : MonoBehaviour {
 		}
 		string fileName;
 		if(kind == 1){
-			fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber);
+			fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber);
 			if(!FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639))){
 				StartCoroutine(TrackDownloadRoutine(trackNumber, kind));
 			}else{
@@ -1073,7 +1073,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(kind != 2){
 			yield break;
 		}
-		fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(447619));
+		fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(447619));
 		if(!FileHelper.FileExists(Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639))){
 			StartCoroutine(TrackDownloadRoutine(trackNumber, kind));
 		}else{
@@ -1095,7 +1095,7 @@ public partial class multiplayer : MonoBehaviour {
 			StartCoroutine(RetryRoutine());
 			yield break;
 		}
-		string fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(22549));
+		string fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(22549));
 		string filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 		FileHelper.WriteAllBytes(filePath, firstRequest.bytes);
 		if(kind == 1){
@@ -1115,7 +1115,7 @@ public partial class multiplayer : MonoBehaviour {
 			StartCoroutine(RetryRoutine());
 			yield break;
 		}
-		fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(438240));
+		fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(438240));
 		filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 		FileHelper.WriteAllBytes(filePath, secondRequest.bytes);
 		if(kind == 1){
@@ -1135,7 +1135,7 @@ public partial class multiplayer : MonoBehaviour {
 			StartCoroutine(RetryRoutine());
 			yield break;
 		}
-		fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(7024));
+		fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(7024));
 		filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 		FileHelper.WriteAllBytes(filePath, thirdRequest.bytes);
 		if(kind == 1){
@@ -1160,7 +1160,7 @@ public partial class multiplayer : MonoBehaviour {
 				yield break;
 			}
 			UpdateDownloadProgress(100f);
-			fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber);
+			fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber);
 			filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 			FileHelper.WriteAllBytes(filePath, audioRequest.bytes);
 		}else if(kind == 2){
@@ -1175,7 +1175,7 @@ public partial class multiplayer : MonoBehaviour {
 				StartCoroutine(RetryRoutine());
 				yield break;
 			}
-			fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(452311));
+			fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(452311));
 			filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 			FileHelper.WriteAllBytes(filePath, fourthRequest.bytes);
 			UpdateDownloadProgress(75f);
@@ -1191,7 +1191,7 @@ public partial class multiplayer : MonoBehaviour {
 				StartCoroutine(RetryRoutine());
 				yield break;
 			}
-			fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(451970));
+			fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(451970));
 			filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 			FileHelper.WriteAllBytes(filePath, fifthRequest.bytes);
 			UpdateDownloadProgress(90f);
@@ -1207,7 +1207,7 @@ public partial class multiplayer : MonoBehaviour {
 				StartCoroutine(RetryRoutine());
 				yield break;
 			}
-			fileName = PrefsStore.mmp(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(447619));
+			fileName = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623) + trackNumber + EmbeddedStringLoader.GetString(447619));
 			filePath = Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + fileName + EmbeddedStringLoader.GetString(447639);
 			FileHelper.WriteAllBytes(filePath, sixthRequest.bytes);
 			UpdateDownloadProgress(95f);
@@ -1225,7 +1225,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(!DirectoryHelper.DirectoryExists(dataPath + EmbeddedStringLoader.GetString(443642) + folder)){
 			if(trackList.GetCell(selectedTrack, 9) != string.Empty){
 				remoteTrack = true;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
 				UpdateDownloadProgress(100f);
 			}
 			return;
@@ -1234,7 +1234,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(files.Length == 0){
 			if(trackList.GetCell(selectedTrack, 9) != string.Empty){
 				remoteTrack = true;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
 				UpdateDownloadProgress(100f);
 			}
 			return;
@@ -1243,7 +1243,7 @@ public partial class multiplayer : MonoBehaviour {
 		if(!FileHelper.FileExists(dataPath + EmbeddedStringLoader.GetString(443642) + folder + EmbeddedStringLoader.GetString(457174))){
 			if(trackList.GetCell(selectedTrack, 9) != string.Empty){
 				remoteTrack = true;
-				PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), 3);
+				PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), 3);
 				UpdateDownloadProgress(100f);
 			}
 			return;
@@ -1269,12 +1269,12 @@ public partial class multiplayer : MonoBehaviour {
 		if(namedFile != fileName && namedFile != string.Empty){
 			fileName = namedFile;
 		}
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449430), int.Parse(trackList.GetCell(selectedTrack, 5), numberFormat));
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(448891), int.Parse(trackList.GetCell(selectedTrack, 7), numberFormat));
-		PrefsStore.mmi(EmbeddedStringLoader.GetString(449316), int.Parse(trackList.GetCell(selectedTrack, 6), numberFormat));
-		PrefsStore.mmg(EmbeddedStringLoader.GetString(443618), folder + EmbeddedStringLoader.GetString(38246) + fileName);
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(449342), firstValue);
-		PrefsStore.mmk(EmbeddedStringLoader.GetString(443577), secondValue);
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449430), int.Parse(trackList.GetCell(selectedTrack, 5), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(448891), int.Parse(trackList.GetCell(selectedTrack, 7), numberFormat));
+		PrefsStore.SetInt(EmbeddedStringLoader.GetString(449316), int.Parse(trackList.GetCell(selectedTrack, 6), numberFormat));
+		PrefsStore.SetString(EmbeddedStringLoader.GetString(443618), folder + EmbeddedStringLoader.GetString(38246) + fileName);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), firstValue);
+		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), secondValue);
 		PlayerPrefs.SetString(EmbeddedStringLoader.GetString(456239), trackList.GetCell(selectedTrack, 4));
 		UpdateDownloadProgress(100f);
 	}

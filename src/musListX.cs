@@ -79,9 +79,9 @@ public class musListX : MonoBehaviour
 		{
 			string str;
 			if (!this.modeBrasil)
-				str = PrefsStore.mmp(EmbeddedStringLoader.GetString(399408));
+				str = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 			else
-				str = PrefsStore.mmp(EmbeddedStringLoader.GetString(399561));
+				str = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 
 			// The cache path is persistentDataPath, then a fixed separator, then the
 			// mode-dependent name, then a fixed suffix. The same parts are rebuilt the same way in
@@ -188,9 +188,9 @@ public class musListX : MonoBehaviour
 					else
 					{
 						if (!this.modeBrasil)
-							strlinux = PrefsStore.mmp(EmbeddedStringLoader.GetString(399408));
+							strlinux = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 						else
-							strlinux = PrefsStore.mmp(EmbeddedStringLoader.GetString(399561));
+							strlinux = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 						// Must match the path built in Start and in lerArquivoSalvoXML, otherwise
 						// the loader will not find the file written here.
 						string stringdaurl = UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + strlinux + EmbeddedStringLoader.GetString(447639);
@@ -246,9 +246,9 @@ public class musListX : MonoBehaviour
 
 		string seeStringVar;
 		if (!modeBrasil)
-			seeStringVar = PrefsStore.mmp(EmbeddedStringLoader.GetString(399408));
+			seeStringVar = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 		else
-			seeStringVar = PrefsStore.mmp(EmbeddedStringLoader.GetString(399561));
+			seeStringVar = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 
 		string expanded;
 		// When the file is missing, nothing inside this block runs and the fallback below applies.

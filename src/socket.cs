@@ -55,13 +55,13 @@ public class socket : MonoBehaviour
             this.Socket.On(EmbeddedStringLoader.GetString(402268), onMessageFS);
             this.Socket.On(SocketIOEventTypes.Error, OnError);
             manager.Open();
-            playerId = PrefsStore.mmj(EmbeddedStringLoader.GetString(442980));
-            playerName = PrefsStore.mmh(EmbeddedStringLoader.GetString(448248));
-            playerLogin = PrefsStore.mmh(EmbeddedStringLoader.GetString(443517));
+            playerId = PrefsStore.GetInt(EmbeddedStringLoader.GetString(442980));
+            playerName = PrefsStore.GetString(EmbeddedStringLoader.GetString(448248));
+            playerLogin = PrefsStore.GetString(EmbeddedStringLoader.GetString(443517));
             clientTag = EmbeddedStringLoader.GetString(41000);
             // The auth hash is built once from the stored player id and client tag, then
             // lower-cased. A change to the stored id takes effect only on the next Start.
-            authHash = PrefsStore.mmp($"{EmbeddedStringLoader.GetString(402262)}{clientTag}{playerId}{EmbeddedStringLoader.GetString(402257)}").ToLower();
+            authHash = PrefsStore.Md5($"{EmbeddedStringLoader.GetString(402262)}{clientTag}{playerId}{EmbeddedStringLoader.GetString(402257)}").ToLower();
             initialized = true;
         }
     }

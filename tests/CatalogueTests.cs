@@ -27,7 +27,7 @@ public class CatalogueTests
 		Run.Steps("frames 30");
 		// The server's version (stubs/server/files/catalogue-version.txt) is above 314: the list was
 		// downloaded and cached, encrypted as afc reads it.
-		string cache = Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(399408)) + S(447639);
+		string cache = Application.persistentDataPath + S(447640) + PrefsStore.Md5(S(399408)) + S(447639);
 		string plain;
 		new afc().__n2dc84fb8faecdd5c80b88d23(File.ReadAllText(cache), S(447679), out plain);
 		Assert.Contains("<" + S(448330) + ">", plain);
@@ -57,7 +57,7 @@ public class CatalogueTests
 			// A saved version above the built-in 314 with its cache file: Start loads the cache.
 			PlayerPrefs.SetInt(S(399403), 320);
 			Directory.CreateDirectory(Application.persistentDataPath);
-			File.WriteAllText(Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(399408)) + S(447639), cipher);
+			File.WriteAllText(Application.persistentDataPath + S(447640) + PrefsStore.Md5(S(399408)) + S(447639), cipher);
 			musListX list = GameObject.Find(TitleScene.Name).GetComponent<musListX>();
 			Run.Steps("seconds 1");
 

@@ -25,7 +25,7 @@ public class GameTests
 	{
 		string dir = Application.persistentDataPath + S(447640);
 		Directory.CreateDirectory(Path.GetDirectoryName(dir + "x"));
-		File.WriteAllText(dir + PrefsStore.mmp(S(447623) + song + diff) + S(447639), text);
+		File.WriteAllText(dir + PrefsStore.Md5(S(447623) + song + diff) + S(447639), text);
 	}
 
 	/// <summary>
@@ -293,9 +293,9 @@ public class ResultTests
 			// Kept where the menu and the login read it, with its detail record and token.
 			string key = S(447623) + 1 + S(7024);
 			Assert.Equal(271, PrefsStore.GetInt(key));
-			Assert.Equal(271, CounterStore.mlm(key));
+			Assert.Equal(271, CounterStore.getPrefsIntP(key));
 			Assert.Equal(string.Join(S(36909), 1, S(7024), 271, 28, 100, 28, 0, 0, 0, ""), PrefsStore.GetString(S(450377) + 1 + S(7024)));
-			Assert.NotEqual("", CounterStore.mlk(S(450369) + S(7024)));
+			Assert.NotEqual("", CounterStore.GetString(S(450369) + S(7024)));
 			Assert.Contains("\"1|" + S(7024) + "|7\":{\"track\":\"1\",\"diff\":\"" + S(7024) + "\",\"user\":7,\"score\":271", System.IO.File.ReadAllText(System.IO.Path.Combine(server.Data, "scores.json")));
 			// A worse round leaves the best as it was, here and on the server.
 			GameTests.StartSong(1, S(7024));
@@ -318,7 +318,7 @@ public class ResultTests
 		GameTests.Play(26, until: "TextPontosGameOver: 271");
 		Assert.Equal(271, PrefsStore.GetInt(S(447623) + 1 + S(7024)));
 		Assert.Equal(string.Join(S(11471), 7, 271, System.DateTime.Now.Month), PrefsStore.GetString(S(22249) + 1 + S(7024) + S(41516) + 7));
-		Assert.Equal(1, CounterStore.mlm(S(443034) + 1 + S(7024)));
+		Assert.Equal(1, CounterStore.getPrefsIntP(S(443034) + 1 + S(7024)));
 	}
 
 	[Fact]

@@ -22,7 +22,7 @@ public class MultiplayerTests
 			client = new SocketIOClient.SocketIO(url, new SocketIOClient.SocketIOOptions { Transport = SocketIOClient.Transport.TransportProtocol.WebSocket });
 			client.OnAny((e, r) => got.Add(Tuple.Create(e, r.GetValue(0))));
 			string tag = S(41000);
-			string hash = PrefsStore.mmp(S(402262) + tag + id + S(402257)).ToLower();
+			string hash = PrefsStore.Md5(S(402262) + tag + id + S(402257)).ToLower();
 			client.OnConnected += (s, e) => client.EmitAsync(S(112578), S(402190) + S(397584) + S(402234) + name + S(402373) + uid + S(402394) + id + S(402413) + hash + S(402402) + tag + S(402238));
 			client.ConnectAsync();
 		}

@@ -62,7 +62,7 @@ public class RankingTests
 			Assert.Equal(GameStatus.GetCachedTexture("fbB"), GameObject.Find(S(453389) + "1" + S(453381)).GetComponent<UnityEngine.UI.RawImage>().texture);
 			Assert.NotNull(GameStatus.GetCachedTexture("fbB"));
 			Assert.NotNull(GameStatus.GetCachedTexture("fbD"));
-			Assert.Equal(0, CounterStore.mlm(flag));
+			Assert.Equal(0, CounterStore.getPrefsIntP(flag));
 			// The friends ranking: Bia alone, with her Easy score.
 			Run.Steps("click rpBtnFcCancel", "seconds 2");
 			Assert.Equal(new[] { "Bia", "500", "1" }, new[] { Cell(0, 453399), Cell(0, 453417), Cell(0, 453406) });
@@ -75,7 +75,7 @@ public class RankingTests
 	{
 		string data = Run.Start();
 		Directory.CreateDirectory(data + "/fotosfb");
-		File.WriteAllText(data + "/fotosfb/" + PrefsStore.mmp("lmso") + ".txt", "fbB:Bia:2\nfbB:Bia:2\nfbC:Caio:3\n");
+		File.WriteAllText(data + "/fotosfb/" + PrefsStore.Md5("lmso") + ".txt", "fbB:Bia:2\nfbB:Bia:2\nfbC:Caio:3\n");
 		Run.Steps("frames 2");
 		Assert.Equal("Bia", GameStatus.GetFriendName("2"));
 		Assert.Equal("Caio", GameStatus.GetFriendName("3"));
@@ -100,10 +100,10 @@ public class RankingTests
 			// Opened while the server can't be reached: the flag stays.
 			Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:9");
 			Run.Steps("click Item0/" + S(35529), "seconds 2", "click rpBtnFecha", "seconds 1");
-			Assert.Equal(1, CounterStore.mlm(flag));
+			Assert.Equal(1, CounterStore.getPrefsIntP(flag));
 			Environment.SetEnvironmentVariable("GAME_SERVER", server.Url);
 			Run.Steps("click Item0/" + S(35529), "seconds 2");
-			Assert.Equal(0, CounterStore.mlm(flag));
+			Assert.Equal(0, CounterStore.getPrefsIntP(flag));
 			// The server has it now: the ranking's row ends with the player's Facebook id and score.
 			Assert.EndsWith(S(11471) + "fbA" + S(11471) + "300", Ranking(server, track));
 		}

@@ -21,7 +21,7 @@ public class TrackTests
 	/// <summary>Where the menu's download saves a track's file (the name the game reads it by).</summary>
 	static string Saved(string track, string suffix)
 	{
-		return Application.persistentDataPath + S(447640) + PrefsStore.mmp(S(447623) + track + suffix) + S(447639);
+		return Application.persistentDataPath + S(447640) + PrefsStore.Md5(S(447623) + track + suffix) + S(447639);
 	}
 
 	/// <summary>

@@ -14,11 +14,11 @@ public class VideoTests
 		// The prefs the song menu writes for a video track: mode 3, then the video's id, start second, quality, volume.
 		PlayerPrefs.SetInt(S(449430), 1);
 		PlayerPrefs.SetString(S(448733), S(22549));
-		PrefsStore.mmi(S(448891), 3);
-		PrefsStore.mmg(S(443527), "video1");
-		PrefsStore.mmi(S(443545), 20);
-		PrefsStore.mmg(S(443539), "hd720");
-		PrefsStore.mmi(S(443558), 100);
+		PrefsStore.SetInt(S(448891), 3);
+		PrefsStore.SetString(S(443527), "video1");
+		PrefsStore.SetInt(S(443545), 20);
+		PrefsStore.SetString(S(443539), "hd720");
+		PrefsStore.SetInt(S(443558), 100);
 		Application.LoadLevel(S(444023));
 		Run.Steps("seconds 2.1");
 		GameObject game = GameObject.Find("GameController");
