@@ -11,14 +11,14 @@ public partial class GameController : MonoBehaviour {
 		// SessionCount advances by 2 each unpaused frame and wraps into the range 1..360.
 		if (!isPaused) { SessionCount += 2; if (SessionCount > 360) { SessionCount -= 360; } }
 		// Past 70800 ms the video is sent back to 12000 ms, so it loops over that span.
-		if (!IsAutoPlay) { if (videoPlayer.jye() > 70800) { videoPlayer.jyf(12000); }
-			if (videoPlayer.jye() > 1 && !IsVideoPlaying) { IsVideoPlaying = true;
+		if (!IsAutoPlay) { if (videoPlayer.GetSeekPosition() > 70800) { videoPlayer.SeekTo(12000); }
+			if (videoPlayer.GetSeekPosition() > 1 && !IsVideoPlaying) { IsVideoPlaying = true;
 				if (NoteChart.GetNoteValue(0, 0) + 4.425f <= 12f) {
 					// The seek aligns the video with the first chart note. The target is 12 s
 					// minus (first note time + 4.425 − 1.7 − time since VideoTime), in ms. For
 					// example, a note at 3 s with no elapsed time gives (12 − 5.725) × 1000 = 6275
 					// ms.
-					float offset = 1.7f; offset += Time.timeSinceLevelLoad - VideoTime; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) + 4.425f - offset)) * 1000f; videoPlayer.jyf((int)seekMs);
+					float offset = 1.7f; offset += Time.timeSinceLevelLoad - VideoTime; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) + 4.425f - offset)) * 1000f; videoPlayer.SeekTo((int)seekMs);
 				}
 			}
 		}
@@ -248,7 +248,7 @@ public partial class GameController : MonoBehaviour {
 		UpdateButtonAlpha(0);
 		// The video is re-seeked to match the first note with a 0.75 s lead, but only when that
 		// note falls within 12 s.
-		if (!IsAutoPlay) { if (NoteChart.GetNoteValue(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) - lead)) * 1000f; videoPlayer.jyf((int)seekMs); } }
+		if (!IsAutoPlay) { if (NoteChart.GetNoteValue(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) - lead)) * 1000f; videoPlayer.SeekTo((int)seekMs); } }
 		if (ButtonObject != null) { if (ButtonObject.activeSelf) { ButtonObject.SetActive(false); } }
 		StartCoroutine(CreateStepState(false)); }
 }

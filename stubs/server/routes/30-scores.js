@@ -1,4 +1,4 @@
-// Score posts and rankings (base = S(448285)). GameController.8.cs at a song's end, and the song
+// Score posts and rankings (base = S(448285)). GameController.Coroutines.cs at a song's end, and the song
 // menu's rank panel, post:
 //   <base>443113 a record: 442980 user id, 442998 player (pref 448248), 442893 score, 447623 track,
 //     442889 difficulty, 442885 session, the play's numbers, 443117 = MD5 of user, player, score, track,
