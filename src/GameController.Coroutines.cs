@@ -75,7 +75,7 @@ public partial class GameController : MonoBehaviour
             // screen has been shown.
             GameObject finalBanner = Instantiate(msgFinal, spawnPosition, spawnRotation) as GameObject;
 
-            if (GameId != EmbeddedStringLoader.GetString(448258))
+            if (Language != EmbeddedStringLoader.GetString(448258))
                 GameObject.Find(EmbeddedStringLoader.GetString(442970)).guiText.text = EmbeddedStringLoader.GetString(442963);
 
             // The sequence lasts about 5.3 s: 2 s banner, 2 s second sound, 0.3 s fade, 1 s on

@@ -93,7 +93,7 @@ public partial class GameController : MonoBehaviour {
 						UpdateButtonAlpha(0);
 						BackingTrack.ResetFlags();
 						if(Countdown < 30 && !IsRankReady){
-							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),TapCount,LanguageCode);
+							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),TapCount,ChartDifficulty);
 						}
 						StartCoroutine(EndGameCoroutine(true));
 					}
@@ -317,13 +317,13 @@ public partial class GameController : MonoBehaviour {
 						}
 						if(LaneIndex == 50){
 							if(gameMode != 3){
-								if(GameId == EmbeddedStringLoader.GetString(449038)){
+								if(Language == EmbeddedStringLoader.GetString(449038)){
 									PauseTransform.GetComponent<TextMesh>().text = EmbeddedStringLoader.GetString(449033);
 								}else{
 									PauseTransform.GetComponent<TextMesh>().text = EmbeddedStringLoader.GetString(449049);
 								}
 							}else{
-								if(GameId == EmbeddedStringLoader.GetString(449038)){
+								if(Language == EmbeddedStringLoader.GetString(449038)){
 									PauseTransform.GetComponent<TextMesh>().text = EmbeddedStringLoader.GetString(449060);
 								}else{
 									PauseTransform.GetComponent<TextMesh>().text = EmbeddedStringLoader.GetString(449085);
@@ -333,13 +333,13 @@ public partial class GameController : MonoBehaviour {
 						}
 						if(LaneIndex % 100 == 0){
 							if(gameMode != 3){
-								if(GameId == EmbeddedStringLoader.GetString(449038)){
+								if(Language == EmbeddedStringLoader.GetString(449038)){
 									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449078);
 								}else{
 									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449220);
 								}
 							}else{
-								if(GameId == EmbeddedStringLoader.GetString(449038)){
+								if(Language == EmbeddedStringLoader.GetString(449038)){
 									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449237);
 								}else{
 									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449260);

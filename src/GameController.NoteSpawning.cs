@@ -16,34 +16,34 @@ public partial class GameController : MonoBehaviour {
 		bool cSolo = false;
 		switch (i) {
 		case 0 :
-			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
+			if (ChartDifficulty == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = -3f;
-			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+			} else if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = -4.1f;
 			} else {
 				ajustPos = -5f;
 			}
 			break;
 		case 1 :
-			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
+			if (ChartDifficulty == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = 0;
-			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+			} else if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = -1.375f;
 			} else {
 				ajustPos = -2.5f;
 			}
 			break;
 		case 2 :
-			if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
+			if (ChartDifficulty == EmbeddedStringLoader.GetString(22549)) {
 				ajustPos = 3f;
-			} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+			} else if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = 1.375f;
 			} else {
 				ajustPos = 0;
 			}
 			break;
 		case 3 :
-			if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+			if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 				ajustPos = 4.1f;
 			} else {
 				ajustPos = 2.5f;

@@ -232,13 +232,13 @@ public partial class GameController : MonoBehaviour {
 
 				yield return new WaitForSeconds(0.1f);
 
-				// On a load error or a timeout, the coroutine shows a message chosen by GameId and
+				// On a load error or a timeout, the coroutine shows a message chosen by Language and
 				// ends without starting play.
 				if (BackingTrack.HasVideoError() || (BackingTrack.GetVideoLoad() == 0f && Time.realtimeSinceStartup > BonusDelay)) {
 
-					if (GameId == EmbeddedStringLoader.GetString(448258)) {
+					if (Language == EmbeddedStringLoader.GetString(448258)) {
 						GameObject.Find(EmbeddedStringLoader.GetString(450284)).GetComponent<GUIText>().text = EmbeddedStringLoader.GetString(443331);
-					} else if (GameId == EmbeddedStringLoader.GetString(449926)) {
+					} else if (Language == EmbeddedStringLoader.GetString(449926)) {
 						GameObject.Find(EmbeddedStringLoader.GetString(450284)).GetComponent<GUIText>().text = EmbeddedStringLoader.GetString(443380);
 					} else {
 						GameObject.Find(EmbeddedStringLoader.GetString(450284)).GetComponent<GUIText>().text = EmbeddedStringLoader.GetString(443286);

@@ -38,20 +38,20 @@ public partial class GameController : MonoBehaviour {
 				}
 				if (LastMessage == EmbeddedStringLoader.GetString (442616)) {
 					if (GameObject.Find (EmbeddedStringLoader.GetString (443903)) != null) {
-						if (GameId == EmbeddedStringLoader.GetString (448258)) {
-							// The label shows a GameId-specific prefix and the already-decremented
+						if (Language == EmbeddedStringLoader.GetString (448258)) {
+							// The label shows a Language-specific prefix and the already-decremented
 							// count. For example, a count of 3 on entry shows 2.
 							GameObject.Find (EmbeddedStringLoader.GetString (443903)).GetComponent<GUIText> ().text = EmbeddedStringLoader.GetString (443888) + OpponentCount;
-						} else if (GameId == EmbeddedStringLoader.GetString (449926)) {
+						} else if (Language == EmbeddedStringLoader.GetString (449926)) {
 							GameObject.Find (EmbeddedStringLoader.GetString (443903)).GetComponent<GUIText> ().text = EmbeddedStringLoader.GetString (443784) + OpponentCount;
 						} else {
 							GameObject.Find (EmbeddedStringLoader.GetString (443903)).GetComponent<GUIText> ().text = EmbeddedStringLoader.GetString (443777) + OpponentCount;
 						}
 					}
 				} else if ((LastMessage == EmbeddedStringLoader.GetString (449994)) && (GameObject.Find (EmbeddedStringLoader.GetString (442742)) != null)) {
-					if (GameId == EmbeddedStringLoader.GetString (448258)) {
+					if (Language == EmbeddedStringLoader.GetString (448258)) {
 						GameObject.Find (EmbeddedStringLoader.GetString (442742)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (443800) + OpponentCount;
-					} else if (GameId == EmbeddedStringLoader.GetString (449926)) {
+					} else if (Language == EmbeddedStringLoader.GetString (449926)) {
 						GameObject.Find (EmbeddedStringLoader.GetString (442742)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (443800) + OpponentCount;
 					} else {
 						GameObject.Find (EmbeddedStringLoader.GetString (442742)).GetComponent<Text> ().text = EmbeddedStringLoader.GetString (443795) + OpponentCount;

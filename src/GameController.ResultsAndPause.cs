@@ -65,11 +65,11 @@ public partial class GameController : MonoBehaviour
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().color = Color.white;
 
-				if (GameId == EmbeddedStringLoader.GetString(449038))
+				if (Language == EmbeddedStringLoader.GetString(449038))
 				{
 					GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(450040);
 				}
-				else if (GameId == EmbeddedStringLoader.GetString(449926))
+				else if (Language == EmbeddedStringLoader.GetString(449926))
 				{
 					GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449921);
 				}
@@ -90,11 +90,11 @@ public partial class GameController : MonoBehaviour
 		// the one chosen above. Ticks is then set to 6.
 		if (!IsVungleLoaded && Countdown > 29)
 		{
-			if (GameId == EmbeddedStringLoader.GetString(449038))
+			if (Language == EmbeddedStringLoader.GetString(449038))
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449603);
 			}
-			else if (GameId == EmbeddedStringLoader.GetString(449926))
+			else if (Language == EmbeddedStringLoader.GetString(449926))
 			{
 				GameObject.Find("TextVideoName").GetComponent<Text>().text = EmbeddedStringLoader.GetString(449648);
 			}

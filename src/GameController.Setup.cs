@@ -13,8 +13,8 @@ public partial class GameController : MonoBehaviour
 	/// </summary>
 	void Start ()
 	{
-		GameId = PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009));
-		SetLanguageTexts(GameId);
+		Language = PlayerPrefs.GetString(EmbeddedStringLoader.GetString(448009));
+		SetLanguageTexts(Language);
 
 		BeatObject = GameObject.Find(EmbeddedStringLoader.GetString(448000));
 		LaneObject = GameObject.Find(EmbeddedStringLoader.GetString(448016));
@@ -294,10 +294,10 @@ public partial class GameController : MonoBehaviour
 		
 		RestartButton.onClick.AddListener (ForwardKpd);
 
-		// An empty or missing saved value keeps the default LanguageCode. The layout and the fall
+		// An empty or missing saved value keeps the default ChartDifficulty. The layout and the fall
 		// timing below branch on that value.
 		if (PrefsStore.GetString(EmbeddedStringLoader.GetString(448733)) != string.Empty) {
-			LanguageCode = PrefsStore.GetString(EmbeddedStringLoader.GetString(448733));
+			ChartDifficulty = PrefsStore.GetString(EmbeddedStringLoader.GetString(448733));
 		}
 		
 		// A stored 0 keeps the current BestCombo. That value is shown here and is also subtracted
@@ -310,12 +310,12 @@ public partial class GameController : MonoBehaviour
 
 
 		
-		// Three lane layouts are keyed by LanguageCode: three, four or five active lanes. Lanes
+		// Three lane layouts are keyed by ChartDifficulty: three, four or five active lanes. Lanes
 		// that are not used stay in the arrays but are moved to x = 50, out of view. Their
 		// matching markers are moved to 50 too. The widths keep the same spacing. For example, the
 		// four-lane layout puts lanes 2.75 apart from -0.125 to 8.125, and the markers sit at
 		// ±1.375 and ±4.125. The background scale grows with lane count: 9.6, 11.5 and 12.7.
-		if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
+		if (ChartDifficulty == EmbeddedStringLoader.GetString(22549)) {
 			if(IsTouchEnabled){
 				GameObject.Find(EmbeddedStringLoader.GetString(448999)).transform.localPosition = new Vector3(-4.63f, 0.86f, -8.925f);
 				GameObject.Find(EmbeddedStringLoader.GetString(448899)).transform.localPosition = new Vector3(-5.4f, 0.031f, -7.67f);
@@ -360,7 +360,7 @@ public partial class GameController : MonoBehaviour
 			GameObject.Find (EmbeddedStringLoader.GetString(449405)).transform.position = new Vector3(-5.56f , 0f, 0f);
 			GameObject.Find (EmbeddedStringLoader.GetString(449398)).transform.position = new Vector3(5.56f , 0f, 0f);
 
-		} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+		} else if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 			if(IsTouchEnabled){
 				GameObject.Find(EmbeddedStringLoader.GetString(448999)).transform.localPosition = new Vector3(-5.4f, 0.86f, -8.925f);
 				GameObject.Find(EmbeddedStringLoader.GetString(448899)).transform.localPosition = new Vector3(-6.3f, 0.031f, -7.67f);
@@ -448,7 +448,7 @@ public partial class GameController : MonoBehaviour
 			GameObject.Find (EmbeddedStringLoader.GetString(449381)).transform.localPosition = new Vector3 (5f, 0.032f, -12f);
 			
 			// This branch passes a different string to AnimateSlotsLayout than the one it compared
-			// LanguageCode against.
+			// ChartDifficulty against.
 			AnimateSlotsLayout(SpeedScale, EmbeddedStringLoader.GetString(7024));
 			
 			GameObject.Find (EmbeddedStringLoader.GetString(449405)).transform.position = new Vector3(-7.2f , 0f, 0f);
@@ -509,10 +509,10 @@ public partial class GameController : MonoBehaviour
 		
 		// The longer the fall, the shorter the lead time: 16, 18 or 20 units paired with 2.343,
 		// 2.083 or 1.875 s. FallDistance times RegressiveTimer stays about 37.5 in all three.
-		if (LanguageCode == EmbeddedStringLoader.GetString(22549)) {
+		if (ChartDifficulty == EmbeddedStringLoader.GetString(22549)) {
 			FallDistance = 16f;
 			RegressiveTimer = 2.343f;
-		} else if (LanguageCode == EmbeddedStringLoader.GetString(438240)) {
+		} else if (ChartDifficulty == EmbeddedStringLoader.GetString(438240)) {
 			FallDistance = 18f;
 			RegressiveTimer = 2.083f;
 		} else {
@@ -594,7 +594,7 @@ public partial class GameController : MonoBehaviour
 		// starts, so all three use the same offset and mode.
 		BackingTrack.BeginLoad(TapCount, gameMode, Gravity);
 		
-		NoteChart.LoadNotes(TapCount, LanguageCode, gameMode);
+		NoteChart.LoadNotes(TapCount, ChartDifficulty, gameMode);
 	
 		StartCoroutine(CreateStepState (true));
 

@@ -57,7 +57,7 @@ public partial class GameController : MonoBehaviour {
     private float Accuracy;
     private float Progress;
     private float ReadyTime = 4f;
-    string LanguageCode = "chart.xml";
+    string ChartDifficulty = "chart.xml";
     private int TapCount;
     private int gameMode;
     NumberFormatInfo NumberFormat = CultureInfo.InvariantCulture.NumberFormat;
@@ -138,7 +138,7 @@ public partial class GameController : MonoBehaviour {
     private GameObject BannerObject;
     private GameObject ButtonObject;
     private float Gravity;
-    private string GameId = EmbeddedStringLoader.GetString(448258);
+    private string Language = EmbeddedStringLoader.GetString(448258);
     private float Bounce;
     public GameObject finalScreenGO;
     public GameObject pauseControlGO;
