@@ -147,9 +147,9 @@ public partial class GameController : MonoBehaviour {
 				// turned into a z position below.
 				float distancia = HoldTime + PitchSpeed - NoteChart.GetNoteValue(_i,0);
 				distancia = SnapToGrid(distancia);
-				// With FrameDuration 0.02 and FallDistance 50, a distance of 0.5 s gives FallSpeed
+				// With FrameDuration 0.02 and FallDistance 50, a distance of 0.5 s gives SpawnZ
 				// - 25 units.
-				SongOffset = FallSpeed + (distancia / FrameDuration)*(FallDistance/50f)  * -1;
+				NoteZ = SpawnZ + (distancia / FrameDuration)*(FallDistance/50f)  * -1;
 				if(Difficulty == 1){
 					//desativa SP animação
 					if(Rank != 0){
@@ -252,9 +252,9 @@ public partial class GameController : MonoBehaviour {
 					}
 				}
 				//movimentação da nota na tela
-				if(spawnedNotes[i].position.z > SongOffset){
-					float diferenca = SongOffset - spawnedNotes[i].position.z;
-					Vector3 temp = new Vector3(spawnedNotes[i].position.x,spawnedNotes[i].position.y,SongOffset);
+				if(spawnedNotes[i].position.z > NoteZ){
+					float diferenca = NoteZ - spawnedNotes[i].position.z;
+					Vector3 temp = new Vector3(spawnedNotes[i].position.x,spawnedNotes[i].position.y,NoteZ);
 					spawnedNotes[i].position = temp;
 					if(notasc.notaSP > 0){
 						spawnedNotes[i].Find(EmbeddedStringLoader.GetString(449470)).localEulerAngles = new Vector3(0, SessionCount, 0);
@@ -268,9 +268,9 @@ public partial class GameController : MonoBehaviour {
 						MissedNotes[i].localScale = new Vector3(vetorTemp3.x, vetorTemp3.y + diferenca,vetorTemp3.z);
 					}
 				}
-				// The hit window lies between LaneStartX and LaneEndX; acertada 1 marks a note
+				// The hit window lies between HitZoneStartZ and HitZoneEndZ; acertada 1 marks a note
 				// already hit so it is never scored twice.
-				if(spawnedNotes[i].position.z < LaneStartX && spawnedNotes[i].position.z > LaneEndX && notasc.acertada != 1){
+				if(spawnedNotes[i].position.z < HitZoneStartZ && spawnedNotes[i].position.z > HitZoneEndZ && notasc.acertada != 1){
 					if(LaneHit[cor]){
 						SpawnCount = UnityEngine.Random.Range(1,4);
 						HitParticles[cor].Play();
@@ -548,11 +548,11 @@ public partial class GameController : MonoBehaviour {
 					}
 				}else{
 					// A hold note's length in chart units is turned into a world length.
-					float distanciaDelete = NoteChart.GetNoteValue(_i,1) * ElapsedTime;
+					float distanciaDelete = NoteChart.GetNoteValue(_i,1) * TrailLengthPerSecond;
 					if(notasc.acertada == 0){
 						// A note that passed the window without a hit is a miss: the combo resets
 						// and it is marked with acertada 2 so this runs only once.
-						if(spawnedNotes[i].position.z < LaneEndX){
+						if(spawnedNotes[i].position.z < HitZoneEndZ){
 							if(NoteChart.GetNoteValue(_i,1) > 0){
 								MissedNotes[i].renderer.material = cinza;
 							}

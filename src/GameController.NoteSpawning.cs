@@ -55,7 +55,7 @@ public partial class GameController : MonoBehaviour {
 		default :
 			break;
 		}
-		Vector3 posNota = new Vector3(ajustPos, 0.1f, FallSpeed);
+		Vector3 posNota = new Vector3(ajustPos, 0.1f, SpawnZ);
 		Quaternion rotateNota = Quaternion.identity;
 		Transform novaNota = PoolManager.Pools[EmbeddedStringLoader.GetString(449444)].Spawn(this.nota.transform, posNota, rotateNota);		
 		// The trail is spawned before HitNotes gets its entry, so MissedNotes and HitNotes grow
@@ -130,7 +130,7 @@ public partial class GameController : MonoBehaviour {
 		}
 		Vector3 posR = new Vector3 ();
 		Quaternion rotR = Quaternion.identity;
-		float rLenght = ElapsedTime*f;
+		float rLenght = TrailLengthPerSecond*f;
 		float durRastroNota = f/FrameDuration;
 		// Trail length in frames minus 8; for example f 0.5 and FrameDuration 0.025 give 20 - 8 =
 		// 12.

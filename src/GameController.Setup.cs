@@ -533,15 +533,15 @@ public partial class GameController : MonoBehaviour
 		RegressiveTimer = RegressiveTimer + PrefsStore.GetFloat (EmbeddedStringLoader.GetString(449342));
 		
 		
-		// BestCombo is subtracted in 0.02083 s steps. So Gravity below, which is -(PitchSpeed -
+		// BestCombo is subtracted in 0.02083 s steps. So AudioLeadIn below, which is -(PitchSpeed -
 		// ReadyDelay), equals BestCombo times 0.02083 minus the stored float offset. Example:
-		// BestCombo 3 and offset 0 give Gravity of about 0.0625.
+		// BestCombo 3 and offset 0 give AudioLeadIn of about 0.0625.
 		PitchSpeed = RegressiveTimer - (BestCombo * .02083f);
 		
 		// 96% of the fall distance. For example, 20 gives 19.2.
-		ElapsedTime = (FallDistance * .96f); 
+		TrailLengthPerSecond = (FallDistance * .96f); 
 		
-		FallSpeed = 24f;
+		SpawnZ = 24f;
 		
 
 		
@@ -578,7 +578,7 @@ public partial class GameController : MonoBehaviour
 		
 		pauseControlGO.SetActive(false);
 		
-		Gravity = (PitchSpeed - ReadyDelay) * -1f;
+		AudioLeadIn = (PitchSpeed - ReadyDelay) * -1f;
 
 		HitColor = new Color (.5f,1f,.98f,1f);
 		MissColor = new Color (1,.5f,.5f,1); 
@@ -590,9 +590,9 @@ public partial class GameController : MonoBehaviour
 		
 		TapCount = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449430));
 
-		// The music is set up with Gravity before the chart loads and before the first step
+		// The music is set up with AudioLeadIn before the chart loads and before the first step
 		// starts, so all three use the same offset and mode.
-		BackingTrack.BeginLoad(TapCount, gameMode, Gravity);
+		BackingTrack.BeginLoad(TapCount, gameMode, AudioLeadIn);
 		
 		NoteChart.LoadNotes(TapCount, ChartDifficulty, gameMode);
 	

@@ -9,10 +9,10 @@ public partial class GameController : MonoBehaviour {
     public GameObject nota;
     public Mesh[] notaMesh;
     public GameObject rastroGC;
-    private float LaneStartX = -10.6f;
-    float LaneEndX = -15.5f;
+    private float HitZoneStartZ = -10.6f;
+    float HitZoneEndZ = -15.5f;
     float FallDistance = 20;
-    private float ElapsedTime;
+    private float TrailLengthPerSecond;
     public static int BestCombo;
     private List<Transform> spawnedNotes;
     private List<Transform> HitNotes;
@@ -33,13 +33,13 @@ public partial class GameController : MonoBehaviour {
     private float SpawnTimer;
     private int SpawnCount;
     private float ScrollOffset;
-    private float FallSpeed;
+    private float SpawnZ;
     private Vector3 StartPosition;
     private Vector3 EndPosition;
     private float HoldTime;
     private float ReleaseTime;
     private float BpmDelay;
-    private float SongOffset;
+    private float NoteZ;
     private int SongIndex;
     private float PitchSpeed;
     private float RegressiveTimer;
@@ -137,7 +137,7 @@ public partial class GameController : MonoBehaviour {
     private GameObject StarObject;
     private GameObject BannerObject;
     private GameObject ButtonObject;
-    private float Gravity;
+    private float AudioLeadIn;
     private string Language = EmbeddedStringLoader.GetString(448258);
     private float Bounce;
     public GameObject finalScreenGO;
