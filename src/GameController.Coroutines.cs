@@ -108,7 +108,7 @@ public partial class GameController : MonoBehaviour
 
             isPaused = false;
             HideResultScreen();
-            IsGameOver = true;
+            IsRoundActive = true;
             IsPaused = true;
             // The screen is kept awake for the round that ResetGame prepares.
             Screen.sleepTimeout = SleepTimeout.NeverSleep;
@@ -277,7 +277,7 @@ public partial class GameController : MonoBehaviour
         }
     }
 
-    private IEnumerator IntroCoroutine()
+    private IEnumerator FailCoroutine()
     {
         // Mode 3 hides the same panels here as in the end sequence, so both states start with them
         // hidden.

@@ -175,7 +175,7 @@ public partial class GameController : MonoBehaviour {
 	/// <summary>
 	/// ResetGame clears all per-attempt state so a retry starts like a fresh level.
 	/// </summary>
-	void ResetGame() { if (IsFinalShown) { Screen.sleepTimeout = -1; IsFinalShown = false; }
+	void ResetGame() { if (IsFailShown) { Screen.sleepTimeout = -1; IsFailShown = false; }
 		// Notes are removed from the front while spawnedNotes, HitNotes and MissedNotes are
 		// trimmed in step. The three lists must be the same length, or the RemoveAt(0) calls go
 		// out of range.
@@ -208,7 +208,7 @@ public partial class GameController : MonoBehaviour {
 		multiplicador.text = EmbeddedStringLoader.GetString(23032);
 		if (!IsVungleLoaded) {
 			combo.text = EmbeddedStringLoader.GetString(33487); pontos.text = EmbeddedStringLoader.GetString(33487); }
-		DaysInMonth = 31;
+		LifeMeter = 31;
 		UpdateMarkerSprite();
 		IsAdShown = false;
 		IsSoundOn = false;

@@ -32,7 +32,7 @@ public partial class GameController : MonoBehaviour {
 			}
 			HudRect.localPosition = new Vector3((ShareDelay-(ShareTimer*ShareDelay)/1f-RewardTime)*-1,RewardDelay,0);
 		}
-		if(IsGameOver && !IsPaused && NoteChart.IsLoaded()){
+		if(IsRoundActive && !IsPaused && NoteChart.IsLoaded()){
 			HoldTime = BackingTrack.GetTargetTime();
 			if(gameMode == 3){
 				if(VideoDelay != BackingTrack.GetVideoBuffer()){
@@ -535,10 +535,10 @@ public partial class GameController : MonoBehaviour {
 						if(IsInterstitial){
 							ShakeCount++;
 						}
-						// The marker value is capped at 60; each hit adds 1 and ResetCombo takes
+						// The marker value is capped at 60; each hit adds 1 and LowerLifeMeter takes
 						// 2.
-						if(DaysInMonth < 60){
-							DaysInMonth++;
+						if(LifeMeter < 60){
+							LifeMeter++;
 						}
 						UpdateMarkerSprite();
 						if(!IsEnabled){
@@ -561,7 +561,7 @@ public partial class GameController : MonoBehaviour {
 							NoteIndex = 0;
 							ComboCount = 0;
 							ShakeLevel++;
-							ResetCombo();
+							LowerLifeMeter();
 							if(IsEnabled){
 								IsEnabled = false;
 								BackingTrack.SetMuted(IsEnabled);
@@ -730,7 +730,7 @@ public partial class GameController : MonoBehaviour {
 						NoteIndex = 0;
 						ComboCount = 0;
 						CountdownSeconds++;
-						ResetCombo();
+						LowerLifeMeter();
 						PlayErrorSound();
 						if(IsEnabled){
 							IsEnabled = false;
@@ -750,14 +750,14 @@ public partial class GameController : MonoBehaviour {
 	/// Lowers the marker by 2 while it is above 0; once it is 0 a miss runs the failure routine,
 	/// only once thanks to the flags.
 	/// </summary>
-	private void ResetCombo(){
-		if(DaysInMonth > 0){
-			DaysInMonth = DaysInMonth-2;
+	private void LowerLifeMeter(){
+		if(LifeMeter > 0){
+			LifeMeter = LifeMeter-2;
 		}else if(!IsVungleLoaded){
-			if(!IsFinalShown){
-				StartCoroutine(IntroCoroutine());
+			if(!IsFailShown){
+				StartCoroutine(FailCoroutine());
 			}
-			IsFinalShown = true;
+			IsFailShown = true;
 		}else if(!IsRankReady){
 			IsRankReady = true;
 			StartCoroutine(GameLoopState());
@@ -769,17 +769,17 @@ public partial class GameController : MonoBehaviour {
 	/// value; at 0 the previous image is kept.
 	/// </summary>
 	private void UpdateMarkerSprite(){
-		if(DaysInMonth > 40){
+		if(LifeMeter > 40){
 			GoodCount = 1;
-		}else if(DaysInMonth > 20){
+		}else if(LifeMeter > 20){
 			GoodCount = 0;
-		}else if(DaysInMonth > 0){
+		}else if(LifeMeter > 0){
 			GoodCount = 2;
 		}
 		if(!IsTouchEnabled){
-			ResultTransform.localPosition = new Vector3(ResultTransform.localPosition.x,-61+(DaysInMonth*3.5f),0);
+			ResultTransform.localPosition = new Vector3(ResultTransform.localPosition.x,-61+(LifeMeter*3.5f),0);
 		}else if(!IsRankReady){
-			ResultTransform.localPosition = new Vector3(ResultTransform.localPosition.x,ResultTransform.localPosition.y,-10.65f+(DaysInMonth*0.0575f));
+			ResultTransform.localPosition = new Vector3(ResultTransform.localPosition.x,ResultTransform.localPosition.y,-10.65f+(LifeMeter*0.0575f));
 		}
 		if(BadCount != GoodCount){
 			if(!IsTouchEnabled){
@@ -793,7 +793,7 @@ public partial class GameController : MonoBehaviour {
 	//ativar SP
 	private void StartStarPower(){
 		// A phase needs at least 2 rewards, the hold input, and a running, unpaused game.
-		if(Rewards <= 1 || !IsHolding || !IsGameOver){
+		if(Rewards <= 1 || !IsHolding || !IsRoundActive){
 			return;
 		}
 		if(IsPaused || isPaused){

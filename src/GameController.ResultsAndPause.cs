@@ -40,7 +40,7 @@ public partial class GameController : MonoBehaviour
 			canvasGO.SetActive(false);
 		}
 
-		IsGameOver = false;
+		IsRoundActive = false;
 
 		// Integer percentage, truncated. With TargetLane 45 and 60 notes, 4500 / 60 gives 75. The
 		// same formula is repeated in RecordScore.
@@ -353,10 +353,10 @@ public partial class GameController : MonoBehaviour
 		// Keeps the screen awake during play.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-		if (IsFinalShown)
+		if (IsFailShown)
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(450425)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450416));
-			IsFinalShown = false;
+			IsFailShown = false;
 		}
 
 		IsTouching = false;
@@ -417,7 +417,7 @@ public partial class GameController : MonoBehaviour
 	private void OnApplicationPause(bool pauseStatus)
 	{
 		// Auto-pause happens only during a running, non-tutorial song that is not already paused.
-		if (IsGameOver && !IsPaused && NoteChart.IsLoaded() && !IsTutorial && !isPaused)
+		if (IsRoundActive && !IsPaused && NoteChart.IsLoaded() && !IsTutorial && !isPaused)
 		{
             PauseGame();
         }

@@ -583,8 +583,8 @@ public partial class GameController : MonoBehaviour
 		HitColor = new Color (.5f,1f,.98f,1f);
 		MissColor = new Color (1,.5f,.5f,1); 
 
-		// The round starts in the stopped state. The step coroutine started below begins play.
-		IsGameOver = true;
+		// The round is open from here on; the countdown coroutine started below begins play.
+		IsRoundActive = true;
 		
 		UpdateButtonAlpha (0);
 		

@@ -45,10 +45,10 @@ public partial class GameController : MonoBehaviour {
     private float RegressiveTimer;
     private float ReadyDelay;
     private bool IsPaused;
-    private bool IsGameOver;
+    private bool IsRoundActive;
     public static bool isPaused;
     private bool IsHolding;
-    private bool IsFinalShown;
+    private bool IsFailShown;
     private bool IsCountingDown;
     public GameObject msgFinal;
     public static bool IsTutorial;
@@ -62,7 +62,7 @@ public partial class GameController : MonoBehaviour {
     private int gameMode;
     NumberFormatInfo NumberFormat = CultureInfo.InvariantCulture.NumberFormat;
     private int PerfectCount;
-    int DaysInMonth = 31;
+    int LifeMeter = 31;
     private int GoodCount;
     private int BadCount;
     private float HoldProgress;
