@@ -11,7 +11,7 @@ public partial class GameController : MonoBehaviour
         // True runs the end-of-round sequence and false returns to a fresh round.
         if (hasStarted)
         {
-            IsAdShown = false;
+            IsPhraseOpened = false;
             IsSoundOn = false;
             Round = 0;
             Attempts = 0;
@@ -19,7 +19,7 @@ public partial class GameController : MonoBehaviour
             Rank = 0;
             Rewards = 0;
             Bonus = 0;
-            IsInterstitial = false;
+            IsStarPowerOn = false;
             TimeLeft = 0f;
             Volume = 0f;
             IsMuted = false;

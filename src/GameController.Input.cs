@@ -210,7 +210,7 @@ public partial class GameController : MonoBehaviour {
 			combo.text = EmbeddedStringLoader.GetString(33487); pontos.text = EmbeddedStringLoader.GetString(33487); }
 		LifeMeter = 31;
 		UpdateMarkerSprite();
-		IsAdShown = false;
+		IsPhraseOpened = false;
 		IsSoundOn = false;
 		Chapter = 0;
 		Round = 0;
@@ -219,7 +219,7 @@ public partial class GameController : MonoBehaviour {
 		Rank = 0;
 		Rewards = 0;
 		Bonus = 0;
-		IsInterstitial = false;
+		IsStarPowerOn = false;
 		TimeLeft = 0f;
 		Volume = 0f;
 		IsMuted = false;

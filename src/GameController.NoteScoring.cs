@@ -100,7 +100,7 @@ public partial class GameController : MonoBehaviour {
 				}
 			}
 			//endregion
-			if(IsInterstitial && TimeLeft == 0){
+			if(IsStarPowerOn && TimeLeft == 0){
 				// A bonus phase starts only with 2 to 4 rewards stored; each level lasts 3.75 s
 				// per reward (2 -> 7.5 s, 3 -> 11.25 s, 4 -> 15 s).
 				if(Rewards <= Chapter && Rewards+Bonus <= Chapter){
@@ -131,7 +131,7 @@ public partial class GameController : MonoBehaviour {
 					Rewards = 0;
 				}
 				BpmDelay = HoldTime;
-			}else if(IsInterstitial){
+			}else if(IsStarPowerOn){
 				// Outside the first step, FadeDuration counts down by the real time elapsed since
 				// the previous step.
 				FadeDuration -= HoldTime-BpmDelay;
@@ -155,13 +155,13 @@ public partial class GameController : MonoBehaviour {
 					if(Rank != 0){
 						if(notasc.notaSPseq == Rank){
 							HitNotes[i].GetComponent<MeshFilter>().mesh = notaMesh[0];
-							if(!IsInterstitial){
+							if(!IsStarPowerOn){
 								HitNotes[i].renderer.material = notaCor[cor];
 							}
 							notasc.notaSP = 0;
 						}
 					}
-					if(IsInterstitial){
+					if(IsStarPowerOn){
 						if(TimeLeft >= HoldTime && FadeDuration > 0){
 							if(IsFirstRun){
 								if(TimeLeft- HoldTime < 7 && ComboAnimator.renderer.enabled){
@@ -231,7 +231,7 @@ public partial class GameController : MonoBehaviour {
 							}else{
 								multiplicador.text = EmbeddedStringLoader.GetString(23032);
 							}
-							IsInterstitial = false;
+							IsStarPowerOn = false;
 							TimeLeft = 0;
 						}
 					}else if(notasc.status == 1){
@@ -283,17 +283,17 @@ public partial class GameController : MonoBehaviour {
 						LaneIndex++;
 						if(Difficulty == 1){
 							if(notasc.notaSP > 0){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 								Streak++;
 									if(notasc.notaSPab == 1){
-										IsAdShown = true;
+										IsPhraseOpened = true;
 										if(Attempts == 2){
 											OnNoteHit(_i,cor);
 										}
-									}else if(notasc.notaSPab == 3 && IsAdShown || notasc.notaSPab == 4){
+									}else if(notasc.notaSPab == 3 && IsPhraseOpened || notasc.notaSPab == 4){
 										Attempts = notasc.notaSP;
 										OnNoteHit(_i,cor);
-									}else if(notasc.notaSPab == 3 && !IsAdShown){
+									}else if(notasc.notaSPab == 3 && !IsPhraseOpened){
 										if(notasc.notaSP == 2){
 											Attempts = 2;
 											Streak = 1;
@@ -304,10 +304,10 @@ public partial class GameController : MonoBehaviour {
 								}else{
 									Rank = notasc.notaSPseq;
 								}
-							}else if(IsAdShown){
+							}else if(IsPhraseOpened){
 								Streak = 0;
 								Attempts = 0;
-								IsAdShown= false;
+								IsPhraseOpened= false;
 							}
 						}
 						if(SpawnCount > 1){
@@ -347,7 +347,7 @@ public partial class GameController : MonoBehaviour {
 							}
 							PauseTransform.animation.Play();
 						}
-						if(IsInterstitial){
+						if(IsStarPowerOn){
 							if(Tempo == 0){
 								if(NoteChart.GetNoteValue(_i,0) == NoteChart.GetNoteValue(_i-1,0)){
 									Label = Label + EmbeddedStringLoader.GetString(38246) + (_i-1);
@@ -367,7 +367,7 @@ public partial class GameController : MonoBehaviour {
 						// every amount is doubled.
 						if(LaneIndex < 11 && NoteIndex + ComboCount < 11){
 							if(SpawnCount == 1){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (2 * 1); //2*multiplicador
 									TargetX = TargetX + (3 * 1); //3*multiplicador
 								}else{
@@ -377,7 +377,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 2){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (1 * 1);
 									TargetY = TargetY + (4 * 1);
 								}else{
@@ -387,7 +387,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 3){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									TargetX = TargetX + (2 * 1);
 									TargetY = TargetY + (3 * 1);
 								}else{
@@ -397,7 +397,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}
-							if(!IsInterstitial){
+							if(!IsStarPowerOn){
 								BeatTimer = BeatTimer + 5;
 							}else{
 								if(TimeLeft >= HoldTime && FadeDuration > 0){
@@ -406,7 +406,7 @@ public partial class GameController : MonoBehaviour {
 							}
 						}else if(LaneIndex < 21 && NoteIndex + ComboCount < 21){
 							if(SpawnCount == 1){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (4 * 1);
 									TargetX = TargetX + (6 * 1);
 								}else{
@@ -416,7 +416,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 2){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (7 * 1);
 									TargetY = TargetY + (3 * 1);
 								}else{
@@ -426,7 +426,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 3){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									TargetX = TargetX + (5 * 1);
 									TargetY = TargetY + (5 * 1);
 								}else{
@@ -436,7 +436,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}
-							if(!IsInterstitial){
+							if(!IsStarPowerOn){
 								BeatTimer = BeatTimer + 10;
 							}else{
 								if(TimeLeft >= HoldTime && FadeDuration > 0){
@@ -445,7 +445,7 @@ public partial class GameController : MonoBehaviour {
 							}
 						}else if(LaneIndex < 31 && NoteIndex + ComboCount < 31){
 							if(SpawnCount == 1){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (11 * 1);
 									TargetX = TargetX + (4 * 1);
 								}else{
@@ -455,7 +455,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 2){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (2 * 1);
 									TargetY = TargetY + (13 * 1);
 								}else{
@@ -465,7 +465,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 3){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									TargetX = TargetX + (7 * 1);
 									TargetY = TargetY + (8 * 1);
 								}else{
@@ -475,7 +475,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}
-							if(!IsInterstitial){
+							if(!IsStarPowerOn){
 								BeatTimer = BeatTimer + 15;
 							}else{
 								if(TimeLeft >= HoldTime && FadeDuration > 0){
@@ -484,7 +484,7 @@ public partial class GameController : MonoBehaviour {
 							}
 						}else if(LaneIndex > 30 && NoteIndex + ComboCount > 30){
 							if(SpawnCount == 1){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (8 * 1);
 									TargetX = TargetX + (12 * 1);
 								}else{
@@ -494,7 +494,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 2){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (9 * 1);
 									TargetY = TargetY + (11 * 1);
 								}else{
@@ -504,7 +504,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}else if(SpawnCount == 3){
-								if(!IsInterstitial){
+								if(!IsStarPowerOn){
 									TargetX = TargetX + (16 * 1);
 									TargetY = TargetY + (4 * 1);
 								}else{
@@ -514,7 +514,7 @@ public partial class GameController : MonoBehaviour {
 									}
 								}
 							}
-							if(!IsInterstitial){
+							if(!IsStarPowerOn){
 								BeatTimer = BeatTimer + 20;
 							}else{
 								if(TimeLeft >= HoldTime && FadeDuration > 0){
@@ -532,7 +532,7 @@ public partial class GameController : MonoBehaviour {
 							}
 						}
 						TargetLane++;
-						if(IsInterstitial){
+						if(IsStarPowerOn){
 							ShakeCount++;
 						}
 						// The marker value is capped at 60; each hit adds 1 and LowerLifeMeter takes
@@ -569,7 +569,7 @@ public partial class GameController : MonoBehaviour {
 							if(Difficulty == 1){
 								if(notasc.notaSP > 0){
 									Rank = notasc.notaSPseq;
-									IsAdShown = false;
+									IsPhraseOpened = false;
 									Streak = 0;
 									Attempts = 0;
 								}
@@ -692,13 +692,13 @@ public partial class GameController : MonoBehaviour {
 				// multiplier changes; during a phase it shows double.
 				if(Lives != Multiplier){
 					if(Multiplier != 1){
-						if(!IsInterstitial){
+						if(!IsStarPowerOn){
 							multiplicador.text = EmbeddedStringLoader.GetString(23032) + Multiplier;
 						}else{
 							multiplicador.text = EmbeddedStringLoader.GetString(23032) + Multiplier*2;
 						}
 					}else{
-						if(!IsInterstitial){
+						if(!IsStarPowerOn){
 							multiplicador.text = EmbeddedStringLoader.GetString(23032);
 						}else{
 							multiplicador.text = EmbeddedStringLoader.GetString(40414);
@@ -805,7 +805,7 @@ public partial class GameController : MonoBehaviour {
 		MultiplierAnimator.Play(EmbeddedStringLoader.GetString(449272));
 		multiplicador.GetComponent<UnityEngine.UI.Text>().material = notaCor[14];
 		multiplicador.text = EmbeddedStringLoader.GetString(23032) + Multiplier*2;
-		IsInterstitial = true;
+		IsStarPowerOn = true;
 		IsFirstRun = true;
 		PlaySound(1);
 	}
@@ -833,7 +833,7 @@ public partial class GameController : MonoBehaviour {
 		Speed++;
 		Streak = 0;
 		Attempts = 0;
-		IsAdShown = false;
+		IsPhraseOpened = false;
 		// Rewards stays within 0..4; at the cap no more are added.
 		if(Rewards >= 4 || Rewards < 0){
 			return;

@@ -347,7 +347,7 @@ public partial class GameController : MonoBehaviour {
 		IsVungleReady = false;
 
 		if (Difficulty == 1) {
-			if (!IsInterstitial) {
+			if (!IsStarPowerOn) {
 				FinalAnimator.enabled = true;
 			}
 			ComboAnimator.enabled = true;

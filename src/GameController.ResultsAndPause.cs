@@ -312,7 +312,7 @@ public partial class GameController : MonoBehaviour
 		GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 		GameObject.Find(EmbeddedStringLoader.GetString(449532)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 
-		if (!IsInterstitial)
+		if (!IsStarPowerOn)
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 		}
@@ -367,7 +367,7 @@ public partial class GameController : MonoBehaviour
 		GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490));
 		GameObject.Find(EmbeddedStringLoader.GetString(449532)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490));
 
-		if (!IsInterstitial)
+		if (!IsStarPowerOn)
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490));
 		}

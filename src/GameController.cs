@@ -153,7 +153,7 @@ public partial class GameController : MonoBehaviour {
     private int Today;
     private float StartRealtime;
     private int SessionCount;
-    private bool IsAdShown;
+    private bool IsPhraseOpened;
     private bool IsSoundOn;
     private int Chapter;
     private int Round;
@@ -162,7 +162,7 @@ public partial class GameController : MonoBehaviour {
     private int Rank;
     private int Rewards;
     private int Bonus;
-    private bool IsInterstitial;
+    private bool IsStarPowerOn;
     private float TimeLeft;
     private float FadeDuration;
     private float Volume;
