@@ -57,7 +57,7 @@ public partial class GameController : MonoBehaviour
                 IsDebug = false;
             }
 
-            if (IsVungleLoaded)
+            if (IsOnline)
             {
                 // The reported value is the smaller of the rounded BeatTimer and the rounded sum
                 // of FadeAlpha, TargetX and TargetY.
@@ -146,7 +146,7 @@ public partial class GameController : MonoBehaviour
             // order or the separator changes the value sent.
             requestForm.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Hash(userId + EmbeddedStringLoader.GetString(11471) + playerName + EmbeddedStringLoader.GetString(11471) + levelIndex + EmbeddedStringLoader.GetString(11471) + gameMode + EmbeddedStringLoader.GetString(11471) + stageName + EmbeddedStringLoader.GetString(11471) + sessionValue));
 
-            WWW statsRequest = new WWW(AdZoneId + EmbeddedStringLoader.GetString(443113), requestForm);
+            WWW statsRequest = new WWW(ServerUrl + EmbeddedStringLoader.GetString(443113), requestForm);
             // Each request is awaited before the next starts, so the requests reach the server in
             // order.
             yield return statsRequest;
@@ -169,7 +169,7 @@ public partial class GameController : MonoBehaviour
             keyForm.AddField(EmbeddedStringLoader.GetString(443053), gameMode);
             keyForm.AddField(EmbeddedStringLoader.GetString(443046), deviceKey);
 
-            WWW loadRequest = new WWW(AdZoneId + EmbeddedStringLoader.GetString(443064), keyForm);
+            WWW loadRequest = new WWW(ServerUrl + EmbeddedStringLoader.GetString(443064), keyForm);
             yield return loadRequest;
 
             if (!string.IsNullOrEmpty(loadRequest.error))
@@ -194,7 +194,7 @@ public partial class GameController : MonoBehaviour
         rankForm.AddField(EmbeddedStringLoader.GetString(41516), userId);
         rankForm.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Hash(userId + EmbeddedStringLoader.GetString(11471) + levelIndex + EmbeddedStringLoader.GetString(11471) + gameMode + EmbeddedStringLoader.GetString(11471) + stageName));
 
-        WWW rankRequest = new WWW(AdZoneId + EmbeddedStringLoader.GetString(443746), rankForm);
+        WWW rankRequest = new WWW(ServerUrl + EmbeddedStringLoader.GetString(443746), rankForm);
         yield return rankRequest;
 
         if (!string.IsNullOrEmpty(rankRequest.error))
@@ -254,7 +254,7 @@ public partial class GameController : MonoBehaviour
             finishForm.AddField(EmbeddedStringLoader.GetString(442889), stageName);
             finishForm.AddField(EmbeddedStringLoader.GetString(442980), userId);
 
-            WWW finishRequest = new WWW(AdZoneId + EmbeddedStringLoader.GetString(443682), finishForm);
+            WWW finishRequest = new WWW(ServerUrl + EmbeddedStringLoader.GetString(443682), finishForm);
             yield return finishRequest;
 
             if (!string.IsNullOrEmpty(finishRequest.error))

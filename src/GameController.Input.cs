@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public partial class GameController : MonoBehaviour {
 	void Update () {
 		if (BackingTrack.pauseForcado) {
-			if (IsVungleLoaded) { BackingTrack.StartSync(); } else { PauseGame(); }
+			if (IsOnline) { BackingTrack.StartSync(); } else { PauseGame(); }
 		}
 		// SessionCount advances by 2 each unpaused frame and wraps into the range 1..360.
 		if (!isPaused) { SessionCount += 2; if (SessionCount > 360) { SessionCount -= 360; } }
@@ -76,7 +76,7 @@ public partial class GameController : MonoBehaviour {
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; StartCoroutine(SoundToggleCoroutine(false)); EndPosition = new Vector3(3000f, 3000f, 0f); isPaused = false; ResumeGame(); IsPaused = true; ResetGame(); } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449515)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449515)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					if (IsCountingDown && Bounce < Time.realtimeSinceStartup) { Bounce = Time.realtimeSinceStartup + 0.3f; EndPosition = new Vector3(3000f, 3000f, 0f); GameObject.Find(EmbeddedStringLoader.GetString(449515)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449197));
-						if (!IsVungleLoaded) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } } }
+						if (!IsOnline) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } } }
 				if (GameObject.Find(EmbeddedStringLoader.GetString(449521)).guiTexture.HitTest(EndPosition)) { if (!GameObject.Find(EmbeddedStringLoader.GetString(449521)).guiTexture.HitTest(StartPosition)) { EndPosition = new Vector3(3000f, 3000f, 0f); }
 					// This button sets a longer 0.8 s lockout, which covers the four animator
 					// transitions it starts.
@@ -128,7 +128,7 @@ public partial class GameController : MonoBehaviour {
 	void HandleContinueTap() { PlaySound(6); if (isPaused || !IsHolding) { return; }
 		if (!IsTutorial || Ticks == 0 || !(Bounce < Time.realtimeSinceStartup)) { return; }
 		Bounce = Time.realtimeSinceStartup + 0.3f; if (IsSwipeActive) { StartCoroutine(SoundToggleCoroutine(false)); }
-		if (!IsVungleLoaded) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } }
+		if (!IsOnline) { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449248)); } else { screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189)); } }
 	/// <summary>
 	/// The guards match the other purchase handlers. With an ad available it adds 5 to the first
 	/// stored counter, otherwise 1. The second counter always goes up by 1.
@@ -206,7 +206,7 @@ public partial class GameController : MonoBehaviour {
 		ShakeLevel = 0;
 		ProgressBarImage.sprite = multTxtr[0];
 		multiplicador.text = EmbeddedStringLoader.GetString(23032);
-		if (!IsVungleLoaded) {
+		if (!IsOnline) {
 			combo.text = EmbeddedStringLoader.GetString(33487); pontos.text = EmbeddedStringLoader.GetString(33487); }
 		LifeMeter = 31;
 		UpdateMarkerSprite();

@@ -657,7 +657,7 @@ public partial class GameController : MonoBehaviour {
 					}
 				}
 				//fim da nota
-				if(LaneIndex != MaxCombo && !IsVungleLoaded){
+				if(LaneIndex != MaxCombo && !IsOnline){
 					if(LaneIndex == NoteIndex + ComboCount){
 						combo.text = EmbeddedStringLoader.GetString(102276) + LaneIndex;
 					}else if(LaneIndex > NoteIndex + ComboCount){
@@ -707,7 +707,7 @@ public partial class GameController : MonoBehaviour {
 				}
 				Lives = Multiplier;
 				if(ScoreValue != Mathf.Round(BeatTimer)){
-					if(!IsVungleLoaded){
+					if(!IsOnline){
 						// The displayed score is never above the sum of the three parts, even if
 						// BeatTimer has grown past it.
 						if(Mathf.Round(BeatTimer) > Mathf.Round(FadeAlpha+TargetX+TargetY)){
@@ -753,7 +753,7 @@ public partial class GameController : MonoBehaviour {
 	private void LowerLifeMeter(){
 		if(LifeMeter > 0){
 			LifeMeter = LifeMeter-2;
-		}else if(!IsVungleLoaded){
+		}else if(!IsOnline){
 			if(!IsFailShown){
 				StartCoroutine(FailCoroutine());
 			}

@@ -162,8 +162,8 @@ public partial class GameController : MonoBehaviour {
 			ButtonObject.GetComponent<RectTransform>().DOAnchorPos3D(new Vector3(-307, 315, 0), 0.8f);
 		}
 	 
-		// Clearing IsVungleLoaded also stops OnDestroy from removing the listeners a second time.
-		IsVungleLoaded = false;  
+		// Clearing IsOnline also stops OnDestroy from removing the listeners a second time.
+		IsOnline = false;  
 
 		Connection.mpOnMessage.RemoveListener(HandleSocketMessage);
 		Connection.mpOnOnline.RemoveListener(HandleOnlineChanged);
@@ -247,7 +247,7 @@ public partial class GameController : MonoBehaviour {
 					ShareObject.SetActive(true);
 					IsShareEnabled = true;
 
-					if (IsVungleLoaded) {
+					if (IsOnline) {
 						Connection.SendCommand(EmbeddedStringLoader.GetString(449259), EmbeddedStringLoader.GetString(33487), EmbeddedStringLoader.GetString(6947), "", "", "");
 						yield return new WaitForSeconds(0.5f);
 						screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189));
@@ -255,7 +255,7 @@ public partial class GameController : MonoBehaviour {
 					yield break;
 				}
 
-				if (IsVungleLoaded && IsWaiting) {
+				if (IsOnline && IsWaiting) {
 					Connection.SendCommand(EmbeddedStringLoader.GetString(449259), EmbeddedStringLoader.GetString(33487), "", "", "", "");
 					yield return new WaitForSeconds(0.5f);
 					screenFader.FadeToLevel(EmbeddedStringLoader.GetString(449189));
@@ -279,14 +279,14 @@ public partial class GameController : MonoBehaviour {
 				IsDebug = true;
 			}
 
-		} else if (IsVungleLoaded && isLeader && Level == 4) {
+		} else if (IsOnline && isLeader && Level == 4) {
 			yield return new WaitForSeconds(1.5f);
 
 			screenFader.FadeToLevel(EmbeddedStringLoader.GetString(442951));
 			yield return new WaitForSeconds(0.3f);
 		}
 
-		if (IsVungleLoaded && Level == 4 && isLeader) { 
+		if (IsOnline && Level == 4 && isLeader) { 
 			OpponentPanel.transform.localPosition = new Vector3(0f, 0f, 0f); 
 			Connection.SendCommand(EmbeddedStringLoader.GetString(449259), "GOUNLIMITED","","","","");
 
@@ -300,7 +300,7 @@ public partial class GameController : MonoBehaviour {
 
 			OpponentPanel.SetActive(false);
 			yield return new WaitForSeconds(0.4f);
-		} else if ( !IsVungleLoaded && Level == 4 && isLeader ) {
+		} else if ( !IsOnline && Level == 4 && isLeader ) {
 			OpponentPanel.SetActive(false);
 		}
 
@@ -359,7 +359,7 @@ public partial class GameController : MonoBehaviour {
 		IsPaused = false;
 		BackingTrack.StartSync();
 
-		if (IsVungleLoaded) {
+		if (IsOnline) {
 			RankTotal = 1;
 		}
 
@@ -457,9 +457,9 @@ public partial class GameController : MonoBehaviour {
 	}
 
 	void OnDestroy() {
-		// The listeners are detached only while IsVungleLoaded is true. RestoreMenuLayout detaches
+		// The listeners are detached only while IsOnline is true. RestoreMenuLayout detaches
 		// them itself and clears the flag.
-		if (IsVungleLoaded) {
+		if (IsOnline) {
 			Connection.mpOnMessage.RemoveListener(HandleSocketMessage);
 			Connection.mpOnOnline.RemoveListener(HandleOnlineChanged);
 			Connection.mpOnPlay.RemoveListener(HandlePlayMessage);

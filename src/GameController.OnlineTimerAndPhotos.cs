@@ -71,7 +71,7 @@ public partial class GameController : MonoBehaviour {
 		if (GameStatus.GetCachedTexture(idFB) == null) {
 			string remoteExt = "large";
 			// A successful download refreshes both the memory cache and the on-disk copy.
-			WWW download = new WWW (AdZoneId + "/v6.0/" + idFB + "/picture?type=" + remoteExt);
+			WWW download = new WWW (ServerUrl + "/v6.0/" + idFB + "/picture?type=" + remoteExt);
 			while (!download.isDone) {
 				yield return null;
 			}

@@ -9,7 +9,7 @@ public partial class GameController : MonoBehaviour
 	{
 		// The counters below are bumped only on the first call after IsConnected goes true, so
 		// showing the results again does not count twice.
-		if (IsVungleLoaded)
+		if (IsOnline)
 		{
 			RankTotal = 2;
 
@@ -88,7 +88,7 @@ public partial class GameController : MonoBehaviour
 
 		// This runs after the IsRankReady block, so when Countdown is above 29 its text replaces
 		// the one chosen above. Ticks is then set to 6.
-		if (!IsVungleLoaded && Countdown > 29)
+		if (!IsOnline && Countdown > 29)
 		{
 			if (Language == EmbeddedStringLoader.GetString(449038))
 			{
@@ -129,7 +129,7 @@ public partial class GameController : MonoBehaviour
 		GameObject.Find("TextTapinhas").GetComponent<Text>().text = "" + CountdownSeconds;
 		GameObject.Find("TextMaiorTrecho").GetComponent<Text>().text = "" + ShakeLevel;
 
-		if (!IsVungleLoaded)
+		if (!IsOnline)
 		{
 			GameObject.Find(EmbeddedStringLoader.GetString(449850)).GetComponent<Animator>().Play("BotaoInOutNoFinal");
 
@@ -269,9 +269,9 @@ public partial class GameController : MonoBehaviour
 
 	private void PauseGame()
 	{
-		// Pausing is ignored while IsVungleLoaded is set, when already paused, or when IsHolding
+		// Pausing is ignored while IsOnline is set, when already paused, or when IsHolding
 		// is false.
-		if (IsVungleLoaded || isPaused || !IsHolding)
+		if (IsOnline || isPaused || !IsHolding)
 		{
 			return;
 		}
@@ -424,7 +424,7 @@ public partial class GameController : MonoBehaviour
 
 		// While in the online state with RankTotal 1, the server is told whenever the app is
 		// paused or resumed.
-		if (IsVungleLoaded && RankTotal == 1)
+		if (IsOnline && RankTotal == 1)
 		{
 			Connection.SendCommand(EmbeddedStringLoader.GetString(442405), string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 		}

@@ -32,10 +32,10 @@ public partial class GameController : MonoBehaviour
 
 		// The same object is looked up again on the next lines. When it is present, the round is
 		// the online variant: it wires socket callbacks, moves the beat object and sets
-		// IsVungleLoaded, which later keeps IsTouchEnabled unchanged and picks which buttons get
+		// IsOnline, which later keeps IsTouchEnabled unchanged and picks which buttons get
 		// listeners.
 		if (GameObject.Find(EmbeddedStringLoader.GetString(448237)) != null) {
-			IsVungleLoaded = true;
+			IsOnline = true;
 			IsRankSent = true;
 			Connection = GameObject.Find(EmbeddedStringLoader.GetString(448237)).GetComponent<socket>();
 			Connection.mpOnMessage.AddListener(HandleSocketMessage);
@@ -45,7 +45,7 @@ public partial class GameController : MonoBehaviour
 			Connection.mpOnRoom.AddListener(HandleRoomUpdate);
 			Connection.mpOnMessageFS.AddListener(BuildPlayerSlots);
 
-			PlayerName = Application.persistentDataPath + EmbeddedStringLoader.GetString(448230);
+			CacheFolder = Application.persistentDataPath + EmbeddedStringLoader.GetString(448230);
 			
 			BeatObject.GetComponent<RectTransform> ().anchoredPosition3D = new Vector3 (512f, 400f, 0f);
 			BeatObject.SetActive (false);
@@ -76,7 +76,7 @@ public partial class GameController : MonoBehaviour
 		// IsTouchEnabled is cleared only when the stored flag is 1, the mode is not 3 and the
 		// online object was absent. Because of this, online rounds and mode 3 never switch it off
 		// here.
-		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString(448780)) == 1 && gameMode != 3 && IsVungleLoaded == false) {
+		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString(448780)) == 1 && gameMode != 3 && IsOnline == false) {
 			IsTouchEnabled = false;
 		}
 		
@@ -556,7 +556,7 @@ public partial class GameController : MonoBehaviour
 		// Offline, the four buttons get listeners but start non-interactable, and the online
 		// button is hidden. Online, the banner is hidden instead, and the HUD moves only when the
 		// mode 3 layout has not already placed it.
-		if (IsVungleLoaded == false) {
+		if (IsOnline == false) {
 			LaneObject.GetComponent<Button> ().onClick.AddListener (ForwardKon);
 			LaneObject.GetComponent<Button> ().interactable = false;
 			ShutterObject.GetComponent<Button> ().onClick.AddListener (ForwardKoo);

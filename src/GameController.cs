@@ -144,7 +144,7 @@ public partial class GameController : MonoBehaviour {
     public GameObject pauseControlGO;
     public GameObject canvasGO;
     private bool IsLoading;
-    private string AdZoneId = EmbeddedStringLoader.GetString(448285);
+    private string ServerUrl = EmbeddedStringLoader.GetString(448285);
     private int AdProvider;
     /// <summary>
     /// 1 until the first online launch of a new day, when Awake sets it to 0.
@@ -212,8 +212,8 @@ public partial class GameController : MonoBehaviour {
     private float BonusTimer;
     private float BonusDelay;
     private VungleScript vungleSc;
-    private bool IsVungleLoaded;
-    private string PlayerName;
+    private bool IsOnline;
+    private string CacheFolder;
     public Texture mpFoto;
     private socket Connection;
     private int MaxLives = 3;
