@@ -8,8 +8,8 @@ public partial class GameController : MonoBehaviour {
 		if (BackingTrack.pauseForcado) {
 			if (IsOnline) { BackingTrack.StartSync(); } else { PauseGame(); }
 		}
-		// SessionCount advances by 2 each unpaused frame and wraps into the range 1..360.
-		if (!isPaused) { SessionCount += 2; if (SessionCount > 360) { SessionCount -= 360; } }
+		// SpinAngle advances by 2 each unpaused frame and wraps into the range 1..360.
+		if (!isPaused) { SpinAngle += 2; if (SpinAngle > 360) { SpinAngle -= 360; } }
 		// Past 70800 ms the video is sent back to 12000 ms, so it loops over that span.
 		if (!IsAutoPlay) { if (videoPlayer.GetSeekPosition() > 70800) { videoPlayer.SeekTo(12000); }
 			if (videoPlayer.GetSeekPosition() > 1 && !IsVideoPlaying) { IsVideoPlaying = true;
@@ -199,7 +199,7 @@ public partial class GameController : MonoBehaviour {
 		BackingTrack.SetMuted(IsEnabled);
 		IsRankReady = false;
 		TouchIndex = 0;
-		FingerId = 0;
+		HitPercent = 0;
 		TargetLane = 0;
 		ShakeCount = 0;
 		CountdownSeconds = 0;

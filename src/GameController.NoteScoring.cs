@@ -93,7 +93,7 @@ public partial class GameController : MonoBehaviour {
 						UpdateButtonAlpha(0);
 						BackingTrack.ResetFlags();
 						if(Countdown < 30 && !IsRankReady){
-							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),TapCount,ChartDifficulty);
+							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),SongNumber,ChartDifficulty);
 						}
 						StartCoroutine(EndGameCoroutine(true));
 					}
@@ -257,7 +257,7 @@ public partial class GameController : MonoBehaviour {
 					Vector3 temp = new Vector3(spawnedNotes[i].position.x,spawnedNotes[i].position.y,NoteZ);
 					spawnedNotes[i].position = temp;
 					if(notasc.notaSP > 0){
-						spawnedNotes[i].Find(EmbeddedStringLoader.GetString(449470)).localEulerAngles = new Vector3(0, SessionCount, 0);
+						spawnedNotes[i].Find(EmbeddedStringLoader.GetString(449470)).localEulerAngles = new Vector3(0, SpinAngle, 0);
 					}
 					// Past z -12 the trail is shortened: it moves back by half the step and its
 					// scale grows by the negative step, so its far end stays put.
@@ -657,14 +657,14 @@ public partial class GameController : MonoBehaviour {
 					}
 				}
 				//fim da nota
-				if(LaneIndex != MaxCombo && !IsOnline){
+				if(LaneIndex != ShownCombo && !IsOnline){
 					if(LaneIndex == NoteIndex + ComboCount){
 						combo.text = EmbeddedStringLoader.GetString(102276) + LaneIndex;
 					}else if(LaneIndex > NoteIndex + ComboCount){
 						combo.text = EmbeddedStringLoader.GetString(102276) + (NoteIndex + ComboCount);
 					}
 				}
-				MaxCombo = LaneIndex;
+				ShownCombo = LaneIndex;
 				//pontos hash
 				if(LaneIndex < 11 && NoteIndex + ComboCount < 11){
 					ProgressBarImage.sprite = multTxtr[LaneIndex];
@@ -688,9 +688,9 @@ public partial class GameController : MonoBehaviour {
 					ProgressBarImage.sprite = multTxtr[10];
 					Multiplier = 4;
 				}
-				// Lives holds the last multiplier shown, so the label is rebuilt only when the
-				// multiplier changes; during a phase it shows double.
-				if(Lives != Multiplier){
+				// The label is rebuilt only when the multiplier differs from ShownMultiplier; during a
+				// phase it shows double.
+				if(ShownMultiplier != Multiplier){
 					if(Multiplier != 1){
 						if(!IsStarPowerOn){
 							multiplicador.text = EmbeddedStringLoader.GetString(23032) + Multiplier;
@@ -705,7 +705,7 @@ public partial class GameController : MonoBehaviour {
 						}
 					}
 				}
-				Lives = Multiplier;
+				ShownMultiplier = Multiplier;
 				if(ScoreValue != Mathf.Round(BeatTimer)){
 					if(!IsOnline){
 						// The displayed score is never above the sum of the three parts, even if

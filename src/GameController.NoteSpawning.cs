@@ -156,11 +156,11 @@ public partial class GameController : MonoBehaviour {
 			IsHolding = true;
 		}
 		if (gameMode == 3) {		
-			ColorBlock cFMode = RestartButton.colors;
+			ColorBlock cFMode = PauseButton.colors;
 			cFMode.normalColor = new Color (cFMode.normalColor.r, cFMode.normalColor.g, cFMode.normalColor.b, fMAlpha);
 			// Reads normalColor, already replaced, so highlight copies the normal RGB.
 			cFMode.highlightedColor = new Color (cFMode.normalColor.r, cFMode.normalColor.g, cFMode.normalColor.b, fMAlpha);
-			RestartButton.colors = cFMode;
+			PauseButton.colors = cFMode;
 		}
 	}	
 }

@@ -44,7 +44,7 @@ public partial class GameController : MonoBehaviour
 
 		// Integer percentage, truncated. With TargetLane 45 and 60 notes, 4500 / 60 gives 75. The
 		// same formula is repeated in RecordScore.
-		FingerId = TargetLane * 100 / NoteChart.GetNoteCount();
+		HitPercent = TargetLane * 100 / NoteChart.GetNoteCount();
 
 		//Text of scores of the fase
 		if (Difficulty == 1)
@@ -124,7 +124,7 @@ public partial class GameController : MonoBehaviour
 		}
 
 		GameObject.Find("TextNB").GetComponent<Text>().text = "" + TouchIndex;
-		GameObject.Find("TextComments").GetComponent<Text>().text = "" + FingerId;
+		GameObject.Find("TextComments").GetComponent<Text>().text = "" + HitPercent;
 		GameObject.Find("TextQB").GetComponent<Text>().text = "" + TargetLane;
 		GameObject.Find("TextTapinhas").GetComponent<Text>().text = "" + CountdownSeconds;
 		GameObject.Find("TextMaiorTrecho").GetComponent<Text>().text = "" + ShakeLevel;

@@ -111,21 +111,21 @@ public partial class GameController : MonoBehaviour
 		
 		
 		// A stored 0 and a missing key both read as 0, so either keeps the field's current
-		// HoldProgress value.
+		// ScreenInches value.
 		if (PlayerPrefs.GetFloat (EmbeddedStringLoader.GetString(448795)) != 0) {
-			HoldProgress = PlayerPrefs.GetFloat (EmbeddedStringLoader.GetString(448795));
+			ScreenInches = PlayerPrefs.GetFloat (EmbeddedStringLoader.GetString(448795));
 		}
 		
 		// Crops the main camera to the bottom fraction of the screen, by height. Below 6.5 the
 		// camera is cropped only when touch is enabled, and otherwise keeps its full rect. From
 		// 6.5 up to 9.0 it uses 0.9, and at 9.0 and above it uses 0.6. SpeedScale is also passed
 		// on to AnimateSlotsLayout below.
-		if (HoldProgress < 6.5f) {
+		if (ScreenInches < 6.5f) {
 			if (IsTouchEnabled) {
 				SpeedScale = 0.9f;
 				Camera.main.rect = new Rect (0, 0, 1, SpeedScale);
 			}
-		} else if (HoldProgress < 9.0f) {
+		} else if (ScreenInches < 9.0f) {
 			SpeedScale = 0.9f;
 			Camera.main.rect = new Rect (0, 0, 1, SpeedScale);
 		} else {
@@ -280,9 +280,9 @@ public partial class GameController : MonoBehaviour
 
 		}
 
-		// This looks up the same name as ShadowObject, so the restart listener goes on the object
+		// This looks up the same name as ShadowObject, so the pause listener goes on the object
 		// HudRect was taken from.
-		RestartButton = GameObject.Find(EmbeddedStringLoader.GetString(446961)).GetComponent<Button> ();
+		PauseButton = GameObject.Find(EmbeddedStringLoader.GetString(446961)).GetComponent<Button> ();
 		
 		HighlightMaterial = GameObject.Find (EmbeddedStringLoader.GetString(448531)).renderer.material;
 		
@@ -292,7 +292,7 @@ public partial class GameController : MonoBehaviour
 		MultiplierAnimator = GameObject.Find (EmbeddedStringLoader.GetString(448715)).GetComponent<Animator>();
 
 		
-		RestartButton.onClick.AddListener (ForwardKpd);
+		PauseButton.onClick.AddListener (ForwardKpd);
 
 		// An empty or missing saved value keeps the default ChartDifficulty. The layout and the fall
 		// timing below branch on that value.
@@ -499,7 +499,7 @@ public partial class GameController : MonoBehaviour
 		HoldTime = 0;
 		
 		TouchIndex = 0;
-		FingerId = 0;
+		HitPercent = 0;
 		TargetLane = 0;
 		ShakeCount = 0;
 		CountdownSeconds = 0;
@@ -588,13 +588,13 @@ public partial class GameController : MonoBehaviour
 		
 		UpdateButtonAlpha (0);
 		
-		TapCount = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449430));
+		SongNumber = PrefsStore.GetInt(EmbeddedStringLoader.GetString(449430));
 
 		// The music is set up with AudioLeadIn before the chart loads and before the first step
 		// starts, so all three use the same offset and mode.
-		BackingTrack.BeginLoad(TapCount, gameMode, AudioLeadIn);
+		BackingTrack.BeginLoad(SongNumber, gameMode, AudioLeadIn);
 		
-		NoteChart.LoadNotes(TapCount, ChartDifficulty, gameMode);
+		NoteChart.LoadNotes(SongNumber, ChartDifficulty, gameMode);
 	
 		StartCoroutine(CreateStepState (true));
 
