@@ -54,7 +54,7 @@ public partial class GameController : MonoBehaviour
                 StartPanel.SetActive(false);
                 ScorePanel.SetActive(false);
                 IsShareOpen = true;
-                IsDebug = false;
+                IsTransitionIn = false;
             }
 
             if (IsOnline)
@@ -288,11 +288,11 @@ public partial class GameController : MonoBehaviour
             StartPanel.SetActive(false);
             ScorePanel.SetActive(false);
             IsShareOpen = true;
-            IsDebug = false;
+            IsTransitionIn = false;
         }
 
-        // In auto play the video is not started.
-        if (!IsAutoPlay)
+        // With the video off there is no player to start.
+        if (!IsVideoOff)
             videoPlayer.Play();
 
         if (Difficulty == 1)

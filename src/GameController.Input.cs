@@ -11,7 +11,7 @@ public partial class GameController : MonoBehaviour {
 		// SpinAngle advances by 2 each unpaused frame and wraps into the range 1..360.
 		if (!isPaused) { SpinAngle += 2; if (SpinAngle > 360) { SpinAngle -= 360; } }
 		// Past 70800 ms the video is sent back to 12000 ms, so it loops over that span.
-		if (!IsAutoPlay) { if (videoPlayer.GetSeekPosition() > 70800) { videoPlayer.SeekTo(12000); }
+		if (!IsVideoOff) { if (videoPlayer.GetSeekPosition() > 70800) { videoPlayer.SeekTo(12000); }
 			if (videoPlayer.GetSeekPosition() > 1 && !IsVideoPlaying) { IsVideoPlaying = true;
 				if (NoteChart.GetNoteValue(0, 0) + 4.425f <= 12f) {
 					// The seek aligns the video with the first chart note. The target is 12 s
@@ -248,7 +248,7 @@ public partial class GameController : MonoBehaviour {
 		UpdateButtonAlpha(0);
 		// The video is re-seeked to match the first note with a 0.75 s lead, but only when that
 		// note falls within 12 s.
-		if (!IsAutoPlay) { if (NoteChart.GetNoteValue(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) - lead)) * 1000f; videoPlayer.SeekTo((int)seekMs); } }
+		if (!IsVideoOff) { if (NoteChart.GetNoteValue(0, 0) <= 12f) { float lead = 0.75f; float seekMs = (12f - (NoteChart.GetNoteValue(0, 0) - lead)) * 1000f; videoPlayer.SeekTo((int)seekMs); } }
 		if (ButtonObject != null) { if (ButtonObject.activeSelf) { ButtonObject.SetActive(false); } }
 		StartCoroutine(CreateStepState(false)); }
 }

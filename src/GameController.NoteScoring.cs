@@ -15,19 +15,19 @@ public partial class GameController : MonoBehaviour {
 		}
 		//transição de tela
 		if(IsShareOpen){
-			if(IsDebug){
+			if(IsTransitionIn){
 				ShareTimer += 0.02f;
 				if(ShareTimer > 1){
 					ShareTimer = 1f;
 					IsShareOpen = false;
-					IsDebug = false;
+					IsTransitionIn = false;
 				}
 			}else{
 				ShareTimer -= 0.02f;
 				if(ShareTimer < 0){
 					ShareTimer = 0f;
 					IsShareOpen = false;
-					IsDebug = true;
+					IsTransitionIn = true;
 				}
 			}
 			HudRect.localPosition = new Vector3((ShareDelay-(ShareTimer*ShareDelay)/1f-RewardTime)*-1,RewardDelay,0);

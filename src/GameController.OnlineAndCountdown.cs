@@ -276,7 +276,7 @@ public partial class GameController : MonoBehaviour {
 				yield return new WaitForSeconds(0.4f);
 
 				IsShareOpen = true;
-				IsDebug = true;
+				IsTransitionIn = true;
 			}
 
 		} else if (IsOnline && isLeader && Level == 4) {
@@ -363,7 +363,7 @@ public partial class GameController : MonoBehaviour {
 			RankTotal = 1;
 		}
 
-		if (!IsAutoPlay) {
+		if (!IsVideoOff) {
 			videoPlayer.Play();
 		}
 	}

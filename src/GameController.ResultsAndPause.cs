@@ -149,8 +149,8 @@ public partial class GameController : MonoBehaviour
 			}
 		}
 
-		// In auto play the video keeps running behind the results.
-		if (!IsAutoPlay)
+		// With the video off there is no player to pause.
+		if (!IsVideoOff)
 		{
 			videoPlayer.Pause();
 		}
@@ -284,12 +284,12 @@ public partial class GameController : MonoBehaviour
 			ScorePanel.SetActive(false);
 			BackingTrack.SetVideoMuted(false);
 			IsShareOpen = true;
-			IsDebug = false;
+			IsTransitionIn = false;
 		}
 
 		PlaySound(6);
 
-		if (!IsAutoPlay)
+		if (!IsVideoOff)
 		{
 			videoPlayer.Pause();
 		}

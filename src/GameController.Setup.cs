@@ -8,7 +8,7 @@ public partial class GameController : MonoBehaviour
 	/// Runs once when the scene opens. It assumes every object it looks up by name is in the scene:
 	/// GameObject.Find returns null when a name is missing or the object is inactive, and each
 	/// later member access then throws. The order matters. The online branch and saved settings set
-	/// IsAutoPlay, IsTouchEnabled and SpeedScale, and the layout, timing and start calls below read
+	/// IsVideoOff, IsTouchEnabled and SpeedScale, and the layout, timing and start calls below read
 	/// them.
 	/// </summary>
 	void Start ()
@@ -66,10 +66,10 @@ public partial class GameController : MonoBehaviour
 			
 		}
 		
-		// Passing this check can only turn IsAutoPlay off. A value other than 1 keeps whatever
-		// IsAutoPlay already holds.
+		// Passing this check can only clear IsVideoOff. A value other than 1 keeps whatever
+		// IsVideoOff already holds.
 		if (PrefsStore.GetInt (EmbeddedStringLoader.GetString(448868)) == 1) {
-			IsAutoPlay = false;
+			IsVideoOff = false;
 		}
 		
 		gameMode = PrefsStore.GetInt (EmbeddedStringLoader.GetString(448891));
@@ -97,11 +97,11 @@ public partial class GameController : MonoBehaviour
 		int.TryParse (version.Substring (end + 4, 2).ToString (), out versionAndroid);
 		
 		
-		// Below version 14, or when IsAutoPlay is already set, the media player is not created and
-		// IsAutoPlay is forced on. Only the other path instantiates scrMediaGO and hides the
+		// Below version 14, or when IsVideoOff is already set, the media player is not created and
+		// IsVideoOff is forced on. Only the other path instantiates scrMediaGO and hides the
 		// object it replaces.
-		if (versionAndroid < 14 || IsAutoPlay) {
-			IsAutoPlay = true;
+		if (versionAndroid < 14 || IsVideoOff) {
+			IsVideoOff = true;
 		} else {
 			GameObject go = Instantiate (scrMediaGO) as GameObject;
 			

@@ -182,7 +182,7 @@ public partial class GameController : MonoBehaviour {
     private int Ticks;
     private MediaPlayerCtrl videoPlayer;
     public GameObject scrMediaGO;
-    private bool IsAutoPlay = true;
+    private bool IsVideoOff = true;
     private bool IsVideoPlaying;
     private float VideoTime;
     private bool IsVideoReady;
@@ -204,7 +204,7 @@ public partial class GameController : MonoBehaviour {
     private GameObject ShareObject;
     private bool IsShareEnabled;
     private bool IsShareOpen;
-    private bool IsDebug = true;
+    private bool IsTransitionIn = true;
     private float ShareTimer;
     private float ShareDelay;
     private float RewardTime;
