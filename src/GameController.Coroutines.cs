@@ -92,7 +92,7 @@ public partial class GameController : MonoBehaviour
             ShowResultScreen();
             yield return new WaitForSeconds(1f);
 
-            Destroy(finalBanner.gameObject);
+            Destroy(finalBanner);
             // After the round the screen may sleep after 60 s; during play it never sleeps.
             Screen.sleepTimeout = 60;
             UpdateButtonAlpha(1);

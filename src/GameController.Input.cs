@@ -175,7 +175,7 @@ public partial class GameController : MonoBehaviour {
 	/// <summary>
 	/// ResetGame clears all per-attempt state so a retry starts like a fresh level.
 	/// </summary>
-	void ResetGame() { if (IsFailShown) { Screen.sleepTimeout = -1; IsFailShown = false; }
+	void ResetGame() { if (IsFailShown) { Screen.sleepTimeout = SleepTimeout.NeverSleep; IsFailShown = false; }
 		// Notes are removed from the front while spawnedNotes, HitNotes and MissedNotes are
 		// trimmed in step. The three lists must be the same length, or the RemoveAt(0) calls go
 		// out of range.

@@ -343,9 +343,7 @@ public partial class GameController : MonoBehaviour
 	private void ResumeGame()
 	{
 		// Clearing pauseForcado lets the Musica instance play again.
-		Musica player = BackingTrack;		//release the forced pause of the musica class
-
-		player.pauseForcado = false;
+		BackingTrack.pauseForcado = false;		//release the forced pause of the musica class
 
 		Screen.autorotateToLandscapeLeft = false;
 		Screen.autorotateToLandscapeRight = false;

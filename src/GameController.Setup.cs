@@ -94,7 +94,7 @@ public partial class GameController : MonoBehaviour
 		int end = SystemInfo.operatingSystem.IndexOf (EmbeddedStringLoader.GetString(448282));
 		
 		
-		int.TryParse (version.Substring (end + 4, 2).ToString (), out versionAndroid);
+		int.TryParse (version.Substring (end + 4, 2), out versionAndroid);
 		
 		
 		// Below version 14, or when IsVideoOff is already set, the media player is not created and

@@ -256,7 +256,7 @@ public partial class GameController : MonoBehaviour {
             // the catch below skips the rest of Awake's ad setup.
             if (SystemInfo.operatingSystem.IndexOf("OS X") != -1)
             {
-                OsBuild = Int32.Parse(SystemInfo.operatingSystem.Substring(SystemInfo.operatingSystem.IndexOf("OS X") + 5, 2).ToString());
+                OsBuild = Int32.Parse(SystemInfo.operatingSystem.Substring(SystemInfo.operatingSystem.IndexOf("OS X") + 5, 2));
             }
             // Days since 1 January of year 1, in local time. It is compared with the stored "paRand"
             // value below.
