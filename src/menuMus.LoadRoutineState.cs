@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class menuMus : MonoBehaviour
 {
-    // The fields of the LoadRoutine state machine (its steps are in menuMus.6.cs).
+    // The fields of the LoadRoutine state machine (its steps are in menuMus.RoutineStates.cs).
     private sealed partial class LoadRoutineState
     {
         internal int ToggleValue;

@@ -1,6 +1,6 @@
 // The catalogue and the track files. Paths are built by the game from ids (their digits here):
 // musListX asks S(448285)+S(406930) for the list's version and S(448285)+S(406595) for the list file;
-// the menu and multiplayer ask <base>+S(452116)+trackId+suffix for a track's files (menuMus.6.cs
+// the menu and multiplayer ask <base>+S(452116)+trackId+suffix for a track's files (menuMus.RoutineStates.cs
 // DownloadRoutineState: charts 452147/452297/452295 and audio 452317, or in mode 2 the charts and 452314/452307/452329).
 // The version is files/catalogue-version.txt; the list is files/catalogue.json written as XML, encrypted
 // as the game's afc reads it: Base64 of IV + AES-256-CBC, key = SHA-256 of the key the game passes (S(447679)).
