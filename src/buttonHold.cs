@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// Measures how long the list row's button was held. mob() gives the seconds of the last press
-/// (0 when reset); moc() resets it, so the next tap counts as a short one.
+/// Measures how long the list row's button was held. HeldSeconds() gives the seconds of the last press
+/// (0 when reset); ResetHold() resets it, so the next tap counts as a short one.
 /// </summary>
 public class buttonHold : MonoBehaviour, IPointerDownHandler, IPointerUpHandler {
 
@@ -19,11 +19,11 @@ public class buttonHold : MonoBehaviour, IPointerDownHandler, IPointerUpHandler 
 		held = Time.realtimeSinceStartup - pressStart;
 	}
 
-	public float mob() {
+	public float HeldSeconds() {
 		return held;
 	}
 
-	public void moc() {
+	public void ResetHold() {
 		held = 0f;
 	}
 }

@@ -282,7 +282,7 @@ public partial class menuMus : MonoBehaviour
 		{
 			if (GameObject.Find("Item" + a + EmbeddedStringLoader.GetString(455522)).GetComponent<buttonHold>() != null)
 			{
-				if (GameObject.Find("Item" + a + EmbeddedStringLoader.GetString(455522)).GetComponent<buttonHold>().mob() >= 2f && a >= 4 && !b)
+				if (GameObject.Find("Item" + a + EmbeddedStringLoader.GetString(455522)).GetComponent<buttonHold>().HeldSeconds() >= 2f && a >= 4 && !b)
 				{
 					this.IsTrackLocked = true;
 					this.SelectTrackItem(a, false);
@@ -306,7 +306,7 @@ public partial class menuMus : MonoBehaviour
 			this.IsTrackLocked = false;
 			// Nothing starts while the list is still scrolling, so a tap that ends a fling does
 			// not start a track.
-			if (!this.ScrollRectView.gfScrollActive)
+			if (!this.ScrollRectView.IsScrolling)
 			{
 				this.VungleRetry = 0;
 				this.IsProfileOpen = false;
@@ -479,11 +479,11 @@ public partial class menuMus : MonoBehaviour
 		this.SelectTrackItem(a, true);
 		if (GameObject.Find("Item" + this.LastListIndex + EmbeddedStringLoader.GetString(455522)) != null)
 		{
-			GameObject.Find("Item" + this.LastListIndex + EmbeddedStringLoader.GetString(455522)).GetComponent<buttonHold>().moc();
+			GameObject.Find("Item" + this.LastListIndex + EmbeddedStringLoader.GetString(455522)).GetComponent<buttonHold>().ResetHold();
 			GameObject.Find("Item" + this.LastListIndex + EmbeddedStringLoader.GetString(455655)).GetComponent<Button>().interactable = false;
 		}
 		// SelectTrackItem runs first with b true, which closes the panel for the same row. The
-		// hold is then reset through moc(), so TryPlayTrack sees no hold and plays.
+		// hold is then reset through ResetHold(), so TryPlayTrack sees no hold and plays.
 		this.TryPlayTrack(a, false);
 	}
 	private void PlayClickSound(int a)

@@ -146,7 +146,7 @@ public partial class menuMus : MonoBehaviour
 		// again when it stops or its vertical speed drops below 1.
 		if(RetryCount > 12)
 		{
-			if(ScrollRectView.gfScrollActive == true)				
+			if(ScrollRectView.IsScrolling == true)				
 			{
 				if(IsReady)
 				{
