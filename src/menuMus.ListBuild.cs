@@ -113,7 +113,7 @@ public partial class menuMus : MonoBehaviour
 				MusObjects [itemIndex].SetActive (false);
 			}
 
-			string countKey = EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + UserId;
+			string countKey = EmbeddedStringLoader.GetString (447623) + MusListController.GetCell (itemIndex, 5) + Difficulty;
 
 			if (!IsRankRefreshing) {
 				// Saved counts are copied from PrefsStore into CounterStore only while UserIdKey
@@ -129,10 +129,10 @@ public partial class menuMus : MonoBehaviour
 					// pass.
 					if (itemIndex + 1 == visibleCount) {
 						if (UserIdKey != string.Empty) {
-							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, UserIdKey);
 						} else {
-							PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
-							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+							PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, EmbeddedStringLoader.GetString (46560));
+							CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, EmbeddedStringLoader.GetString (46560));
 						}
 						CounterStore.Save ();
 					}
@@ -177,10 +177,10 @@ public partial class menuMus : MonoBehaviour
 				}
 				if (itemIndex + 1 == visibleCount) {
 					if (UserIdKey != string.Empty) {
-						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, UserIdKey);
+						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, UserIdKey);
 					} else {
-						PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
-						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + UserId, EmbeddedStringLoader.GetString (46560));
+						PrefsStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, EmbeddedStringLoader.GetString (46560));
+						CounterStore.SetString (EmbeddedStringLoader.GetString (450369) + Difficulty, EmbeddedStringLoader.GetString (46560));
 					}
 					CounterStore.Save ();
 				}

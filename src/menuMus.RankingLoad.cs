@@ -160,8 +160,8 @@ public partial class menuMus : MonoBehaviour {
         // request.
         if (FbPendingCount == 0)
         {
-            Username = PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + UserId + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
-            if (PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + UserId + EmbeddedStringLoader.GetString(41516) + FbPromoIndex) != string.Empty)
+            Username = PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
+            if (PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex) != string.Empty)
             {
                 HasError = true;
             }
@@ -180,17 +180,17 @@ public partial class menuMus : MonoBehaviour {
             InviteText = Password;
             int Index = 0;
             string Key = string.Empty;
-            // The cache file name key depends on the mode. Mode 0 adds UserId to the song, and
-            // mode 2 uses UserId alone without the song.
+            // The cache file name key depends on the mode. Mode 0 adds Difficulty to the song, and
+            // mode 2 uses Difficulty alone without the song.
             string Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443752) + Password);
             string Body = Application.persistentDataPath + EmbeddedStringLoader.GetString(448230);
             if (FbPendingCount == 0)
             {
-                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443695) + Password + UserId);
+                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443695) + Password + Difficulty);
             }
             else if (FbPendingCount == 2)
             {
-                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443880) + UserId);
+                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443880) + Difficulty);
             }
             int Width = 0;
             int Height = 0;
@@ -198,9 +198,9 @@ public partial class menuMus : MonoBehaviour {
             {
                 // Height is the locally stored score for this song and user. Mode 2 leaves it at
                 // 0.
-                Height = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + Password + UserId);
+                Height = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + Password + Difficulty);
             }
-            Width = GameStatus.GetCacheAgeMinutes(Password, FbPendingCount, UserId);
+            Width = GameStatus.GetCacheAgeMinutes(Password, FbPendingCount, Difficulty);
             // A cached list younger than 1440 minutes is used instead of downloading. Between 11
             // and 1439 minutes it is still used, but IsRetry is set.
             if (Width < 1440 && !HasError && FileHelper.FileExists(Body + Value + EmbeddedStringLoader.GetString(447639)))
@@ -238,13 +238,13 @@ public partial class menuMus : MonoBehaviour {
                                     // This value is computed from the fields joined in this exact
                                     // order with the same separator. Reordering them changes the
                                     // result.
-                                    Form.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Keys[1] + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + UserId));
+                                    Form.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Keys[1] + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + Difficulty));
                                 }
                             }
                         }
                     }
                     FormKey = RankKey + EmbeddedStringLoader.GetString(443746);
-                    Form.AddField(EmbeddedStringLoader.GetString(442889), UserId);
+                    Form.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
                 }
                 else if (FbPendingCount == 1)
                 {
@@ -258,14 +258,14 @@ public partial class menuMus : MonoBehaviour {
                     }
                     Form.AddField(EmbeddedStringLoader.GetString(443046), Endpoint);
                     Form.AddField(EmbeddedStringLoader.GetString(442980), FbPromoIndex);
-                    Form.AddField(EmbeddedStringLoader.GetString(442889), UserId);
+                    Form.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
                     Form.AddField(EmbeddedStringLoader.GetString(442893), Height);
                 }
                 else if (FbPendingCount == 2)
                 {
                     FormKey = RankKey + EmbeddedStringLoader.GetString(443682);
                     Form.AddField(EmbeddedStringLoader.GetString(442980), FbPromoIndex);
-                    Form.AddField(EmbeddedStringLoader.GetString(442889), UserId);
+                    Form.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
                 }
                 WWW Response = new WWW(FormKey, Form);
                 yield return Response;
@@ -293,7 +293,7 @@ public partial class menuMus : MonoBehaviour {
                     // it, so a failed request keeps it for the next try.
                     if (FbPendingCount == 0 && Username != string.Empty)
                     {
-                        PrefsStore.DeleteKey(EmbeddedStringLoader.GetString(22249) + Password + UserId + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
+                        PrefsStore.DeleteKey(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
                     }
                     Key = Response.text;
                     // The response is written to the cache only if the folder already exists; the
@@ -788,7 +788,7 @@ public partial class menuMus : MonoBehaviour {
 
         // A stored flag of 1 forces the score to be resubmitted even when the list did not place
         // the player's row.
-        if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + UserId) == 1)
+        if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + Difficulty) == 1)
         {
             IsDone = true;
         }
@@ -800,15 +800,15 @@ public partial class menuMus : MonoBehaviour {
         }
         // Row is read with the same key prefix as Height, so it is the score for this song and
         // user.
-        int Row = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + Password + UserId);
+        int Row = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + Password + Difficulty);
         WWWForm Payload = new WWWForm();
         Payload.AddField(EmbeddedStringLoader.GetString(442980), FbPromoIndex);
         Payload.AddField(EmbeddedStringLoader.GetString(442998), PendingTitle);
         Payload.AddField(EmbeddedStringLoader.GetString(442893), Row);
         Payload.AddField(EmbeddedStringLoader.GetString(447623), Password);
-        Payload.AddField(EmbeddedStringLoader.GetString(442889), UserId);
+        Payload.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
         Payload.AddField(EmbeddedStringLoader.GetString(442885), RetryCount);
-        string Signature = PrefsStore.GetString(EmbeddedStringLoader.GetString(450377) + Password + UserId);
+        string Signature = PrefsStore.GetString(EmbeddedStringLoader.GetString(450377) + Password + Difficulty);
         if (Signature != string.Empty)
         {
             string[] Parts = Signature.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
@@ -831,7 +831,7 @@ public partial class menuMus : MonoBehaviour {
         }
         // This value is computed from the fields joined in this exact order, ending with
         // RetryCount. Changing the order or adding a field changes it.
-        Payload.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + PendingTitle + EmbeddedStringLoader.GetString(11471) + Row + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + UserId + EmbeddedStringLoader.GetString(11471) + RetryCount));
+        Payload.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + PendingTitle + EmbeddedStringLoader.GetString(11471) + Row + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + Difficulty + EmbeddedStringLoader.GetString(11471) + RetryCount));
         WWW Upload = new WWW(RankKey + EmbeddedStringLoader.GetString(443113), Payload);
         yield return Upload;
         // The stored flag is cleared only after a successful upload, so a failed upload is tried
@@ -840,9 +840,9 @@ public partial class menuMus : MonoBehaviour {
         {
             UnityEngine.Debug.Log(Upload.error);
         }
-        else if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + UserId) == 1)
+        else if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + Difficulty) == 1)
         {
-            CounterStore.DeleteKey(EmbeddedStringLoader.GetString(443034) + Password + UserId);
+            CounterStore.DeleteKey(EmbeddedStringLoader.GetString(443034) + Password + Difficulty);
         }
     }
     

@@ -316,12 +316,12 @@ public partial class menuMus : MonoBehaviour
 				PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), 0f);
 				PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), 0f);
 				// The count is kept under the track id (column 5), as the list reads it.
-				int @int = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId);
+				int @int = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.Difficulty);
 				// Copies the saved count into CounterStore only when it is not zero and differs,
 				// which avoids a write and a flush on every start.
-				if (@int != 0 && @int != CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId))
+				if (@int != 0 && @int != CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.Difficulty))
 				{
-					CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.UserId, @int);
+					CounterStore.setPrefsIntP(EmbeddedStringLoader.GetString(447623) + this.MusListController.GetCell(a, 5) + this.Difficulty, @int);
 					CounterStore.Save();
 				}
 

@@ -625,7 +625,7 @@ public partial class menuMus : MonoBehaviour
 
 			string trackId = MusListController.GetCell(MusPreviousIndex,5);
 			
-			int rankCount = CounterStore.getPrefsIntP("map-" + trackId + UserId);
+			int rankCount = CounterStore.getPrefsIntP("map-" + trackId + Difficulty);
 		
 			GameObject.Find("pMg1").GetComponent<UnityEngine.Animator>().Play("scoAnim1");
 			
@@ -665,7 +665,7 @@ public partial class menuMus : MonoBehaviour
 			
 			GameObject.Find("pMg2").GetComponent<UnityEngine.Animator>().Play("scoAnim1");
 
-			// Defaults used when UserId or SavedUserName match none of the cases below.
+			// Defaults used when Difficulty or SavedUserName match none of the cases below.
 			string shSong = "Mission";
 			string shFile = "song";
 			
@@ -682,7 +682,7 @@ public partial class menuMus : MonoBehaviour
 				shFile = "song";
 			}
 
-			if(UserId == EmbeddedStringLoader.GetString(7024))
+			if(Difficulty == EmbeddedStringLoader.GetString(7024))
 			{
 				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
@@ -697,7 +697,7 @@ public partial class menuMus : MonoBehaviour
 					shSong = "Mission";
 				}
 			}
-			else if(UserId == EmbeddedStringLoader.GetString(438240))
+			else if(Difficulty == EmbeddedStringLoader.GetString(438240))
 			{
 				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{
@@ -712,7 +712,7 @@ public partial class menuMus : MonoBehaviour
 					shSong = EmbeddedStringLoader.GetString(456723);
 				}
 			}
-			else if(UserId == EmbeddedStringLoader.GetString(22549))
+			else if(Difficulty == EmbeddedStringLoader.GetString(22549))
 			{
 				if(SavedUserName == EmbeddedStringLoader.GetString(449926))
 				{

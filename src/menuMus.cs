@@ -89,7 +89,7 @@ public partial class menuMus : MonoBehaviour
 	private int FbPendingCount;
 
 	private string PendingText = string.Empty;
-	private string UserId = "Syneto";
+	private string Difficulty = "Syneto";
 	private string UserIdKey = string.Empty;
 	private string UserIdHash = string.Empty;
 	private string SavedUserName = "2";
@@ -401,9 +401,9 @@ public partial class menuMus : MonoBehaviour
 			AudioController.SetImersiveMode(false);
 		}
 
-		UserId = PrefsStore.GetString(EmbeddedStringLoader.GetString(448733));
-		UserIdKey = PrefsStore.GetString(EmbeddedStringLoader.GetString(450369) + UserId);
-		UserIdHash = CounterStore.GetString(EmbeddedStringLoader.GetString(450369) + UserId);
+		Difficulty = PrefsStore.GetString(EmbeddedStringLoader.GetString(448733));
+		UserIdKey = PrefsStore.GetString(EmbeddedStringLoader.GetString(450369) + Difficulty);
+		UserIdHash = CounterStore.GetString(EmbeddedStringLoader.GetString(450369) + Difficulty);
 		FbAttFlag = PrefsStore.GetString(EmbeddedStringLoader.GetString(450393));
 		FbPromoIndex = PrefsStore.GetInt(EmbeddedStringLoader.GetString(442980)); 
 		PendingTitle = PrefsStore.GetString(EmbeddedStringLoader.GetString(448248));
