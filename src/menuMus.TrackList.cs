@@ -146,28 +146,28 @@ public partial class menuMus : MonoBehaviour
 					int linkNumber;
 					if (int.TryParse(text, out linkNumber))
 					{
-						// TryParse keeps text that is not a number out of VungleRetry, so it stays
+						// TryParse keeps text that is not a number out of AutoPlayTrackId, so it stays
 						// unchanged and no row is searched for.
-						this.VungleRetry = linkNumber;
+						this.AutoPlayTrackId = linkNumber;
 					}
 				}
 				this.deepLk.deepVal = string.Empty;
 			}
 		}
-		if (this.VungleRetry > 0)
+		if (this.AutoPlayTrackId > 0)
 		{
 			// Matches the number against column 5 and plays that row with b true, which skips the
-			// hold test in TryPlayTrack. The loop keeps going after a match, but VungleRetry is 0
+			// hold test in TryPlayTrack. The loop keeps going after a match, but AutoPlayTrackId is 0
 			// by then, so only the first match plays.
 			for (int i = 0; i < this.MusListController.GetRowCount(); i++)
 			{
-				if (this.MusListController.GetCell(i, 5) == this.VungleRetry.ToString())
+				if (this.MusListController.GetCell(i, 5) == this.AutoPlayTrackId.ToString())
 				{
 					this.TryPlayTrack(i, true);
-					this.VungleRetry = 0;
+					this.AutoPlayTrackId = 0;
 				}
 			}
-			// The stored value is set to 0 whether or not a row matched, and VungleRetry stays set
+			// The stored value is set to 0 whether or not a row matched, and AutoPlayTrackId stays set
 			// when no row matches. The search then repeats every frame until a row with that
 			// number appears.
 			PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(455490), 0);
@@ -308,7 +308,7 @@ public partial class menuMus : MonoBehaviour
 			// not start a track.
 			if (!this.ScrollRectView.IsScrolling)
 			{
-				this.VungleRetry = 0;
+				this.AutoPlayTrackId = 0;
 				this.IsProfileOpen = false;
 				this.audioSrc.audio.Play();
 				this.MusPreviousIndex = a;

@@ -181,7 +181,7 @@ public partial class menuMus : MonoBehaviour
 	
 	private int ScrollIndex;
 	private VungleScript vungleSc;
-	private int VungleRetry;
+	private int AutoPlayTrackId;
 
 	private string DefaultAdKey = "joini";
 	
@@ -722,7 +722,7 @@ public partial class menuMus : MonoBehaviour
 		PendingText = Application.internetReachability.ToString ();
 		yield return new WaitForSeconds (0.5f);
 
-		VungleRetry = PlayerPrefs.GetInt (EmbeddedStringLoader.GetString (455490));
+		AutoPlayTrackId = PlayerPrefs.GetInt (EmbeddedStringLoader.GetString (455490));
 		yield return new WaitForSeconds (0.5f);
 
 		StartCoroutine (CoinSyncer ());
