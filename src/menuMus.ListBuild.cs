@@ -210,7 +210,7 @@ public partial class menuMus : MonoBehaviour
 
 		BadgeGO.GetComponent<RectTransform> ().SetAsLastSibling ();
 		UpdateListLayout ();
-		IsAdPending = true;
+		IsListBuilt = true;
 
 		if (animate) {
 			clFade.ShowFade ();

@@ -204,7 +204,7 @@ public partial class menuMus : MonoBehaviour
 			}
 		}
 		// Clearing atualizado first makes each finished list update cause one reload.
-		if (this.IsAdPending && this.MusListController.atualizado)
+		if (this.IsListBuilt && this.MusListController.atualizado)
 		{
 			this.MusListController.atualizado = false;
 			if (this.RetryCount != 0)
@@ -643,12 +643,12 @@ public partial class menuMus : MonoBehaviour
 		base.StartCoroutine(this.LoadRoutine(this.AdRetryCount));
 	}
 	/// <summary>
-	/// Does nothing unless IsAdPending is set. a true asks for storage access and a false stores
+	/// Does nothing unless IsListBuilt is set. a true asks for storage access and a false stores
 	/// AdRetryCount as 2. Both save AdRetryCount and then reload the list.
 	/// </summary>
 	private void OnSearchClosed(bool a)
 	{
-		if (this.IsAdPending)
+		if (this.IsListBuilt)
 		{
 			this.audioSrc.audio.Play();
 			if (this.IsKeyboardOpen)

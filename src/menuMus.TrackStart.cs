@@ -42,12 +42,12 @@ public partial class menuMus : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Handled only while IsAdPending; it closes the search keyboard, scrolls back to the top and
+	/// Handled only while IsListBuilt; it closes the search keyboard, scrolls back to the top and
 	/// stores the chosen list (1 or 2) before reloading.
 	/// </summary>
 	void OnTrackListToggled(bool firstList)
 	{
-		if(IsAdPending)
+		if(IsListBuilt)
 		{
 			audioSrc.audio.Play();
 		
@@ -79,7 +79,7 @@ public partial class menuMus : MonoBehaviour
 	/// </summary>
 	void SetSoundMode(bool enabled)
 	{
-		if(IsAdPending)
+		if(IsListBuilt)
 		{
 			audioSrc.audio.Play();
 
@@ -96,7 +96,7 @@ public partial class menuMus : MonoBehaviour
 
 	void SetMusicMode(bool enabled)
 	{
-		if(IsAdPending)
+		if(IsListBuilt)
 		{
 			audioSrc.audio.Play();
 

@@ -48,8 +48,8 @@ public partial class menuMus : MonoBehaviour
 	private string CachedRegion;
 	private int RetryCount;
 	public Texture rankFoto;
-	private bool IsAdShowing = false;
-	private bool IsAdPending = false;
+	private bool IsCatalogueLoaded = false;
+	private bool IsListBuilt = false;
 	private int AdRetryCount = 0;
 	private int AdFailCount = 0;
 	private string CachedRankText;
@@ -581,8 +581,8 @@ public partial class menuMus : MonoBehaviour
 
 		// Waits one frame at a time until MusListController.IsLoaded reports ready. Everything below
 		// depends on its data.
-		while (!IsAdShowing) {
-			IsAdShowing = MusListController.IsLoaded ();
+		while (!IsCatalogueLoaded) {
+			IsCatalogueLoaded = MusListController.IsLoaded ();
 			yield return null;
 		}
 
