@@ -72,7 +72,7 @@ public partial class menuMus : MonoBehaviour {
 		clFade.FadeToLevel (EmbeddedStringLoader.GetString(446386));
 	}
 
-	private void OnLoadSavedClicked()
+	private void OnRankRefreshClicked()
 	{
 		audioSrc.GetComponent<AudioSource>().Play();
 
@@ -85,12 +85,12 @@ public partial class menuMus : MonoBehaviour {
 		StartCoroutine(TrackRoutine(ShareText, true, false));
 	}
 
-	private void OnContinueClicked()
+	private void OnFriendsRankClicked()
 	{
 		audioSrc.GetComponent<AudioSource>().Play();
 
-		// Continue and new game run only when the flag string is exactly "true". They differ only
-		// in FbPendingCount, 1 or 0, which TrackRoutine then sees.
+		// The friends and global rankings open only when the flag string is exactly "true". They
+		// differ only in FbPendingCount, 1 or 0, which TrackRoutine then sees.
 		if (FbAttFlag == "true")
 		{
 			if (ActiveSelectorGO.activeSelf)
@@ -103,7 +103,7 @@ public partial class menuMus : MonoBehaviour {
 		}
 	}
 
-	private void OnNewGameClicked()
+	private void OnGlobalRankClicked()
 	{
 		audioSrc.GetComponent<AudioSource>().Play();
 
@@ -576,27 +576,27 @@ public partial class menuMus : MonoBehaviour {
 		SelectTrackItem(LastObjIndex, false);
 	}
 
-	private void OnRetryLoad()
+	private void OnRankExitPressed()
 	{
 		StartCoroutine(ExitRoutine(false));
 	}
 
-	private void OnStartLoad()
+	private void OnRankPlayPressed()
 	{
 		OnNextClick();
 	}
 
-	private void OnLoadSavedRequested()
+	private void OnRankRefreshRequested()
 	{
-		OnLoadSavedClicked();
+		OnRankRefreshClicked();
 	}
 
-	private void OnSlotUnlock()
+	private void OnRankStartPressed()
 	{
 		OnPrevClick();
 	}
 
-	private void OnSlotBonus()
+	private void OnBuyPassRequested()
 	{
 		OnLevelUp();
 	}
@@ -606,14 +606,14 @@ public partial class menuMus : MonoBehaviour {
 		OnModeOneClicked();
 	}
 
-	private void OnContinueRequested()
+	private void OnFriendsRankRequested()
 	{
-		OnContinueClicked();
+		OnFriendsRankClicked();
 	}
 
-	private void OnNewGameRequested()
+	private void OnGlobalRankRequested()
 	{
-		OnNewGameClicked();
+		OnGlobalRankClicked();
 	}
 
 	private void OnSkipRequested()

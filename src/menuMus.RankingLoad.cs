@@ -175,7 +175,7 @@ public partial class menuMus : MonoBehaviour {
             FbShareCount = FbPendingCount;
             // The back button image stays hidden while loading. It comes back at the end only when
             // the cache was older than 10 minutes.
-            RankBackButton.GetComponentInParent<Image>().enabled = false;
+            RankRefreshButton.GetComponentInParent<Image>().enabled = false;
 
             InviteText = Password;
             int Index = 0;
@@ -741,7 +741,7 @@ public partial class menuMus : MonoBehaviour {
             FbShareCount = FbPendingCount;
             if (IsRetry)
             {
-                RankBackButton.GetComponentInParent<Image>().enabled = true;
+                RankRefreshButton.GetComponentInParent<Image>().enabled = true;
             }
         }
         else

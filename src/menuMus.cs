@@ -63,17 +63,17 @@ public partial class menuMus : MonoBehaviour
 
 	public GameObject rankPainelGO;
 	private GameObject ActiveSelectorGO;
-	private Button RankOpenButton;
-	private Button RankCloseButton;
-	private Button Rank25Button;
-	private Button RankButton;
+	private Button RankExitButton;
+	private Button RankPlayButton;
+	private Button RankStartButton;
+	private Button RankBuyPassButton;
 	private Button Rank26Button;
 	private GameObject Rank26Root;
 	private Button RankPrevButton;
 	private Button HideAdsButton;
-	private Button RankBackButton;
-	private Button RankLoginButton;
-	private Button RankLogoutButton;
+	private Button RankRefreshButton;
+	private Button RankFriendsButton;
+	private Button RankGlobalButton;
 	public static bool IsFirstRun = false;
 	private bool IsFbShared = false;
 	private bool IsFbInvited = false;
@@ -432,16 +432,16 @@ public partial class menuMus : MonoBehaviour
 		
 		GameObject.Find("PwAceptHostBtn").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449436));
 
-		RankOpenButton = GameObject.Find("rpBtnFecha").GetComponent<Button>();
-		RankOpenButton.onClick.AddListener(OnRetryLoad);
-		RankCloseButton = GameObject.Find("rpFcBt").GetComponent<Button>();
-		RankCloseButton.onClick.AddListener(OnStartLoad);
-		RankBackButton = GameObject.Find("rpInvBt").GetComponent<Button>();
-		RankBackButton.onClick.AddListener(OnLoadSavedRequested);
-		Rank25Button = GameObject.Find("rpCmpBt").GetComponent<Button>(); 
-		Rank25Button.onClick.AddListener(OnSlotUnlock);
-		RankButton = GameObject.Find("rpRankBt").GetComponent<Button>();
-		RankButton.onClick.AddListener(OnSlotBonus);
+		RankExitButton = GameObject.Find("rpBtnFecha").GetComponent<Button>();
+		RankExitButton.onClick.AddListener(OnRankExitPressed);
+		RankPlayButton = GameObject.Find("rpFcBt").GetComponent<Button>();
+		RankPlayButton.onClick.AddListener(OnRankPlayPressed);
+		RankRefreshButton = GameObject.Find("rpInvBt").GetComponent<Button>();
+		RankRefreshButton.onClick.AddListener(OnRankRefreshRequested);
+		RankStartButton = GameObject.Find("rpCmpBt").GetComponent<Button>(); 
+		RankStartButton.onClick.AddListener(OnRankStartPressed);
+		RankBuyPassButton = GameObject.Find("rpRankBt").GetComponent<Button>();
+		RankBuyPassButton.onClick.AddListener(OnBuyPassRequested);
 		Rank26Button = GameObject.Find("rpPerfilBt").GetComponent<Button>();
 		Rank26Button.onClick.AddListener(OnModeOneRequested);
 		Rank26Root = GameObject.Find("rpPerfilBt");
@@ -455,10 +455,10 @@ public partial class menuMus : MonoBehaviour
 		if (ActiveSelectorGO.activeSelf)
 			ActiveSelectorGO.SetActive(false);
 
-		RankLoginButton = GameObject.Find("rpBtnFcCancel").GetComponent<Button>();
-		RankLoginButton.onClick.AddListener(OnContinueRequested);
-		RankLogoutButton = GameObject.Find("rpFcBtCf").GetComponent<Button>();
-		RankLogoutButton.onClick.AddListener(OnNewGameRequested);
+		RankFriendsButton = GameObject.Find("rpBtnFcCancel").GetComponent<Button>();
+		RankFriendsButton.onClick.AddListener(OnFriendsRankRequested);
+		RankGlobalButton = GameObject.Find("rpFcBtCf").GetComponent<Button>();
+		RankGlobalButton.onClick.AddListener(OnGlobalRankRequested);
 
 		InviteGO = GameObject.Find("frBtnAdd");
 		GameObject.Find("fcRefresh").SetActive(false);
