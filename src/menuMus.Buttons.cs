@@ -82,7 +82,7 @@ public partial class menuMus : MonoBehaviour {
 			ActiveSelectorGO.SetActive(false);
 		}
 
-		StartCoroutine(TrackRoutine(ShareText, true, false));
+		StartCoroutine(TrackRoutine(ShownRankTrack, true, false));
 	}
 
 	private void OnFriendsRankClicked()
@@ -90,7 +90,7 @@ public partial class menuMus : MonoBehaviour {
 		audioSrc.GetComponent<AudioSource>().Play();
 
 		// The friends and global rankings open only when the flag string is exactly "true". They
-		// differ only in FbPendingCount, 1 or 0, which TrackRoutine then sees.
+		// differ only in RankMode, 1 or 0, which TrackRoutine then sees.
 		if (FbAttFlag == "true")
 		{
 			if (ActiveSelectorGO.activeSelf)
@@ -98,8 +98,8 @@ public partial class menuMus : MonoBehaviour {
 				ActiveSelectorGO.SetActive(false);
 			}
 
-			FbPendingCount = 1;
-			StartCoroutine(TrackRoutine(ShareText, false, false));
+			RankMode = 1;
+			StartCoroutine(TrackRoutine(ShownRankTrack, false, false));
 		}
 	}
 
@@ -114,8 +114,8 @@ public partial class menuMus : MonoBehaviour {
 				ActiveSelectorGO.SetActive(false);
 			}
 
-			FbPendingCount = 0;
-			StartCoroutine(TrackRoutine(ShareText, false, false));
+			RankMode = 0;
+			StartCoroutine(TrackRoutine(ShownRankTrack, false, false));
 		}
 	}
 

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public partial class menuMus : MonoBehaviour
 {
 	// Loads a friend's photo (from the server or the local cache) into a ranking slot
-	private IEnumerator ImageLoadRoutine (string idFB, bool useDefaultImage, string cacheBase, int slotIndex, string currentMode)
+	private IEnumerator ImageLoadRoutine (string idFB, bool useDefaultImage, string cacheBase, int slotIndex, string trackKey)
 	{
 		// A photo already held in GameStatus skips both network and cache, so each friend is
 		// fetched at most once while it stays held.
@@ -50,9 +50,9 @@ public partial class menuMus : MonoBehaviour
 		}
 
 		GameObject slot = GameObject.Find (EmbeddedStringLoader.GetString (453389) + slotIndex + EmbeddedStringLoader.GetString (453381));
-		// A slot is only updated while the current mode equals InviteText, or for the default
-		// image; otherwise the photo is stored but not shown.
-		if (slot != null && (currentMode == InviteText || useDefaultImage)) {
+		// A slot is only updated while trackKey equals LoadingRankTrack (the track whose ranking is
+		// loading), or for the default image; otherwise the photo is stored but not shown.
+		if (slot != null && (trackKey == LoadingRankTrack || useDefaultImage)) {
 			Texture rankTexture = GameStatus.GetCachedTexture (idFB);
 			if (rankTexture == null)
 				rankTexture = rankFoto;
@@ -145,7 +145,7 @@ public partial class menuMus : MonoBehaviour
 	// Closes the ranking panel
 	private IEnumerator ExitRoutine (bool muteAudio)
 	{
-		IsFbShared = false;
+		IsRankPanelOpen = false;
 
 		if (ActiveSelectorGO.activeSelf)
 			ActiveSelectorGO.SetActive (false);

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 public partial class menuMus : MonoBehaviour {
 
-    private IEnumerator EmptyRoutine(string Password, bool HasError)
+    private IEnumerator RankingRoutine(string TrackKey, bool Refresh)
     {
         float Delay = Time.realtimeSinceStartup;
         bool IsSubmitting = false;
@@ -14,16 +14,15 @@ public partial class menuMus : MonoBehaviour {
         // Each run stores a fresh random token from 0 to 99 in a shared field and keeps its own
         // copy. A newer run overwrites the field, and the row loop then sees a mismatch and stops
         // this older run.
-        FbInviteCount = (int)(UnityEngine.Random.value * 100F);
-        int Attempt = FbInviteCount;
-        int MaxAttempts = FbPendingCount;
+        RankLoadToken = (int)(UnityEngine.Random.value * 100F);
+        int RunToken = RankLoadToken;
         // Unless FbAttFlag is "true", every mode except 2 is forced back to 0, so mode 1 is only
         // reachable with that flag set.
-        if (FbAttFlag != "true" && FbPendingCount != 2)
+        if (FbAttFlag != "true" && RankMode != 2)
         {
-            FbPendingCount = 0;
+            RankMode = 0;
         }
-        if (FbPendingCount == 0)
+        if (RankMode == 0)
         {
             UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(454974)).GetComponent<Image>().enabled = false;
             UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(454961)).GetComponent<Image>().enabled = true;
@@ -61,7 +60,7 @@ public partial class menuMus : MonoBehaviour {
                 }
             }
         }
-        else if (FbPendingCount == 1)
+        else if (RankMode == 1)
         {
             UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(454974)).GetComponent<Image>().enabled = true;
             UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(454961)).GetComponent<Image>().enabled = false;
@@ -80,7 +79,7 @@ public partial class menuMus : MonoBehaviour {
                 UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(458572)).GetComponent<Text>().text = EmbeddedStringLoader.GetString(452732);
             }
         }
-        else if (FbPendingCount == 2)
+        else if (RankMode == 2)
         {
             if (FbAttFlag == "true")
             {
@@ -141,69 +140,69 @@ public partial class menuMus : MonoBehaviour {
         // computed from this height until the list is resized.
         ActiveSelectorGO.transform.localPosition = new Vector3(0f, -175f, 0f);
         ActiveSelectorGO.GetComponent<RectTransform>().sizeDelta = new Vector2(250f, 350f);
-        // The viewport height is measured only once and then kept in FbRetryCount. It is taken
+        // The viewport height is measured only once and then kept in RankViewportHeight. It is taken
         // from the scroll view's bottom-left world corner, scaled by 560, so a y/x ratio of 0.8
         // gives 448. Results under 300 become 0, and 0 turns off every later resize branch.
-        if (FbRetryCount == 0)
+        if (RankViewportHeight == 0)
         {
             Vector3[] Points = new Vector3[4];
             UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453479)).GetComponent<RectTransform>().GetWorldCorners(Points);
-            FbRetryCount = (int)(Points[0].y / Points[0].x * 560F);
-            if (FbRetryCount < 300) {
-                FbRetryCount = 0;
+            RankViewportHeight = (int)(Points[0].y / Points[0].x * 560F);
+            if (RankViewportHeight < 300) {
+                RankViewportHeight = 0;
             }
         }
         UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(457917)).GetComponent<Text>().enabled = true;
-        string Username = string.Empty;
-        // In mode 0, a stored pending entry for this song, user and promo index sets HasError.
+        string PendingEntry = string.Empty;
+        // In mode 0, a stored pending entry for this song, difficulty and promo index sets Refresh.
         // That skips the cache and forces a download, so the pending entry gets sent with the
         // request.
-        if (FbPendingCount == 0)
+        if (RankMode == 0)
         {
-            Username = PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
-            if (PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex) != string.Empty)
+            PendingEntry = PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + TrackKey + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
+            if (PrefsStore.GetString(EmbeddedStringLoader.GetString(22249) + TrackKey + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex) != string.Empty)
             {
-                HasError = true;
+                Refresh = true;
             }
         }
         bool IsDone = false;
         // A reload happens only on a refresh, when the song changed, a pending entry exists, or
         // the mode changed. Otherwise the list already on screen is shown again after a short wait.
-        if (ShareText != Password || HasError || FbShareCount != FbPendingCount)
+        if (ShownRankTrack != TrackKey || Refresh || ShownRankMode != RankMode)
         {
-            ShareText = Password;
-            FbShareCount = FbPendingCount;
+            ShownRankTrack = TrackKey;
+            ShownRankMode = RankMode;
             // The back button image stays hidden while loading. It comes back at the end only when
             // the cache was older than 10 minutes.
             RankRefreshButton.GetComponentInParent<Image>().enabled = false;
 
-            InviteText = Password;
+            LoadingRankTrack = TrackKey;
             int Index = 0;
             string Key = string.Empty;
             // The cache file name key depends on the mode. Mode 0 adds Difficulty to the song, and
             // mode 2 uses Difficulty alone without the song.
-            string Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443752) + Password);
+            string Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443752) + TrackKey);
             string Body = Application.persistentDataPath + EmbeddedStringLoader.GetString(448230);
-            if (FbPendingCount == 0)
+            if (RankMode == 0)
             {
-                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443695) + Password + Difficulty);
+                Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443695) + TrackKey + Difficulty);
             }
-            else if (FbPendingCount == 2)
+            else if (RankMode == 2)
             {
                 Value = PrefsStore.Md5(EmbeddedStringLoader.GetString(443880) + Difficulty);
             }
             int Width = 0;
             int Height = 0;
-            if (FbPendingCount != 2)
+            if (RankMode != 2)
             {
-                // Height is the locally stored score for this song and user. Mode 2 leaves it at
-                // 0.
-                Height = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + Password + Difficulty);
+                // Height is the locally stored score for this song and difficulty. Mode 2 leaves it
+                // at 0.
+                Height = CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(447623) + TrackKey + Difficulty);
             }
-            Width = GameStatus.GetCacheAgeMinutes(Password, FbPendingCount, Difficulty);
+            Width = GameStatus.GetCacheAgeMinutes(TrackKey, RankMode, Difficulty);
             // A cached list younger than 1440 minutes is used instead of downloading. Between 11
             // and 1439 minutes it is still used, but IsRetry is set.
-            if (Width < 1440 && !HasError && FileHelper.FileExists(Body + Value + EmbeddedStringLoader.GetString(447639)))
+            if (Width < 1440 && !Refresh && FileHelper.FileExists(Body + Value + EmbeddedStringLoader.GetString(447639)))
             {
                 Key = FileHelper.ReadAllText(Body + Value + EmbeddedStringLoader.GetString(447639));
                 if (Width > 10)
@@ -215,19 +214,19 @@ public partial class menuMus : MonoBehaviour {
             {
                 WWWForm Form = new WWWForm();
                 string FormKey = string.Empty;
-                if (FbPendingCount != 2)
+                if (RankMode != 2)
                 {
-                    Form.AddField(EmbeddedStringLoader.GetString(443053), Password);
+                    Form.AddField(EmbeddedStringLoader.GetString(443053), TrackKey);
                 }
-                if (FbPendingCount == 0)
+                if (RankMode == 0)
                 {
                     Form.AddField(EmbeddedStringLoader.GetString(41516), FbPromoIndex);
-                    if (Username != string.Empty)
+                    if (PendingEntry != string.Empty)
                     {
                         // The pending entry is split into promo index, value and month. It is sent
                         // only if it has more than two parts, its index matches FbPromoIndex and
                         // its month is the current month.
-                        string[] Keys = Username.Split(new string[] { EmbeddedStringLoader.GetString(11471) }, StringSplitOptions.None);
+                        string[] Keys = PendingEntry.Split(new string[] { EmbeddedStringLoader.GetString(11471) }, StringSplitOptions.None);
                         if (Keys.Length > 2)
                         {
                             if (FbPromoIndex == int.Parse(Keys[0], numberFormat))
@@ -238,7 +237,7 @@ public partial class menuMus : MonoBehaviour {
                                     // This value is computed from the fields joined in this exact
                                     // order with the same separator. Reordering them changes the
                                     // result.
-                                    Form.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Keys[1] + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + Difficulty));
+                                    Form.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Keys[1] + EmbeddedStringLoader.GetString(11471) + TrackKey + EmbeddedStringLoader.GetString(11471) + Difficulty));
                                 }
                             }
                         }
@@ -246,7 +245,7 @@ public partial class menuMus : MonoBehaviour {
                     FormKey = RankKey + EmbeddedStringLoader.GetString(443746);
                     Form.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
                 }
-                else if (FbPendingCount == 1)
+                else if (RankMode == 1)
                 {
                     FormKey = RankKey + EmbeddedStringLoader.GetString(443064);
                     string Endpoint = GameStatus.JoinFriendIds();
@@ -261,7 +260,7 @@ public partial class menuMus : MonoBehaviour {
                     Form.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
                     Form.AddField(EmbeddedStringLoader.GetString(442893), Height);
                 }
-                else if (FbPendingCount == 2)
+                else if (RankMode == 2)
                 {
                     FormKey = RankKey + EmbeddedStringLoader.GetString(443682);
                     Form.AddField(EmbeddedStringLoader.GetString(442980), FbPromoIndex);
@@ -281,7 +280,7 @@ public partial class menuMus : MonoBehaviour {
                     }
                     else
                     {
-                        if (FbPendingCount == 1)
+                        if (RankMode == 1)
                         {
                             Key = FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Height;
                         }
@@ -291,9 +290,9 @@ public partial class menuMus : MonoBehaviour {
                 {
                     // The pending entry is removed only after a successful download that carried
                     // it, so a failed request keeps it for the next try.
-                    if (FbPendingCount == 0 && Username != string.Empty)
+                    if (RankMode == 0 && PendingEntry != string.Empty)
                     {
-                        PrefsStore.DeleteKey(EmbeddedStringLoader.GetString(22249) + Password + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
+                        PrefsStore.DeleteKey(EmbeddedStringLoader.GetString(22249) + TrackKey + Difficulty + EmbeddedStringLoader.GetString(41516) + FbPromoIndex);
                     }
                     Key = Response.text;
                     // The response is written to the cache only if the folder already exists; the
@@ -305,7 +304,7 @@ public partial class menuMus : MonoBehaviour {
                 }
             }
             // An empty response in mode 1 gets the same single-entry fallback as a failed request.
-            if (Key == string.Empty && FbPendingCount == 1)
+            if (Key == string.Empty && RankMode == 1)
             {
                 Key = FbPromoIndex + EmbeddedStringLoader.GetString(11471) + Height;
             }
@@ -363,26 +362,26 @@ public partial class menuMus : MonoBehaviour {
                 Index = 0;
                 while (Index < Values.Length)
                 {
-                    // If the screen was closed mid-fill, the list is hidden and ShareText is set
+                    // If the screen was closed mid-fill, the list is hidden and ShownRankTrack is set
                     // to a fixed marker. This keeps the song-change check at the top from treating
                     // this song as already shown.
-                    if (!IsFbShared)
+                    if (!IsRankPanelOpen)
                     {
                         if (ActiveSelectorGO.activeSelf)
                         {
                             ActiveSelectorGO.SetActive(false);
                         }
-                        ShareText = EmbeddedStringLoader.GetString(33487);
+                        ShownRankTrack = EmbeddedStringLoader.GetString(33487);
                         yield break;
                     }
                     // A newer run has replaced the token; the row counter is zeroed so that run
                     // starts from a clean state.
-                    if (FbInviteCount != Attempt)
+                    if (RankLoadToken != RunToken)
                     {
                         FbRequestCount = 0;
                         yield break;
                     }
-                    if (FbPendingCount == 0 || FbPendingCount == 2)
+                    if (RankMode == 0 || RankMode == 2)
                     {
                         if (Ready)
                         {
@@ -413,7 +412,7 @@ public partial class menuMus : MonoBehaviour {
                         UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Index + EmbeddedStringLoader.GetString(453417)).GetComponent<Text>().color = new Color(0, 0, 0);
                     }
                     string[] Labels = Values[Count].Split(new string[] { EmbeddedStringLoader.GetString(11471) }, StringSplitOptions.None);
-                    if (FbPendingCount == 0 || FbPendingCount == 2)
+                    if (RankMode == 0 || RankMode == 2)
                     {
                         if (Labels.Length > 1)
                         {
@@ -451,13 +450,13 @@ public partial class menuMus : MonoBehaviour {
                                 // The last argument is true only for the player's own row in mode
                                 // 2, and only after the header texts have been filled from that
                                 // row.
-                                if (Count != Rank || FbPendingCount != 2)
+                                if (Count != Rank || RankMode != 2)
                                 {
-                                    StartCoroutine(SaveRoutine(Subtitle, Body, Count, Password, false));
+                                    StartCoroutine(SaveRoutine(Subtitle, Body, Count, TrackKey, false));
                                 }
                                 else
                                 {
-                                    if (FbPendingCount == 2)
+                                    if (RankMode == 2)
                                     {
                                         string Tooltip = EmbeddedStringLoader.GetString(452775);
                                         if (SavedUserName == EmbeddedStringLoader.GetString(449926))
@@ -487,10 +486,10 @@ public partial class menuMus : MonoBehaviour {
                                         UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453465)).GetComponent<Text>().text = Tooltip + int.Parse(Caption).ToString(EmbeddedStringLoader.GetString(453458));
                                         UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453485)).GetComponent<Text>().text = Title;
                                     }
-                                    StartCoroutine(SaveRoutine(Subtitle, Body, Count, Password, true));
+                                    StartCoroutine(SaveRoutine(Subtitle, Body, Count, TrackKey, true));
                                 }
                                 UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count + EmbeddedStringLoader.GetString(453399)).GetComponent<Text>().text = Title;
-                                if (FbPendingCount != 2)
+                                if (RankMode != 2)
                                 {
                                     UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count + EmbeddedStringLoader.GetString(453417)).GetComponent<Text>().text = Caption;
                                 }
@@ -538,7 +537,7 @@ public partial class menuMus : MonoBehaviour {
                             }
                         }
                     }
-                    else if (FbPendingCount == 1)
+                    else if (RankMode == 1)
                     {
                         string Subtitle = Labels[0];
                         string Caption = Labels[1];
@@ -613,7 +612,7 @@ public partial class menuMus : MonoBehaviour {
                                 {
                                     UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count).transform.localScale = new Vector3(.85f, .85f, 1f);
                                 }
-                                StartCoroutine(SaveRoutine(Message, Body, Count, Password, false));
+                                StartCoroutine(SaveRoutine(Message, Body, Count, TrackKey, false));
                                 UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count + EmbeddedStringLoader.GetString(453399)).GetComponent<Text>().text = GameStatus.GetFriendNameByFbId(Message);
                                 UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count + EmbeddedStringLoader.GetString(453417)).GetComponent<Text>().text = Caption;
                                 UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453389) + Count + EmbeddedStringLoader.GetString(453406)).GetComponent<Text>().text = string.Empty + (Count + 1);
@@ -634,16 +633,16 @@ public partial class menuMus : MonoBehaviour {
                     if (Step == 10)
                     {
                         IsSubmitting = true;
-                        IsFbReady = false;
+                        IsRankWindow = false;
                         // The content height is 55 per entry plus 25, so 20 entries give 1125. If
                         // the viewport is taller, its height is used instead so the list still
                         // fills the view.
-                        if (FbRetryCount > (Values.Length * 55) + 25)
+                        if (RankViewportHeight > (Values.Length * 55) + 25)
                         {
-                            ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, (float)(FbRetryCount / 2), 0f);
-                            ActiveSelectorGO.GetComponent<RectTransform>().sizeDelta = new Vector2(250f, (float)FbRetryCount);
+                            ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, RankViewportHeight / 2, 0f);
+                            ActiveSelectorGO.GetComponent<RectTransform>().sizeDelta = new Vector2(250f, RankViewportHeight);
                         }
-                        else if (FbRetryCount != 0)
+                        else if (RankViewportHeight != 0)
                         {
                             if (Values.Length != 51)
                             {
@@ -653,7 +652,7 @@ public partial class menuMus : MonoBehaviour {
                             }
                             else
                             {
-                                IsFbReady = true;
+                                IsRankWindow = true;
                                 ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, 1408f, 0f);
                             }
                             int Column = Values.Length;
@@ -672,7 +671,7 @@ public partial class menuMus : MonoBehaviour {
 
                 // In a full window, 49 counted rows are raised to 50 so the hide loop below leaves
                 // the last slot alone.
-                if (IsFbReady && Step == 49)
+                if (IsRankWindow && Step == 49)
                 {
                     Step++;
                 }
@@ -727,7 +726,7 @@ public partial class menuMus : MonoBehaviour {
                 }
             }
             
-            if (FbPendingCount == 2)
+            if (RankMode == 2)
             {
                 if (UnityEngine.GameObject.Find(EmbeddedStringLoader.GetString(453439)) != null)
                 {
@@ -735,10 +734,10 @@ public partial class menuMus : MonoBehaviour {
                 }
             }
 
-            // ShareText and FbShareCount are set again at the end so the next call sees this song
+            // ShownRankTrack and ShownRankMode are set again at the end so the next call sees this song
             // and mode as already shown.
-            ShareText = Password;
-            FbShareCount = FbPendingCount;
+            ShownRankTrack = TrackKey;
+            ShownRankMode = RankMode;
             if (IsRetry)
             {
                 RankRefreshButton.GetComponentInParent<Image>().enabled = true;
@@ -746,13 +745,13 @@ public partial class menuMus : MonoBehaviour {
         }
         else
         {
-            if (!IsFbShared)
+            if (!IsRankPanelOpen)
             {
                 if (ActiveSelectorGO.activeSelf)
                 {
                     ActiveSelectorGO.SetActive(false);
                 }
-                ShareText = EmbeddedStringLoader.GetString(33487);
+                ShownRankTrack = EmbeddedStringLoader.GetString(33487);
                 yield break;
             }
             yield return new WaitForSeconds(0.3f);
@@ -767,14 +766,14 @@ public partial class menuMus : MonoBehaviour {
         // here from FbRequestCount with the same rules.
         if (!IsSubmitting)
         {
-            if (FbRetryCount > (FbRequestCount * 55) + 25)
+            if (RankViewportHeight > (FbRequestCount * 55) + 25)
             {
-                ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, (float)(FbRetryCount / 2), 0f);
-                ActiveSelectorGO.GetComponent<RectTransform>().sizeDelta = new Vector2(250f, (float)FbRetryCount);
+                ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, RankViewportHeight / 2, 0f);
+                ActiveSelectorGO.GetComponent<RectTransform>().sizeDelta = new Vector2(250f, RankViewportHeight);
             }
-            else if (FbRetryCount != 0)
+            else if (RankViewportHeight != 0)
             {
-                if (IsFbReady)
+                if (IsRankWindow)
                 {
                     ActiveSelectorGO.GetComponent<RectTransform>().localPosition = new Vector3(0f, 1408f, 0f);
                 }
@@ -788,7 +787,7 @@ public partial class menuMus : MonoBehaviour {
 
         // A stored flag of 1 forces the score to be resubmitted even when the list did not place
         // the player's row.
-        if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + Difficulty) == 1)
+        if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + TrackKey + Difficulty) == 1)
         {
             IsDone = true;
         }
@@ -799,16 +798,16 @@ public partial class menuMus : MonoBehaviour {
             yield break;
         }
         // Row is read with the same key prefix as Height, so it is the score for this song and
-        // user.
-        int Row = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + Password + Difficulty);
+        // difficulty.
+        int Row = PrefsStore.GetInt(EmbeddedStringLoader.GetString(447623) + TrackKey + Difficulty);
         WWWForm Payload = new WWWForm();
         Payload.AddField(EmbeddedStringLoader.GetString(442980), FbPromoIndex);
         Payload.AddField(EmbeddedStringLoader.GetString(442998), PendingTitle);
         Payload.AddField(EmbeddedStringLoader.GetString(442893), Row);
-        Payload.AddField(EmbeddedStringLoader.GetString(447623), Password);
+        Payload.AddField(EmbeddedStringLoader.GetString(447623), TrackKey);
         Payload.AddField(EmbeddedStringLoader.GetString(442889), Difficulty);
         Payload.AddField(EmbeddedStringLoader.GetString(442885), RetryCount);
-        string Signature = PrefsStore.GetString(EmbeddedStringLoader.GetString(450377) + Password + Difficulty);
+        string Signature = PrefsStore.GetString(EmbeddedStringLoader.GetString(450377) + TrackKey + Difficulty);
         if (Signature != string.Empty)
         {
             string[] Parts = Signature.Split(new string[] { EmbeddedStringLoader.GetString(36909) }, StringSplitOptions.None);
@@ -831,7 +830,7 @@ public partial class menuMus : MonoBehaviour {
         }
         // This value is computed from the fields joined in this exact order, ending with
         // RetryCount. Changing the order or adding a field changes it.
-        Payload.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + PendingTitle + EmbeddedStringLoader.GetString(11471) + Row + EmbeddedStringLoader.GetString(11471) + Password + EmbeddedStringLoader.GetString(11471) + Difficulty + EmbeddedStringLoader.GetString(11471) + RetryCount));
+        Payload.AddField(EmbeddedStringLoader.GetString(443117), PrefsStore.Md5(FbPromoIndex + EmbeddedStringLoader.GetString(11471) + PendingTitle + EmbeddedStringLoader.GetString(11471) + Row + EmbeddedStringLoader.GetString(11471) + TrackKey + EmbeddedStringLoader.GetString(11471) + Difficulty + EmbeddedStringLoader.GetString(11471) + RetryCount));
         WWW Upload = new WWW(RankKey + EmbeddedStringLoader.GetString(443113), Payload);
         yield return Upload;
         // The stored flag is cleared only after a successful upload, so a failed upload is tried
@@ -840,9 +839,9 @@ public partial class menuMus : MonoBehaviour {
         {
             UnityEngine.Debug.Log(Upload.error);
         }
-        else if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + Password + Difficulty) == 1)
+        else if (CounterStore.getPrefsIntP(EmbeddedStringLoader.GetString(443034) + TrackKey + Difficulty) == 1)
         {
-            CounterStore.DeleteKey(EmbeddedStringLoader.GetString(443034) + Password + Difficulty);
+            CounterStore.DeleteKey(EmbeddedStringLoader.GetString(443034) + TrackKey + Difficulty);
         }
     }
     

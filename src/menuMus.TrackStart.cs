@@ -606,18 +606,14 @@ public partial class menuMus : MonoBehaviour
 	/// </summary>
 	void ShowRankPanel()
 	{
-		int cnt = MusPreviousIndex;
-		int qnt = -1;
-		if(cnt != qnt)
+		if(MusPreviousIndex != -1)
 		{
-			// FbPendingCount 2 marks the mission view; it is reset to 0 when a track is shown, and
+			// RankMode 2 marks the mission view; it is reset to 0 when a track is shown, and
 			// the mission branch sets it back to 2.
-			int mode = FbPendingCount;
-			int rankMode = 2;
-			if(mode == rankMode)
+			if(RankMode == 2)
 			{
 				FbRequestCount = 0;
-				FbPendingCount = 0;
+				RankMode = 0;
 			}
 			if(FbRequestCount != FbLastCount)
 				FbRequestCount = 0;    
@@ -642,7 +638,7 @@ public partial class menuMus : MonoBehaviour
 			
 			IsFirstRun = true;
 			
-			IsFbShared = true;
+			IsRankPanelOpen = true;
 
 			StartCoroutine(DelayRoutine(true));
 
@@ -650,16 +646,14 @@ public partial class menuMus : MonoBehaviour
 		}
 		else
 		{
-			int mode = FbPendingCount;
-			int rankMode = 2;
-			if(mode != rankMode)
+			if(RankMode != 2)
 			{
 				FbRequestCount = 0;
 			}
 			
 			// Set after the compare, so FbRequestCount is cleared only when switching from a
 			// non-mission state.
-			FbPendingCount = rankMode;
+			RankMode = 2;
 			
 			GameObject.Find("pMg1").GetComponent<UnityEngine.Animator>().Play("scoAnim2");
 			
@@ -741,7 +735,7 @@ public partial class menuMus : MonoBehaviour
 
 			IsFirstRun = true;
 			
-			IsFbShared = true;
+			IsRankPanelOpen = true;
 
 			StartCoroutine (TrackRoutine ("mission", false, true));
 		}
@@ -749,7 +743,7 @@ public partial class menuMus : MonoBehaviour
 	
 	IEnumerator TrackRoutine(string key, bool reload, bool showInfo)
 	{
-		return EmptyRoutine(key, reload);
+		return RankingRoutine(key, reload);
 	}
 
 	IEnumerator SaveRoutine(string url, string data, int mode, string path, bool append)

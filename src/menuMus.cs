@@ -75,18 +75,18 @@ public partial class menuMus : MonoBehaviour
 	private Button RankFriendsButton;
 	private Button RankGlobalButton;
 	public static bool IsFirstRun = false;
-	private bool IsFbShared = false;
+	private bool IsRankPanelOpen = false;
 	private bool IsFbInvited = false;
 	
 	public GameObject rankObj;
-	private int FbInviteCount;
-	private int FbShareCount;
+	private int RankLoadToken;
+	private int ShownRankMode;
 	private int FbRequestCount;
 	private int FbLastCount;
-	private bool IsFbReady = false;
+	private bool IsRankWindow = false;
 	
-	private int FbRetryCount;
-	private int FbPendingCount;
+	private int RankViewportHeight;
+	private int RankMode;
 
 	private string PendingText = string.Empty;
 	private string Difficulty = "Syneto";
@@ -98,8 +98,8 @@ public partial class menuMus : MonoBehaviour
 		
 	private bool IsFbLoading = false;
 	
-	private string ShareText = "not_found";
-	private string InviteText = "not_found";
+	private string ShownRankTrack = "not_found";
+	private string LoadingRankTrack = "not_found";
 	private int FbPromoIndex = 0;
 	
 	private bool IsRankLoaded = false;
