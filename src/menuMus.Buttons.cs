@@ -47,11 +47,11 @@ public partial class menuMus : MonoBehaviour {
 			// can return to it. Any state other than LandscapeLeft counts as right.
 			if (Screen.orientation == ScreenOrientation.LandscapeLeft)
 			{
-				IsFbLoading = true;
+				WasLandscapeLeft = true;
 			}
 			else 
 			{
-				IsFbLoading = false;
+				WasLandscapeLeft = false;
 			}
 
 			Screen.orientation = ScreenOrientation.Portrait;
@@ -156,7 +156,7 @@ public partial class menuMus : MonoBehaviour {
     {
         // Set the orientation saved in OnInviteClicked first, so the screen leaves portrait on the
         // same side it came from. Only then is autorotation turned back on.
-        if (IsFbLoading == true)
+        if (WasLandscapeLeft == true)
         {
             Screen.orientation = ScreenOrientation.LandscapeLeft;
         }

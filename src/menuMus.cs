@@ -96,7 +96,7 @@ public partial class menuMus : MonoBehaviour
 
 	private FacebookLoginController FbController;
 		
-	private bool IsFbLoading = false;
+	private bool WasLandscapeLeft = false;
 	
 	private string ShownRankTrack = "not_found";
 	private string LoadingRankTrack = "not_found";
