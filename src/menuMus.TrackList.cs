@@ -181,12 +181,12 @@ public partial class menuMus : MonoBehaviour
 		}
 		// The casts cut off part hours, so 5 hours 59 minutes counts as 5 and does not pass the
 		// check below.
-		int num = (int)(DateTime.UtcNow - this.lastFacebookCheck).TotalHours;
-		int num2 = (int)(DateTime.UtcNow - this.LastAttTime).TotalHours;
+		int hoursSinceFacebookCheck = (int)(DateTime.UtcNow - this.lastFacebookCheck).TotalHours;
+		int hoursSinceRefresh = (int)(DateTime.UtcNow - this.LastAttTime).TotalHours;
 		// After more than 5 whole hours both timers reset. The social data syncs only if logged
 		// in. Otherwise, after a full hour the list refreshes. Both branches reset LastAttTime, so
 		// at most one of these actions runs per frame.
-		if (num > 5)
+		if (hoursSinceFacebookCheck > 5)
 		{
 			this.lastFacebookCheck = DateTime.UtcNow;
 			this.LastAttTime = DateTime.UtcNow;
@@ -197,7 +197,7 @@ public partial class menuMus : MonoBehaviour
 		}
 		else
 		{
-			if (num2 > 0)
+			if (hoursSinceRefresh > 0)
 			{
 				this.LastAttTime = DateTime.UtcNow;
 				this.MusListController.Refresh();
@@ -602,8 +602,7 @@ public partial class menuMus : MonoBehaviour
 		this.audioSrc.audio.Play();
 		// AdRetryCount 1 means permission is granted, AdRetryCount 2 means denied or skipped. Each path starts a
 		// load with that value.
-		bool value = Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission);
-		if (value)
+		if (Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission))
 		{
 			this.HasPermission = true;
 			this.AdRetryCount = 1;
@@ -616,8 +615,7 @@ public partial class menuMus : MonoBehaviour
 	}
 	private void OnPermissionResult(bool res)
 	{
-		bool flag = res;
-		if (flag)
+		if (res)
 		{
 			this.HasPermission = true;
 			this.AdRetryCount = 1;
@@ -626,8 +624,7 @@ public partial class menuMus : MonoBehaviour
 		{
 			// A false result after a denial is taken as the player having turned off further
 			// prompts, so the pause overlay is shown.
-			bool flag2 = Plugins.Android.PermissionPlease.PermissionPlease.ShouldShowRequestPermissionRationale(false);
-			if (!flag2)
+			if (!Plugins.Android.PermissionPlease.PermissionPlease.ShouldShowRequestPermissionRationale(false))
 			{
 				this.ShowPauseOverlay();
 			}
@@ -659,8 +656,7 @@ public partial class menuMus : MonoBehaviour
 			}
 			if (a)
 			{
-				bool value = Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission);
-				if (value)
+				if (Plugins.Android.PermissionPlease.PermissionPlease.IsPermissionGranted(StoragePermission))
 				{
 					this.AdRetryCount = 1;
 					PrefsStore.SetInt(EmbeddedStringLoader.GetString(455500), this.AdRetryCount);
@@ -681,16 +677,14 @@ public partial class menuMus : MonoBehaviour
 	}
 	private void OnSearchPermissionResult(bool res)
 	{
-		bool flag = res;
-		if (flag)
+		if (res)
 		{
 			this.HasPermission = true;
 			this.AdRetryCount = 1;
 		}
 		else
 		{
-			bool flag2 = Plugins.Android.PermissionPlease.PermissionPlease.ShouldShowRequestPermissionRationale(false);
-			if (!flag2)
+			if (!Plugins.Android.PermissionPlease.PermissionPlease.ShouldShowRequestPermissionRationale(false))
 			{
 				this.ShowPauseOverlay();
 			}
