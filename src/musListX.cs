@@ -267,10 +267,10 @@ public class musListX : MonoBehaviour
 			if (!modeBrasil)
 			{
 				var salt = EmbeddedStringLoader.GetString(447679);
-				afc crypto = new afc();
+				CatalogueCipher crypto = new CatalogueCipher();
 				// The out value is taken as the XML text. Outside modeBrasil no other path
 				// produces it.
-				crypto.__n2dc84fb8faecdd5c80b88d23(buffer, salt, out expanded);
+				crypto.Decrypt(buffer, salt, out expanded);
 			}
 			else
 			{

@@ -26,10 +26,10 @@ public class CatalogueTests
 		Assert.False(list.HasErrorState());
 		Run.Steps("frames 30");
 		// The server's version (stubs/server/files/catalogue-version.txt) is above 314: the list was
-		// downloaded and cached, encrypted as afc reads it.
+		// downloaded and cached, encrypted as CatalogueCipher reads it.
 		string cache = Application.persistentDataPath + S(447640) + PrefsStore.Md5(S(399408)) + S(447639);
 		string plain;
-		new afc().__n2dc84fb8faecdd5c80b88d23(File.ReadAllText(cache), S(447679), out plain);
+		new CatalogueCipher().Decrypt(File.ReadAllText(cache), S(447679), out plain);
 		Assert.Contains("<" + S(448330) + ">", plain);
 		// It is read back through WWW(S(447654) + path); that prefix is a hidden string, so the read
 		// goes to the server and fails: the game falls back to the built-in list and forgets the version.
@@ -41,7 +41,7 @@ public class CatalogueTests
 	[Fact]
 	public void ACachedListThatIsNotWellFormedXmlFallsBackToTheBuiltInList()
 	{
-		// A cut-off cached list that still holds both markers, encrypted as afc reads it.
+		// A cut-off cached list that still holds both markers, encrypted as CatalogueCipher reads it.
 		string plain = "<" + S(448330) + "><row " + S(406581) + "=\"1\" " + S(406731) + "=\"1\"";
 		string cipher;
 		using (Aes aes = Aes.Create())

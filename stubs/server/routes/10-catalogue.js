@@ -3,7 +3,7 @@
 // the menu and multiplayer ask <base>+S(452116)+trackId+suffix for a track's files (menuMus.RoutineStates.cs
 // DownloadRoutineState: charts 452147/452297/452295 and audio 452317, or in mode 2 the charts and 452314/452307/452329).
 // The version is files/catalogue-version.txt; the list is files/catalogue.json written as XML, encrypted
-// as the game's afc reads it: Base64 of IV + AES-256-CBC, key = SHA-256 of the key the game passes (S(447679)).
+// as the game's CatalogueCipher reads it: Base64 of IV + AES-256-CBC, key = SHA-256 of the key the game passes (S(447679)).
 // The XML's names are the ids' digits (root S(448330), attributes as musListX reads them); the game
 // checks for two markers S(406581), S(406731) whose text and place are unknown: they are not written.
 'use strict';

@@ -7,9 +7,9 @@ using System.Text;
 /// (PKCS7) cipher text, with the key the SHA-256 of the key argument; the plain text is UTF-8.
 /// Text that does not decrypt gives an empty plain text, which musListX sends to its fallback.
 /// </summary>
-public class afc
+public class CatalogueCipher
 {
-	public void __n2dc84fb8faecdd5c80b88d23(string cipherText, string key, out string plain)
+	public void Decrypt(string cipherText, string key, out string plain)
 	{
 		try
 		{
