@@ -1,4 +1,4 @@
-public class PushbackStream : WrappedStream {
+public class PushbackStream : Org.BouncyCastle.Utilities.IO.FilterStream {
     private int pushedBackByte = -1;
     public PushbackStream(System.IO.Stream stream) : base(stream) {
     }
