@@ -49,7 +49,7 @@ public partial class GameController : MonoBehaviour
 
             if (gameMode == 3)
             {
-                BackingTrack.SetVideoMuted(false);
+                BackingTrack.SetVideoVisible(false);
                 ResultPanel.SetActive(false);
                 StartPanel.SetActive(false);
                 ScorePanel.SetActive(false);
@@ -283,7 +283,7 @@ public partial class GameController : MonoBehaviour
         // hidden.
         if (gameMode == 3)
         {
-            BackingTrack.SetVideoMuted(false);
+            BackingTrack.SetVideoVisible(false);
             ResultPanel.SetActive(false);
             StartPanel.SetActive(false);
             ScorePanel.SetActive(false);

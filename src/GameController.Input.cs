@@ -196,7 +196,7 @@ public partial class GameController : MonoBehaviour {
 		TargetX = 0f;
 		TargetY = 0f;
 		IsEnabled = true;
-		BackingTrack.SetMuted(IsEnabled);
+		BackingTrack.SetFullSound(IsEnabled);
 		IsRankReady = false;
 		TouchIndex = 0;
 		HitPercent = 0;

@@ -543,7 +543,7 @@ public partial class GameController : MonoBehaviour {
 						UpdateMarkerSprite();
 						if(!IsEnabled){
 							IsEnabled = true;
-							BackingTrack.SetMuted(IsEnabled);
+							BackingTrack.SetFullSound(IsEnabled);
 						}
 					}
 				}else{
@@ -564,7 +564,7 @@ public partial class GameController : MonoBehaviour {
 							LowerLifeMeter();
 							if(IsEnabled){
 								IsEnabled = false;
-								BackingTrack.SetMuted(IsEnabled);
+								BackingTrack.SetFullSound(IsEnabled);
 							}
 							if(Difficulty == 1){
 								if(notasc.notaSP > 0){
@@ -734,7 +734,7 @@ public partial class GameController : MonoBehaviour {
 						PlayErrorSound();
 						if(IsEnabled){
 							IsEnabled = false;
-							BackingTrack.SetMuted(IsEnabled);
+							BackingTrack.SetFullSound(IsEnabled);
 						}
 					}
 					LaneHit[i] = false;

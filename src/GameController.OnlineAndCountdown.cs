@@ -325,7 +325,7 @@ public partial class GameController : MonoBehaviour {
 		}
 
 		if (gameMode == 3) {
-			BackingTrack.SetVideoMuted(true);
+			BackingTrack.SetVideoVisible(true);
 			ResultPanel.SetActive(true);
 			StartPanel.SetActive(true);
 			ScorePanel.SetActive(true);

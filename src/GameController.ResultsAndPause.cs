@@ -282,7 +282,7 @@ public partial class GameController : MonoBehaviour
 			ResultPanel.SetActive(false);
 			StartPanel.SetActive(false);
 			ScorePanel.SetActive(false);
-			BackingTrack.SetVideoMuted(false);
+			BackingTrack.SetVideoVisible(false);
 			IsShareOpen = true;
 			IsTransitionIn = false;
 		}

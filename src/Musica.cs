@@ -210,7 +210,7 @@ public class Musica : MonoBehaviour {
 							ytsou.StopVideo ();
 							fim = true;
 						}
-						if ((ytsou.IsPaused() == false) && (fim == false)) {
+						if ((ytsou.IsPlaying() == false) && (fim == false)) {
 							ytsou.PlayVideo();
 						}
 						// A pause forced by the player is copied here and halts sync until
@@ -220,7 +220,7 @@ public class Musica : MonoBehaviour {
 							pauseForcado = true;
 							pausaSolicitada = false;
 						}
-						if ((ytsou.IsPaused() == true) || (fim == true)) {
+						if ((ytsou.IsPlaying() == true) || (fim == true)) {
 							ControlerTime();
 						}
 					} else {
@@ -347,8 +347,8 @@ public class Musica : MonoBehaviour {
 	/// True means full sound. Looped sources switch the channel mix; the others switch volume
 	/// between 1 and 0.5.
 	/// </summary>
-	public void SetMuted (bool ct){
-		if (ct) {
+	public void SetFullSound (bool full){
+		if (full) {
 			if (vl_loop) {
 				vl_volume = true;
 			} else {
@@ -371,8 +371,8 @@ public class Musica : MonoBehaviour {
 		return audio.volume;
 	}
 
-	public void SetVideoMuted (bool cts){
-		ytsou.SetWebViewVisible(cts);
+	public void SetVideoVisible (bool visible){
+		ytsou.SetWebViewVisible(visible);
 	}
 
 	public float GetVideoBuffer() {

@@ -174,10 +174,7 @@ public class ytPlayer : MonoBehaviour
             webViewObject.EvaluateJS("play()");
         }
     }
-    /// <summary>
-    /// Returns true while playing, the opposite of what the name suggests.
-    /// </summary>
-    public bool IsPaused()
+    public bool IsPlaying()
     {
         return isPlaying;
     }
