@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Opens the next scene on a tap that both starts and ends on the button. Input is ignored while
-/// the exit prompt is open or something is playing.
+/// the exit prompt or the settings panel is open.
 /// </summary>
 public class botao : MonoBehaviour {
 	/* variaveis */
@@ -57,7 +57,7 @@ public class botao : MonoBehaviour {
 			return;	
 		}
 		
-		if(inicio.isPlaying == true)
+		if(inicio.isSettingsOpen == true)
 		{
 			return;	
 		}

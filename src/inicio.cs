@@ -9,7 +9,7 @@ using System.Security.Cryptography;
 public class inicio : MonoBehaviour {
 	
 	public static bool isExitPromptOpen;
-	public static bool isPlaying;
+	public static bool isSettingsOpen;
 	private Vector3 pos;
 	private Vector3 press;
 	private bool released;
@@ -186,7 +186,7 @@ public class inicio : MonoBehaviour {
 			}
 		}
 		
-		if (!(inicio.isPlaying || inicio.isExitPromptOpen))
+		if (!(inicio.isSettingsOpen || inicio.isExitPromptOpen))
 		{
 			if (GameObject.Find(EmbeddedStringLoader.GetString(449521)).guiTexture.HitTest(this.press))
 			{
@@ -201,7 +201,7 @@ public class inicio : MonoBehaviour {
 				if (this.released && Time.realtimeSinceStartup > this.clickado)
 				{
 					this.audioSrc.audio.Play();
-					inicio.isPlaying = true;
+					inicio.isSettingsOpen = true;
 					this.clickado = Time.realtimeSinceStartup + 0.5f;
 					GameObject.Find("pauseFundo").transform.position = new Vector3(0f, 0f, 0f);
 					GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490));
@@ -221,7 +221,7 @@ public class inicio : MonoBehaviour {
 				if (this.released && Time.realtimeSinceStartup > this.clickado)
 				{
 					this.audioSrc.audio.Play();
-					inicio.isPlaying = false;
+					inicio.isSettingsOpen = false;
 					// The panel is moved off screen after 0.3 s, which gives the closing
 					// animations time to play.
 					this.StartCoroutine(move_object("pauseFundo", 0.3f));
@@ -279,9 +279,9 @@ public class inicio : MonoBehaviour {
 
 		// Escape opens the quit prompt (exitAction 0) only when neither the pause panel nor the
 		// prompt is already showing.
-		if (!(inicio.isExitPromptOpen || inicio.isPlaying))
+		if (!(inicio.isExitPromptOpen || inicio.isSettingsOpen))
 		{
-			if (!inicio.isPlaying && Input.GetKeyDown(KeyCode.Escape))
+			if (!inicio.isSettingsOpen && Input.GetKeyDown(KeyCode.Escape))
 			{
 				isExitPromptOpen = true;
 				inicio.exitAction = 0;
@@ -607,7 +607,7 @@ public class inicio : MonoBehaviour {
 		}
 		// The prompt reuses the exit panel with exitAction 1; the Yes handler in Update reads it
 		// to open a link instead of quitting.
-		if (!inicio.isPlaying)
+		if (!inicio.isSettingsOpen)
 		{
 			inicio.isExitPromptOpen = true;
 			inicio.exitAction = 1;
