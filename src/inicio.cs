@@ -13,7 +13,7 @@ public class inicio : MonoBehaviour {
 	private Vector3 pos;
 	private Vector3 press;
 	private bool released;
-	private int onlinesv;
+	private int updatePromptDay;
 	public static int exitAction;
 	private string storagePath;
 	public GameObject audioSrc;
@@ -32,7 +32,7 @@ public class inicio : MonoBehaviour {
 	
 	private int recommended = 68;
 	private string idTextPrefix = EmbeddedStringLoader.GetString(445415);
-	private string s1 = string.Empty;
+	private string promptText = string.Empty;
 	private string idTextSuffix = EmbeddedStringLoader.GetString(445437);
 	public static string languageCode = EmbeddedStringLoader.GetString(448258);
 
@@ -83,7 +83,7 @@ public class inicio : MonoBehaviour {
 		GameObject.Find(EmbeddedStringLoader.GetString(449521)).GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(449490));
 		if (Application.internetReachability.ToString() == EmbeddedStringLoader.GetString(444993))
 		{
-			onlinesv = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(445030));
+			updatePromptDay = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(445030));
 			StartCoroutine(CheckForUpdate());
 		}
 		// An empty saved value means no choice yet, so the device language picks one below. For
@@ -288,16 +288,16 @@ public class inicio : MonoBehaviour {
 				GameObject.Find("sair").transform.localPosition = new Vector3(0f, 0f, 0f);
 				GameObject.Find("sairSim").transform.localPosition = new Vector3(0.28f, 0.5f, 1.1f);
 				GameObject.Find("sairNao").transform.localPosition = new Vector3(0.72f, 0.5f, 1.1f);
-				this.s1 = EmbeddedStringLoader.GetString(445141);
+				this.promptText = EmbeddedStringLoader.GetString(445141);
 				if (inicio.languageCode == EmbeddedStringLoader.GetString(449926))
 				{
-					this.s1 = EmbeddedStringLoader.GetString(445173);
+					this.promptText = EmbeddedStringLoader.GetString(445173);
 				}
 				else if (inicio.languageCode == EmbeddedStringLoader.GetString(449038))
 				{
-					this.s1 = EmbeddedStringLoader.GetString(445102);
+					this.promptText = EmbeddedStringLoader.GetString(445102);
 				}
-				GameObject.Find("sairMsg").guiText.text = this.s1;
+				GameObject.Find("sairMsg").guiText.text = this.promptText;
 				GameObject.Find("sairFundo").GetComponent<Animator>().Play("pauseEsc");
 				GameObject.Find("sairSim").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 				GameObject.Find("sairNao").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
@@ -394,7 +394,7 @@ public class inicio : MonoBehaviour {
 			// marker is missing, IndexOf gives -1 and the substring starts at index 3. TryParse
 			// leaves androidVersion at 0 when those characters are not a number, and Substring
 			// throws if the text is too short.
-			int.TryParse(operatingSystemText.Substring(versionIndex+4,2).ToString(),out androidVersion); 
+			int.TryParse(operatingSystemText.Substring(versionIndex+4,2),out androidVersion); 
 			
 			PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(445599), androidVersion);
 		}
@@ -411,8 +411,7 @@ public class inicio : MonoBehaviour {
 			screenDiagonal = Mathf.Sqrt(screenDiagonal);
 			// Screen.dpi can be 0 when the platform does not report it; the division then yields
 			// infinity, and the tablet branch is taken.
-			float screenDiagonalInches = screenDiagonal/Screen.dpi;
-			screenInch = screenDiagonalInches;
+			screenInch = screenDiagonal/Screen.dpi;
 			PlayerPrefs.SetFloat(EmbeddedStringLoader.GetString(448795), screenInch);
 			
 			// ECRÃ > 9" - TABLETS
@@ -565,10 +564,10 @@ public class inicio : MonoBehaviour {
 	IEnumerator CheckForUpdate()
 	{
 		int currentDay = DateTime.Now.Day;
-		// onlinesv holds the day of the month of the last check that reported a newer version.
+		// updatePromptDay holds the day of the month of the last check that reported a newer version.
 		// Comparing only the day means a check on the same day number in a later month is also
 		// skipped.
-		if (this.onlinesv == currentDay)
+		if (this.updatePromptDay == currentDay)
 		{
 			yield break;
 		}
@@ -581,19 +580,19 @@ public class inicio : MonoBehaviour {
 		{
 			yield break;
 		}
-		int parsedScore;
-		int score;
+		int parsedVersion;
+		int latestVersion;
 		// Text that does not parse counts as 0, which is always at or below recommended (68), so
 		// no prompt is shown.
-		if (int.TryParse(request.text, out parsedScore))
+		if (int.TryParse(request.text, out parsedVersion))
 		{
-			score = int.Parse(request.text);
+			latestVersion = int.Parse(request.text);
 		}
 		else
 		{
-			score = 0;
+			latestVersion = 0;
 		}
-		if (score <= recommended)
+		if (latestVersion <= recommended)
 		{
 			yield break;
 		}
@@ -601,7 +600,7 @@ public class inicio : MonoBehaviour {
 		// update" checks run again on the next start.
 		PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(445030), currentDay);
 		// A value of exactly 1000 makes the Yes button open the other link (forceUpdate).
-		if (score == 1000)
+		if (latestVersion == 1000)
 		{
 			this.forceUpdate = true;
 		}
@@ -614,16 +613,16 @@ public class inicio : MonoBehaviour {
 			GameObject.Find("sair").transform.localPosition = new Vector3(0f, 0f, 0f);
 			GameObject.Find("sairSim").transform.localPosition = new Vector3(0.28f, 0.4f, 1.1f);
 			GameObject.Find("sairNao").transform.localPosition = new Vector3(0.72f, 0.4f, 1.1f);
-			this.s1 = EmbeddedStringLoader.GetString(446311);
+			this.promptText = EmbeddedStringLoader.GetString(446311);
 			if (inicio.languageCode == EmbeddedStringLoader.GetString(449926))
 			{
-				this.s1 = EmbeddedStringLoader.GetString(446253);
+				this.promptText = EmbeddedStringLoader.GetString(446253);
 			}
 			else if (inicio.languageCode == EmbeddedStringLoader.GetString(449038))
 			{
-				this.s1 = EmbeddedStringLoader.GetString(446417);
+				this.promptText = EmbeddedStringLoader.GetString(446417);
 			}
-			GameObject.Find("sairMsg").guiText.text = this.s1;
+			GameObject.Find("sairMsg").guiText.text = this.promptText;
 			GameObject.Find("sairFundo").GetComponent<Animator>().Play("pauseEsc");
 			GameObject.Find("sairSim").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
 			GameObject.Find("sairNao").GetComponent<Animator>().Play(EmbeddedStringLoader.GetString(450386));
