@@ -348,7 +348,7 @@ public class FacebookLoginController : MonoBehaviour {
 		yield return null;
 		
 		// Waits on the song list before any GetRowCount or GetCell call.
-		while (!this.lista.IsLoaded() || !this.lista.HasErrorState()) {
+		while (!this.lista.IsLoaded() || !this.lista.IsRemoteCheckDone()) {
 			yield return null;
 		}
 		

@@ -5,9 +5,9 @@ using UnityEngine;
 
 /// <summary>
 /// Keeps the track catalogue as a grid of strings, one row per track and 17 columns per row. Other
-/// screens read it through GetCell, GetRowCount, IsLoaded and HasErrorState. The grid is filled
-/// from a built-in list or from a cached XML file, and a remote version check decides when a newer
-/// file is downloaded.
+/// screens read it through GetCell, GetRowCount, IsLoaded and IsRemoteCheckDone. The grid is
+/// filled from a built-in list or from a cached XML file, and a remote version check decides when
+/// a newer file is downloaded.
 /// </summary>
 public class musListX : MonoBehaviour
 {
@@ -41,7 +41,7 @@ public class musListX : MonoBehaviour
 	/// <summary>
 	/// Raised whenever the remote path ends without starting a new download: network error, no
 	/// newer version, or the check being skipped. It is also raised after a freshly downloaded list
-	/// has been parsed. HasErrorState exposes it.
+	/// has been parsed. IsRemoteCheckDone exposes it.
 	/// </summary>
 	private bool mostraAddons;
 	/// <summary>
@@ -228,12 +228,11 @@ public class musListX : MonoBehaviour
 
 	/// <summary>
 	/// Reads the cached list from disk through a file URL, decrypts it outside modeBrasil, and
-	/// parses it into the grid. The atualizado parameter hides the public field of the same name,
-	/// and it decides whether a remote check follows a successful parse. Any failure to find the
-	/// file, or a document that does not match the expected shape, falls back to the built-in list
-	/// and a fresh remote check.
+	/// parses it into the grid. checkRemoteAfter decides whether a remote check follows a
+	/// successful parse. Any failure to find the file, or a document that does not match the
+	/// expected shape, falls back to the built-in list and a fresh remote check.
 	/// </summary>
-	private IEnumerator lerArquivoSalvoXML(bool atualizado)
+	private IEnumerator lerArquivoSalvoXML(bool checkRemoteAfter)
 	{
 		// 0 means "fall back" and 1 means "parsed". It starts at 0 so that a missing file also
 		// reaches the fallback at the end.
@@ -357,7 +356,7 @@ public class musListX : MonoBehaviour
 
 					// true when the load came from Start. The remote check is then chained here so
 					// that a newer list can still be fetched.
-					if (atualizado)
+					if (checkRemoteAfter)
 					{
 						StartCoroutine(lerMusiclistRemoto());
 					}
@@ -3871,10 +3870,10 @@ public class musListX : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Exposes mostraAddons. It is also set on normal endings such as "no newer version" or a
-	/// finished download, so it marks that the remote step has ended rather than only errors.
+	/// Exposes mostraAddons: the remote step has ended, by an error, no newer version, a skipped
+	/// check or a finished download.
 	/// </summary>
-	public bool HasErrorState()
+	public bool IsRemoteCheckDone()
 	{
 		return this.mostraAddons;
 	}

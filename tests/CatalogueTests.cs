@@ -23,7 +23,7 @@ public class CatalogueTests
 		Run.Steps("frames 1");
 		Assert.True(list.IsLoaded());
 		Assert.Equal(191, list.GetRowCount());
-		Assert.False(list.HasErrorState());
+		Assert.False(list.IsRemoteCheckDone());
 		Run.Steps("frames 30");
 		// The server's version (stubs/server/files/catalogue-version.txt) is above 314: the list was
 		// downloaded and cached, encrypted as CatalogueCipher reads it.
@@ -33,7 +33,7 @@ public class CatalogueTests
 		Assert.Contains("<" + S(448330) + ">", plain);
 		// It is read back through WWW(S(447654) + path); that prefix is a hidden string, so the read
 		// goes to the server and fails: the game falls back to the built-in list and forgets the version.
-		Assert.True(list.HasErrorState());
+		Assert.True(list.IsRemoteCheckDone());
 		Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
 		Assert.Equal(191, list.GetRowCount());
 	}
@@ -64,7 +64,7 @@ public class CatalogueTests
 			Assert.True(list.IsLoaded());
 			Assert.Equal(191, list.GetRowCount());
 			Assert.Equal(0, PlayerPrefs.GetInt(S(399403)));
-			Assert.True(list.HasErrorState());
+			Assert.True(list.IsRemoteCheckDone());
 		}
 	}
 
