@@ -66,28 +66,24 @@ public class musListX : MonoBehaviour
 	{
 		// GetInt returns 0 when the key has never been saved, so a first run always takes the
 		// built-in branch.
-		int num1 = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(399403));
-		this.atu = num1;
-		int num2 = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(399421));
-		this.minutoSalvo = num2;
+		this.atu = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(399403));
+		this.minutoSalvo = PlayerPrefs.GetInt(EmbeddedStringLoader.GetString(399421));
 
 		// Worked example: built-in version 314 and saved version 320 means the cache is preferred.
 		// A saved version of 314 or lower, or 0 on a first run, means the built-in list is used.
-		int a = cfgVersionAtual;
-		int b = this.atu;
-		if (a < b && !this.modeBrasil)
+		if (cfgVersionAtual < this.atu && !this.modeBrasil)
 		{
-			string str;
+			string cacheName;
 			if (!this.modeBrasil)
-				str = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
+				cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 			else
-				str = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
+				cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 
 			// The cache path is persistentDataPath, then a fixed separator, then the
 			// mode-dependent name, then a fixed suffix. The same parts are rebuilt the same way in
 			// lerMusiclistRemoto and lerArquivoSalvoXML, so a change to one copy must be made in
 			// all three places.
-			if (FileHelper.FileExists(UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + str + EmbeddedStringLoader.GetString(447639)))
+			if (FileHelper.FileExists(UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + cacheName + EmbeddedStringLoader.GetString(447639)))
 			{
 				// true tells the loader to run a remote check after parsing, because this path
 				// skips the check that the other branches start directly.
@@ -130,7 +126,7 @@ public class musListX : MonoBehaviour
 	private IEnumerator lerMusiclistRemoto()
 	{
 		int cfg;
-		string strlinux;
+		string cacheName;
 		WWW requesttxt;
 		WWW file;
 
@@ -188,15 +184,15 @@ public class musListX : MonoBehaviour
 					else
 					{
 						if (!this.modeBrasil)
-							strlinux = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
+							cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 						else
-							strlinux = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
+							cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 						// Must match the path built in Start and in lerArquivoSalvoXML, otherwise
 						// the loader will not find the file written here.
-						string stringdaurl = UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + strlinux + EmbeddedStringLoader.GetString(447639);
+						string cachePath = UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + cacheName + EmbeddedStringLoader.GetString(447639);
 						// The raw downloaded bytes are written as they are, still encrypted
 						// outside modeBrasil. Decryption only happens when the file is read back.
-						FileHelper.WriteAllBytes(stringdaurl, file.bytes);
+						FileHelper.WriteAllBytes(cachePath, file.bytes);
 						// This literal key is written with the value 1 and is not read anywhere in
 						// this class.
 						PlayerPrefs.SetInt("musListAtu", 1);
@@ -243,19 +239,19 @@ public class musListX : MonoBehaviour
 		// the downloaded text.
 		xml.XmlResolver = null;
 
-		string seeStringVar;
+		string cacheName;
 		if (!modeBrasil)
-			seeStringVar = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
+			cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399408));
 		else
-			seeStringVar = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
+			cacheName = PrefsStore.Md5(EmbeddedStringLoader.GetString(399561));
 
 		string expanded;
 		// When the file is missing, nothing inside this block runs and the fallback below applies.
-		if (FileHelper.FileExists(UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + seeStringVar + EmbeddedStringLoader.GetString(447639)))
+		if (FileHelper.FileExists(UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + cacheName + EmbeddedStringLoader.GetString(447639)))
 		{
 			// The file is read through WWW with a URL prefix in front of the same local path, so
 			// it arrives as text like a download.
-			WWW file = new WWW(EmbeddedStringLoader.GetString(447654) + UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + seeStringVar + EmbeddedStringLoader.GetString(447639));
+			WWW file = new WWW(EmbeddedStringLoader.GetString(447654) + UnityEngine.Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + cacheName + EmbeddedStringLoader.GetString(447639));
 			while (!file.isDone)
 				yield return null;
 
