@@ -147,9 +147,9 @@ public partial class multiplayer : MonoBehaviour {
 		gamePanel = GameObject.Find(EmbeddedStringLoader.GetString(454605));
 
 		lobbyBackButton = GameObject.Find(EmbeddedStringLoader.GetString(454592));
-		lobbyBackButton.GetComponent<Button>().onClick.AddListener(() => {StartCoroutine(ConnectRoutine());});
+		lobbyBackButton.GetComponent<Button>().onClick.AddListener(() => {StartCoroutine(LeaveRoutine());});
 		roomBackButton = GameObject.Find(EmbeddedStringLoader.GetString(454616));
-		roomBackButton.GetComponent<Button>().onClick.AddListener(() => {StartCoroutine(ConnectRoutine());});
+		roomBackButton.GetComponent<Button>().onClick.AddListener(() => {StartCoroutine(LeaveRoutine());});
 		chatTabButton = GameObject.Find(EmbeddedStringLoader.GetString(454615));
 		chatTabButton.GetComponent<Button>().onClick.AddListener(() => {ShowChatTab(true);});
 		rankTabButton = GameObject.Find(EmbeddedStringLoader.GetString(448153));
@@ -228,7 +228,7 @@ public partial class multiplayer : MonoBehaviour {
 		SOCKIO.SendCommand(EmbeddedStringLoader.GetString(442598), EmbeddedStringLoader.GetString(46560), string.Empty, string.Empty, string.Empty, string.Empty);
 	}
 
-	IEnumerator ConnectRoutine(){
+	IEnumerator LeaveRoutine(){
 		AudioSource clickSound = audioSrc.audio;
 		clickSound.Play();
 		if(exiting){
@@ -524,9 +524,9 @@ public partial class multiplayer : MonoBehaviour {
 		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(449342), 0f);
 		PrefsStore.SetFloat(EmbeddedStringLoader.GetString(443577), 0f);
 		if(mpTrack < 1000){
-			StartCoroutine(RankRefreshRoutine(mpTrack, 1));
+			StartCoroutine(FetchTrackRoutine(mpTrack, 1));
 		}else{
-			StartCoroutine(RankRefreshRoutine(mpTrack, 2));
+			StartCoroutine(FetchTrackRoutine(mpTrack, 2));
 		}
 	}
 
@@ -1041,7 +1041,7 @@ public partial class multiplayer : MonoBehaviour {
 		clFade.FadeToLevel(EmbeddedStringLoader.GetString(444023));
 	}
 
-	IEnumerator RankRefreshRoutine(int trackNumber, int kind){
+	IEnumerator FetchTrackRoutine(int trackNumber, int kind){
 		downloadCancelled = false;
 		while(!trackListLoaded){
 			if(trackList != null){
