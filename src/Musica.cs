@@ -34,37 +34,37 @@ public class Musica : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A lead-in of -1.5 or more counts as none. Lower values start the clock negative: ct = -3
-	/// gives a 3 s countdown before play.
+	/// A lead-in of -1.5 or more counts as none. Lower values start the clock negative:
+	/// leadIn = -3 gives a 3 s countdown before play.
 	/// </summary>
-	public void BeginLoad(int ayt, int podi, float ct){
-		this.sumir = ct;
-		this.tint = ct;
+	public void BeginLoad(int track, int source, float leadIn){
+		this.sumir = leadIn;
+		this.tint = leadIn;
 		if (sumir > -1.5f) {
 			sumir = 0f;
 			tint = 0f;
 		}
 		tempoAlvo = sumir;
-		StartCoroutine (blEnt (ayt, podi));
+		StartCoroutine (LoadRoutine (track, source));
 	}
 	
-	private IEnumerator blEnt(int ayt, int podi) {
-		typeSong = podi;
+	private IEnumerator LoadRoutine(int track, int source) {
+		typeSong = source;
 		// 0 reads a bundled clip, 1 a file under persistentDataPath, 2 a file under the storage
 		// path, and 3 drives the video player.
-		if (podi == 0) {
-			string b_AudioUrl = "Audios/"+ayt;
+		if (source == 0) {
+			string b_AudioUrl = "Audios/"+track;
 			audio.clip = Resources.Load(b_AudioUrl) as AudioClip;
 			vl_loop = true;
-		} else if (podi == 1){
-			string b_FileLocated = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623)+ayt);
+		} else if (source == 1){
+			string b_FileLocated = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623)+track);
 			WWW backgroundMusicFile = new WWW("file:///" + @Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + b_FileLocated + EmbeddedStringLoader.GetString(447639));
 			while (!backgroundMusicFile.isDone) {
 				yield return null;
 			}
 			audio.clip = backgroundMusicFile.GetAudioClipCompressed(false, AudioType.MPEG);
 			vl_loop = true;
-		} else if (podi == 2) {
+		} else if (source == 2) {
 			b_LoadedTemp = DeviceInfo.GetStoragePath();
 			b_LoadedTemp = b_LoadedTemp.Replace("file://","");
 			string b_AudioUrl = PrefsStore.GetString("nctuf");
@@ -74,7 +74,7 @@ public class Musica : MonoBehaviour {
 			}
 			audio.clip = backgroundMusicFile.GetAudioClipCompressed(false, AudioType.MPEG);
 			vl_loop = false;
-		} else if (podi == 3) {
+		} else if (source == 3) {
 			// ytsou is filled in Start, which may not have run yet when this coroutine begins.
 			while (ytsou == null) {
 				yield return null;
@@ -88,7 +88,7 @@ public class Musica : MonoBehaviour {
 		}
 		// The stored offset becomes a percentage of the clip length. For example, 0.5 on a 200 s
 		// clip gives 0.25, so tempoAlvo runs 0.25% ahead.
-		if (podi != 3) {
+		if (source != 3) {
 			vl_volume = true;
 			audio.loop = false;
 			delaySongClass = PrefsStore.GetFloat("list_awa")*100/audio.clip.length;
@@ -105,8 +105,7 @@ public class Musica : MonoBehaviour {
 	/// always reset to the lead-in value.
 	/// </summary>
 	public void StopPlayback (){
-		bool b_BSong = fim;
-		if (!b_BSong) {
+		if (!fim) {
 			if (tint >= 0f) {
 				if (typeSong != 3) {
 					audio.Stop();
