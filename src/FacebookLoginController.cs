@@ -694,7 +694,7 @@ public class FacebookLoginController : MonoBehaviour {
 		PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(442980), id);
 		PrefsStore.setPrefsInt(EmbeddedStringLoader.GetString(442977), musLib);
 		PrefsStore.setPrefsString(EmbeddedStringLoader.GetString(450393), "true");
-		GameStatus.mostraLoginNotLogado();
+		GameStatus.ReloadFriends();
 		logCorreto = true;
 		PlayerPrefs.SetString("attFB", System.DateTime.UtcNow.ToBinary().ToString());
 	}

@@ -33,7 +33,6 @@ public class GameStatus : MonoBehaviour {
 	/// </summary>
 	public static void LoadFriends(){
 		int idExtra = PrefsStore.GetInt ("022f831c846cb25e2185de379f3b2f0b");
-		string idExtra2 = idExtra.ToString ();
 		string mdxx = PrefsStore.GetString ("lthg");
 		string extraProfile1 = PrefsStore.GetString ("F09B04A690BAF7FA93EF668A7C31B86F");
 		friendsFB.Clear ();
@@ -54,12 +53,12 @@ public class GameStatus : MonoBehaviour {
 		// Set after the file is read, so this entry exists even when there is no file, and it
 		// replaces a file entry with the same key.
 		friendsFB[mdxx] = extraProfile1;
-		idsFriends[idExtra2] = mdxx;
+		idsFriends[idExtra.ToString ()] = mdxx;
 	}
 	/// <summary>
 	/// Called when a login finishes: reloads the signed-in player's friends.
 	/// </summary>
-	public static void mostraLoginNotLogado(){
+	public static void ReloadFriends(){
 		LoadFriends ();
 	}
 	/// <summary>
