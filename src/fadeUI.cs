@@ -198,12 +198,12 @@ public class fadeUI : MonoBehaviour
 	}
 
 	/// <summary>
-	/// percent is used directly as the x scale, so 0 to 1 maps from empty to the full bar width.
+	/// scale is used directly as the x scale, so 0 to 1 maps from empty to the full bar width.
 	/// </summary>
-	public void SetSpinnerScale(float percent) 
+	public void SetLoadingBarScale(float scale) 
 	{
 		if (LoadingBar != null) {
-			LoadingBar.transform.localScale = new Vector3( percent, 1.0f, 1.0f); 
+			LoadingBar.transform.localScale = new Vector3( scale, 1.0f, 1.0f); 
 		}
 	}
 }

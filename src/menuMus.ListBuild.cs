@@ -42,7 +42,7 @@ public partial class menuMus : MonoBehaviour
 			// row 20 of 50 gives 0.4.
 			if (animate && itemIndex % 10 == 0) {
 				yield return new WaitForSeconds (0.05f);
-				clFade.SetSpinnerScale (itemIndex * 1f / visibleCount);
+				clFade.SetLoadingBarScale (itemIndex * 1f / visibleCount);
 			}
 
 			// A rebuild starts after the rows that are already built. The loop still counts from 0
