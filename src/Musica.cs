@@ -19,9 +19,9 @@ public class Musica : MonoBehaviour {
 	private string b_LoadedTemp;
 	private float delaySongClass;
 	private bool fim;
-	private bool vl_loop = false;
+	private bool splitChannels = false;
 	private float sumir;
-	private bool vl_volume;
+	private bool bothChannels;
 	private int typeSong;
 	private ytPlayer ytsou;
 	private bool ytAdaptado = false;
@@ -55,7 +55,7 @@ public class Musica : MonoBehaviour {
 		if (source == 0) {
 			string b_AudioUrl = "Audios/"+track;
 			audio.clip = Resources.Load(b_AudioUrl) as AudioClip;
-			vl_loop = true;
+			splitChannels = true;
 		} else if (source == 1){
 			string b_FileLocated = PrefsStore.Md5(EmbeddedStringLoader.GetString(447623)+track);
 			WWW backgroundMusicFile = new WWW("file:///" + @Application.persistentDataPath + EmbeddedStringLoader.GetString(447640) + b_FileLocated + EmbeddedStringLoader.GetString(447639));
@@ -63,7 +63,7 @@ public class Musica : MonoBehaviour {
 				yield return null;
 			}
 			audio.clip = backgroundMusicFile.GetAudioClipCompressed(false, AudioType.MPEG);
-			vl_loop = true;
+			splitChannels = true;
 		} else if (source == 2) {
 			b_LoadedTemp = DeviceInfo.GetStoragePath();
 			b_LoadedTemp = b_LoadedTemp.Replace("file://","");
@@ -73,7 +73,7 @@ public class Musica : MonoBehaviour {
 				yield return null;
 			}
 			audio.clip = backgroundMusicFile.GetAudioClipCompressed(false, AudioType.MPEG);
-			vl_loop = false;
+			splitChannels = false;
 		} else if (source == 3) {
 			// ytsou is filled in Start, which may not have run yet when this coroutine begins.
 			while (ytsou == null) {
@@ -89,7 +89,7 @@ public class Musica : MonoBehaviour {
 		// The stored offset becomes a percentage of the clip length. For example, 0.5 on a 200 s
 		// clip gives 0.25, so tempoAlvo runs 0.25% ahead.
 		if (source != 3) {
-			vl_volume = true;
+			bothChannels = true;
 			audio.loop = false;
 			delaySongClass = PrefsStore.GetFloat("list_awa")*100/audio.clip.length;
 		}
@@ -140,9 +140,9 @@ public class Musica : MonoBehaviour {
 	/// right; when off, left is replaced by right.
 	/// </summary>
 	private void OnAudioFilterRead(float[] data, int channels) {
-		if (vl_loop) {
+		if (splitChannels) {
 			for (int i=0; i+1<data.Length; i+=channels) {
-				if (vl_volume == false) {
+				if (bothChannels == false) {
 					data [i] = (data [i + 1]);
 				} else {
 					data [i] = (data [i] + data [i + 1]) * 1;
@@ -343,19 +343,19 @@ public class Musica : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// True means full sound. Looped sources switch the channel mix; the others switch volume
-	/// between 1 and 0.5.
+	/// True means full sound. Split-channel sources switch the channel mix; the others switch
+	/// volume between 1 and 0.5.
 	/// </summary>
 	public void SetFullSound (bool full){
 		if (full) {
-			if (vl_loop) {
-				vl_volume = true;
+			if (splitChannels) {
+				bothChannels = true;
 			} else {
 				SetVolume(1.0f);
 			}
 		} else {
-			if (vl_loop) {
-				vl_volume = false;
+			if (splitChannels) {
+				bothChannels = false;
 			} else {
 				SetVolume(0.5f);
 			}
