@@ -550,7 +550,7 @@ public partial class multiplayer : MonoBehaviour {
 		}
 	}
 
-	void mpListOnChat(object room){
+	void mpListOnChat(object chat){
 		string mpNumSnd = string.Empty;
 		string mpNameSnd = string.Empty;
 		string mpMsgSnd = string.Empty;
@@ -559,23 +559,23 @@ public partial class multiplayer : MonoBehaviour {
 		string mpFlag = string.Empty;
 		string mpVotes = string.Empty;
 
-		Dictionary<string, object> mpEntrySrT = room as Dictionary<string, object>;
-		if(mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(41516)) && mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(397924)) && mpEntrySrT.ContainsKey(EmbeddedStringLoader.GetString(397927))){
-			mpNumSnd = mpEntrySrT[EmbeddedStringLoader.GetString(41516)].ToString();
-			mpNameSnd = mpEntrySrT[EmbeddedStringLoader.GetString(397924)].ToString();
-			if(mpEntrySrT[EmbeddedStringLoader.GetString(397927)] is Dictionary<string, object>){
-				Dictionary<string, object> mpEntryGet = mpEntrySrT[EmbeddedStringLoader.GetString(397927)] as Dictionary<string, object>;
-				if(mpEntryGet.ContainsKey(EmbeddedStringLoader.GetString(36678))){
-					mpType = mpEntryGet[EmbeddedStringLoader.GetString(36678)].ToString();
+		Dictionary<string, object> chatEntry = chat as Dictionary<string, object>;
+		if(chatEntry.ContainsKey(EmbeddedStringLoader.GetString(41516)) && chatEntry.ContainsKey(EmbeddedStringLoader.GetString(397924)) && chatEntry.ContainsKey(EmbeddedStringLoader.GetString(397927))){
+			mpNumSnd = chatEntry[EmbeddedStringLoader.GetString(41516)].ToString();
+			mpNameSnd = chatEntry[EmbeddedStringLoader.GetString(397924)].ToString();
+			if(chatEntry[EmbeddedStringLoader.GetString(397927)] is Dictionary<string, object>){
+				Dictionary<string, object> chatEvent = chatEntry[EmbeddedStringLoader.GetString(397927)] as Dictionary<string, object>;
+				if(chatEvent.ContainsKey(EmbeddedStringLoader.GetString(36678))){
+					mpType = chatEvent[EmbeddedStringLoader.GetString(36678)].ToString();
 				}
-				if(mpEntryGet.ContainsKey(EmbeddedStringLoader.GetString(397923))){
-					mpDetail = mpEntryGet[EmbeddedStringLoader.GetString(397923)].ToString();
+				if(chatEvent.ContainsKey(EmbeddedStringLoader.GetString(397923))){
+					mpDetail = chatEvent[EmbeddedStringLoader.GetString(397923)].ToString();
 				}
-				if(mpEntryGet.ContainsKey(EmbeddedStringLoader.GetString(397945))){
-					mpFlag = mpEntryGet[EmbeddedStringLoader.GetString(397945)].ToString();
+				if(chatEvent.ContainsKey(EmbeddedStringLoader.GetString(397945))){
+					mpFlag = chatEvent[EmbeddedStringLoader.GetString(397945)].ToString();
 				}
-				if(mpEntryGet.ContainsKey(EmbeddedStringLoader.GetString(100942))){
-					mpVotes = mpEntryGet[EmbeddedStringLoader.GetString(100942)].ToString();
+				if(chatEvent.ContainsKey(EmbeddedStringLoader.GetString(100942))){
+					mpVotes = chatEvent[EmbeddedStringLoader.GetString(100942)].ToString();
 				}
 				if(mpType == EmbeddedStringLoader.GetString(46560)){
 					if(mpFlag == EmbeddedStringLoader.GetString(33487)){
@@ -608,7 +608,7 @@ public partial class multiplayer : MonoBehaviour {
 					}
 				}
 				if(mpType == EmbeddedStringLoader.GetString(41000) && playerState == 2 && mpVotes != EmbeddedStringLoader.GetString(33487)){
-					List<object> mpVoteList = mpEntryGet[EmbeddedStringLoader.GetString(100942)] as List<object>;
+					List<object> mpVoteList = chatEvent[EmbeddedStringLoader.GetString(100942)] as List<object>;
 					for(int mpI = 0; mpI < 5; mpI++){
 						if(mpI < 4){
 							GameObject.Find(EmbeddedStringLoader.GetString(398111) + mpI + EmbeddedStringLoader.GetString(398141)).GetComponent<Text>().text = mpVoteList[mpI].ToString();
@@ -622,7 +622,7 @@ public partial class multiplayer : MonoBehaviour {
 					chatTabShown = true;
 					ShowChatTab(false);
 				}
-				mpMsgSnd = mpEntrySrT[EmbeddedStringLoader.GetString(397927)].ToString();
+				mpMsgSnd = chatEntry[EmbeddedStringLoader.GetString(397927)].ToString();
 			}
 		}
 
