@@ -25,10 +25,8 @@ public class ytPlayer : MonoBehaviour
         webViewObject.Init(
             cb: (msg) =>
             {
-                string printo = string.Format("CallOnJS[{0}]", msg);
-
                 {
-                    Debug.Log(printo);
+                    Debug.Log(string.Format("CallOnJS[{0}]", msg));
                 }
 
                 // A bare number is the current time; any other message leaves timer as it was.
