@@ -20,8 +20,8 @@ public class botaoD : MonoBehaviour {
 	public GameObject audioSrc;
 	public AudioClip SoundClip;
 	
-	private bool musicaLigada;
-	private bool miniMenu;
+	private bool inGameScene;
+	private bool inSongMenu;
 	
 	private float timerVoltaMusica;
 	
@@ -49,12 +49,12 @@ public class botaoD : MonoBehaviour {
 		
 		if(Application.loadedLevelName == EmbeddedStringLoader.GetString(444023))
 		{
-			musicaLigada = true;
+			inGameScene = true;
 		}
 		
 		if(Application.loadedLevelName == EmbeddedStringLoader.GetString(449248))
 		{
-			miniMenu = true;
+			inSongMenu = true;
 		}
 			
 	}
@@ -63,7 +63,7 @@ public class botaoD : MonoBehaviour {
 	void Update () {
 		
 		// In this scene the button is enabled by pause or tutorial.
-		if(musicaLigada == true)
+		if(inGameScene == true)
 		{
 			if(GameController.isPaused == true || GameController.IsTutorial == true)
 			{
@@ -77,7 +77,7 @@ public class botaoD : MonoBehaviour {
 		
 		// In the other scene it is active only after the first run. This is recomputed every
 		// frame.
-		if(miniMenu == true)
+		if(inSongMenu == true)
 		{
 		
 		if(menuMus.IsFirstRun == true)
