@@ -327,7 +327,7 @@ public class Musica : MonoBehaviour {
 			if (tempoAtual > (this.audio.clip.length-3.0f)) {
 				return 0.0f;
 			} else {
-				return tempoAtual - ((float)(this.audio.timeSamples) / this.audio.clip.frequency);;
+				return tempoAtual - ((float)(this.audio.timeSamples) / this.audio.clip.frequency);
 			}
 		} else {
 			if (tempoAtual > (ytsou.GetDuration()-6.0f)) {
