@@ -35,9 +35,9 @@ public class ytPlayer : MonoBehaviour
                 {
                     // "time|buffer" form; more than two parts are ignored, and a non-numeric part
                     // throws inside the callback.
-                    string[] varos = msg.Split(new string[] { "|" }, System.StringSplitOptions.None);
-                    timer = float.Parse(varos[0], provider);
-                    buffer = float.Parse(varos[1], provider);
+                    string[] parts = msg.Split(new string[] { "|" }, System.StringSplitOptions.None);
+                    timer = float.Parse(parts[0], provider);
+                    buffer = float.Parse(parts[1], provider);
                 }
                 else if (msg == "LOADED")
                 {
