@@ -16,7 +16,7 @@ public class Musica : MonoBehaviour {
 	private float tint;
 	private float tempoAlvo;
 	private float step;
-	private string b_LoadedTemp;
+	private string storagePath;
 	private float delaySongClass;
 	private bool fim;
 	private bool splitChannels = false;
@@ -65,10 +65,10 @@ public class Musica : MonoBehaviour {
 			audio.clip = backgroundMusicFile.GetAudioClipCompressed(false, AudioType.MPEG);
 			splitChannels = true;
 		} else if (source == 2) {
-			b_LoadedTemp = DeviceInfo.GetStoragePath();
-			b_LoadedTemp = b_LoadedTemp.Replace("file://","");
+			storagePath = DeviceInfo.GetStoragePath();
+			storagePath = storagePath.Replace("file://","");
 			string b_AudioUrl = PrefsStore.GetString("nctuf");
-			WWW backgroundMusicFile = new WWW("file:///"+b_LoadedTemp+"/"+b_AudioUrl);
+			WWW backgroundMusicFile = new WWW("file:///"+storagePath+"/"+b_AudioUrl);
 			while (!backgroundMusicFile.isDone) {
 				yield return null;
 			}
