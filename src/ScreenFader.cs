@@ -12,7 +12,7 @@ public class ScreenFader : MonoBehaviour
 	private bool fadeOut = false;
 	private GUITexture guiTexture;
 	private GUIText _guiText ; 
-	private bool disableOnFadeOut = false ; 
+	private bool forceFadeOut = false ; 
 	private float speed = 1.0f ; 
 	private string level = string.Empty ; 
 	private string lang = EmbeddedStringLoader.GetString(448258); 
@@ -74,8 +74,8 @@ public class ScreenFader : MonoBehaviour
 					} else {
 						fadeIn = false ; 
 						// On the scene named by 443941 the fade-out is suppressed unless
-						// disableOnFadeOut was set, leaving the screen covered.
-						if(Application.loadedLevelName !=  EmbeddedStringLoader.GetString(443941)  || disableOnFadeOut ) { 
+						// forceFadeOut was set, leaving the screen covered.
+						if(Application.loadedLevelName !=  EmbeddedStringLoader.GetString(443941)  || forceFadeOut ) { 
 							isFading = true ; 
 						}
 					}
@@ -86,12 +86,12 @@ public class ScreenFader : MonoBehaviour
 				 
 			} else { 
 
-				if(Application.loadedLevelName !=  EmbeddedStringLoader.GetString(443941) ||  disableOnFadeOut) { 
-					if(Application.loadedLevelName == EmbeddedStringLoader.GetString(444023) && GameObject.Find(EmbeddedStringLoader.GetString(448237)) != null && !disableOnFadeOut) {
+				if(Application.loadedLevelName !=  EmbeddedStringLoader.GetString(443941) ||  forceFadeOut) { 
+					if(Application.loadedLevelName == EmbeddedStringLoader.GetString(444023) && GameObject.Find(EmbeddedStringLoader.GetString(448237)) != null && !forceFadeOut) {
 						if(PrefsStore.GetString(EmbeddedStringLoader.GetString(443965)) == EmbeddedStringLoader.GetString(443956) && PrefsStore.GetInt(EmbeddedStringLoader.GetString(448891)) == 3) { 
 							// Here the fade-out waits each frame until both stored preferences
 							// match; once they do, the normal fade-out runs on the next frame.
-							disableOnFadeOut = true ; 
+							forceFadeOut = true ; 
 						}
 					} else {
 
@@ -134,7 +134,7 @@ public class ScreenFader : MonoBehaviour
 		alpha = 1.0f ; 
 		// Setting this lets the fade-out run even on the scenes that would otherwise hold the
 		// cover.
-		disableOnFadeOut = true ; 
+		forceFadeOut = true ; 
 	}
 
 	public void FadeToLevel(string pLevel) {
@@ -149,7 +149,7 @@ public class ScreenFader : MonoBehaviour
 		{
 			if (pLevel == EmbeddedStringLoader.GetString(442951)) 
 			{
-				disableOnFadeOut = true; 
+				forceFadeOut = true; 
 			}
 			if (_guiText != null) 
 			{

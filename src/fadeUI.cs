@@ -16,7 +16,7 @@ public class fadeUI : MonoBehaviour
 	private Text LoadingMessage ; 
 	private Text FindingGame; 
 	private GameObject LoadingBar; 
-	private bool disableOnFadeOut = false ; 
+	private bool forceFadeOut = false ; 
 	private float speed = 2.0f ; 
 	private string level = string.Empty ; 
 	private string lang = EmbeddedStringLoader.GetString(448258); 
@@ -94,10 +94,10 @@ public class fadeUI : MonoBehaviour
 					} else {
 						fadeIn = false ; 
 						// After a fade-in with no load, the fade-out restarts only outside the
-						// 449248 and 449189 scenes, and on 443941 only when disableOnFadeOut is
+						// 449248 and 449189 scenes, and on 443941 only when forceFadeOut is
 						// set.
 						if(Application.loadedLevelName != EmbeddedStringLoader.GetString(449248) && Application.loadedLevelName != EmbeddedStringLoader.GetString(449189) 
-						   && (Application.loadedLevelName != EmbeddedStringLoader.GetString(443941) || disableOnFadeOut) ) { 
+						   && (Application.loadedLevelName != EmbeddedStringLoader.GetString(443941) || forceFadeOut) ) { 
 							isFading = true ; 
 						}
 					}
@@ -112,16 +112,16 @@ public class fadeUI : MonoBehaviour
 
 				if((Application.loadedLevelName != EmbeddedStringLoader.GetString(443941) && 
 				    Application.loadedLevelName != EmbeddedStringLoader.GetString(449248)) ||  
-				   disableOnFadeOut) 
+				   forceFadeOut) 
 				{
 					if (Application.loadedLevelName == EmbeddedStringLoader.GetString(444023) 
 						&& GameObject.Find (EmbeddedStringLoader.GetString(448237)) != null 
-						&& !disableOnFadeOut) 
+						&& !forceFadeOut) 
 					{
 						if (PrefsStore.GetString (EmbeddedStringLoader.GetString(443965)) == EmbeddedStringLoader.GetString(443956) 
 						    && PrefsStore.GetInt (EmbeddedStringLoader.GetString(448891)) == 3) 
 						{ 
-							disableOnFadeOut = true; 
+							forceFadeOut = true; 
 						}
 					} 
 					else 
@@ -169,7 +169,7 @@ public class fadeUI : MonoBehaviour
 		isFading = true ; 
 		// Unlike ScreenFader, alpha is not reset here, so the fade-out continues from the current
 		// alpha.
-		disableOnFadeOut = true ; 
+		forceFadeOut = true ; 
 	}
 
 	public void FadeToLevel(string pLevel) {
@@ -180,7 +180,7 @@ public class fadeUI : MonoBehaviour
 		if (pLevel == EmbeddedStringLoader.GetString(442948) || pLevel == EmbeddedStringLoader.GetString(442951)) {
 
 			if (pLevel == EmbeddedStringLoader.GetString(442951)) {
-				disableOnFadeOut = true ; 
+				forceFadeOut = true ; 
 			}
 			LoadingMessage.enabled = false ; 
 			fadeOut = true ; 
