@@ -17,10 +17,10 @@ public partial class GameController : MonoBehaviour
             Attempts = 0;
             Streak = 0;
             Rank = 0;
-            Rewards = 0;
+            StarPowerStock = 0;
             Bonus = 0;
             IsStarPowerOn = false;
-            TimeLeft = 0f;
+            StarPowerEnd = 0f;
             Volume = 0f;
             IsMuted = false;
             IsRestarting = false;
@@ -59,10 +59,10 @@ public partial class GameController : MonoBehaviour
 
             if (IsOnline)
             {
-                // The reported value is the smaller of the rounded BeatTimer and the rounded sum
+                // The reported value is the smaller of the rounded Score and the rounded sum
                 // of FadeAlpha, TargetX and TargetY.
-                if (BeatTimer <= Mathf.Round(FadeAlpha + TargetX + TargetY))
-                    Connection.SendCommand(EmbeddedStringLoader.GetString(442947), Mathf.Round(BeatTimer).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetNoteCount()).ToString(), string.Empty, string.Empty);
+                if (Score <= Mathf.Round(FadeAlpha + TargetX + TargetY))
+                    Connection.SendCommand(EmbeddedStringLoader.GetString(442947), Mathf.Round(Score).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetNoteCount()).ToString(), string.Empty, string.Empty);
                 else
                     Connection.SendCommand(EmbeddedStringLoader.GetString(442947), Mathf.Round(FadeAlpha + TargetX + TargetY).ToString(), TouchIndex.ToString(), (TargetLane * 100 / NoteChart.GetNoteCount()).ToString(), string.Empty, string.Empty);
             }

@@ -186,11 +186,11 @@ public partial class GameController : MonoBehaviour {
 			PoolManager.Pools[EmbeddedStringLoader.GetString(449444)].Despawn(spawnedNotes[0].transform);
 			spawnedNotes.RemoveAt(0); HitNotes.RemoveAt(0); MissedNotes.RemoveAt(0); }
 		SongIndex = 0;
-		LaneIndex = 0;
+		ComboStreak = 0;
 		NoteIndex = 0;
 		ComboCount = 0;
 		Multiplier = 0;
-		BeatTimer = 0f;
+		Score = 0f;
 		SpawnTimer = 0f;
 		FadeAlpha = 0f;
 		TargetX = 0f;
@@ -217,10 +217,10 @@ public partial class GameController : MonoBehaviour {
 		Attempts = 0;
 		Streak = 0;
 		Rank = 0;
-		Rewards = 0;
+		StarPowerStock = 0;
 		Bonus = 0;
 		IsStarPowerOn = false;
-		TimeLeft = 0f;
+		StarPowerEnd = 0f;
 		Volume = 0f;
 		IsMuted = false;
 		IsRestarting = false;

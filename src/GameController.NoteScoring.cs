@@ -33,7 +33,7 @@ public partial class GameController : MonoBehaviour {
 			HudRect.localPosition = new Vector3((ShareDelay-(ShareTimer*ShareDelay)/1f-RewardTime)*-1,RewardDelay,0);
 		}
 		if(IsRoundActive && !IsPaused && NoteChart.IsLoaded()){
-			HoldTime = BackingTrack.GetTargetTime();
+			SongTime = BackingTrack.GetTargetTime();
 			if(gameMode == 3){
 				if(VideoDelay != BackingTrack.GetVideoBuffer()){
 					VideoDelay = BackingTrack.GetVideoBuffer();
@@ -45,14 +45,14 @@ public partial class GameController : MonoBehaviour {
 				ButtonRect.sizeDelta = new Vector2(VideoVolume*ResultRect.sizeDelta.x,10);
 			}
 			//timing abs entre último timer e timer
-			if(Mathf.Round(HoldTime*100)/100 == Mathf.Round(ReleaseTime*100)/100){
-				HoldTime += FrameDuration;
-			}else if(HoldTime-ReleaseTime > 0.03){
-				HoldTime -= FrameDuration;
+			if(Mathf.Round(SongTime*100)/100 == Mathf.Round(LastSongTime*100)/100){
+				SongTime += FrameDuration;
+			}else if(SongTime-LastSongTime > 0.03){
+				SongTime -= FrameDuration;
 			}
-			// ReleaseTime keeps this step's corrected time for the comparison on the next step.
-			ReleaseTime = HoldTime;
-			if(!IsHolding && HoldTime > 1 && !IsTutorial){
+			// LastSongTime keeps this step's corrected time for the comparison on the next step.
+			LastSongTime = SongTime;
+			if(!IsHolding && SongTime > 1 && !IsTutorial){
 				if(AdShowMode == 0){
 					AdShowMode = 1;
 					PlayerPrefs.SetInt(EmbeddedStringLoader.GetString(448301),0);
@@ -70,7 +70,7 @@ public partial class GameController : MonoBehaviour {
 					for(int i=0; i<4; i++){
 						// A note is spawned once the song time plus 0.1 s plus PitchSpeed passes
 						// its chart time, giving it that much lead to fall into view.
-						if(HoldTime+0.1f+PitchSpeed > NoteChart.GetNoteValue(SongIndex,0) ){
+						if(SongTime+0.1f+PitchSpeed > NoteChart.GetNoteValue(SongIndex,0) ){
 							SpawnNote(SongIndex,(int) NoteChart.GetNoteValue(SongIndex,2),NoteChart.GetNoteValue(SongIndex,1),(int) NoteChart.GetNoteValue(SongIndex,3));
 							SongIndex++;
 							// Stop as soon as the chart runs out, so GetNoteValue is never asked
@@ -85,57 +85,57 @@ public partial class GameController : MonoBehaviour {
 				}
 			}else{
 				if(spawnedNotes.Count == 0){
-					if(HoldTime+1> NoteChart.GetLength() && !IsVungleReady){
+					if(SongTime+1> NoteChart.GetLength() && !IsVungleReady){
 						UpdateButtonAlpha(0);
 					}
-					if(HoldTime+PitchSpeed > NoteChart.GetLength() && !IsTutorial){
+					if(SongTime+PitchSpeed > NoteChart.GetLength() && !IsTutorial){
 						IsTutorial = true;
 						UpdateButtonAlpha(0);
 						BackingTrack.ResetFlags();
 						if(Countdown < 30 && !IsRankReady){
-							RecordScore(int.Parse(string.Empty+Mathf.Round(BeatTimer),NumberFormat),SongNumber,ChartDifficulty);
+							RecordScore(int.Parse(string.Empty+Mathf.Round(Score),NumberFormat),SongNumber,ChartDifficulty);
 						}
 						StartCoroutine(EndGameCoroutine(true));
 					}
 				}
 			}
 			//endregion
-			if(IsStarPowerOn && TimeLeft == 0){
+			if(IsStarPowerOn && StarPowerEnd == 0){
 				// A bonus phase starts only with 2 to 4 rewards stored; each level lasts 3.75 s
 				// per reward (2 -> 7.5 s, 3 -> 11.25 s, 4 -> 15 s).
-				if(Rewards <= Chapter && Rewards+Bonus <= Chapter){
-					if(Rewards == 2){
-						FadeDuration = 7.5f;
-						TimeLeft = HoldTime+7.5f;
+				if(StarPowerStock <= Chapter && StarPowerStock+Bonus <= Chapter){
+					if(StarPowerStock == 2){
+						StarPowerLeft = 7.5f;
+						StarPowerEnd = SongTime+7.5f;
 						Bonus = Bonus+2;
-					}else if(Rewards == 3){
-						FadeDuration = 11.25f;
-						TimeLeft = HoldTime+11.25f;
+					}else if(StarPowerStock == 3){
+						StarPowerLeft = 11.25f;
+						StarPowerEnd = SongTime+11.25f;
 						Bonus = Bonus+3;
-					}else if(Rewards == 4){
-						FadeDuration = 15;
-						TimeLeft = HoldTime+15;
+					}else if(StarPowerStock == 4){
+						StarPowerLeft = 15;
+						StarPowerEnd = SongTime+15;
 						Bonus = Bonus+4;
 					}
-					// TimeLeft stays 0 when Rewards was 0 or 1, so the lane colours change only
+					// StarPowerEnd stays 0 when StarPowerStock was 0 or 1, so the lane colours change only
 					// when a phase actually began.
-					if(TimeLeft != 0){
+					if(StarPowerEnd != 0){
 						for(int i=0; i<LaneCount;i++){
 							HitParticles[i].renderer.material = notaCor[12];
 							HitParticles[i].startColor = HitColor;
 							LaneTransforms[i].transform.Find(EmbeddedStringLoader.GetString(448804)).particleSystem.startColor = new Color(0.47f,0.78f,1,1);
 						}
 					}
-					// Rewards is cleared even when no phase started, so stored rewards below 2 are
+					// StarPowerStock is cleared even when no phase started, so stored rewards below 2 are
 					// lost once activation is requested.
-					Rewards = 0;
+					StarPowerStock = 0;
 				}
-				BpmDelay = HoldTime;
+				StarPowerStepTime = SongTime;
 			}else if(IsStarPowerOn){
-				// Outside the first step, FadeDuration counts down by the real time elapsed since
+				// Outside the first step, StarPowerLeft counts down by the real time elapsed since
 				// the previous step.
-				FadeDuration -= HoldTime-BpmDelay;
-				BpmDelay = HoldTime;
+				StarPowerLeft -= SongTime-StarPowerStepTime;
+				StarPowerStepTime = SongTime;
 			}
 			for(int i=0; i<spawnedNotes.Count; i++){
 				Nota notasc = spawnedNotes[i].GetComponent<Nota>();
@@ -145,7 +145,7 @@ public partial class GameController : MonoBehaviour {
 				int _i = int.Parse(spawnedNotes[i].name.Replace(EmbeddedStringLoader.GetString(449097),string.Empty));
 				// Time until the note reaches the hit line, in seconds; it is snapped and then
 				// turned into a z position below.
-				float distancia = HoldTime + PitchSpeed - NoteChart.GetNoteValue(_i,0);
+				float distancia = SongTime + PitchSpeed - NoteChart.GetNoteValue(_i,0);
 				distancia = SnapToGrid(distancia);
 				// With FrameDuration 0.02 and FallDistance 50, a distance of 0.5 s gives SpawnZ
 				// - 25 units.
@@ -162,9 +162,9 @@ public partial class GameController : MonoBehaviour {
 						}
 					}
 					if(IsStarPowerOn){
-						if(TimeLeft >= HoldTime && FadeDuration > 0){
+						if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 							if(IsFirstRun){
-								if(TimeLeft- HoldTime < 7 && ComboAnimator.renderer.enabled){
+								if(StarPowerEnd- SongTime < 7 && ComboAnimator.renderer.enabled){
 									IsFirstRun = false;
 									ComboAnimator.Play(EmbeddedStringLoader.GetString(449108));
 								}else if(!ComboAnimator.renderer.enabled){
@@ -173,14 +173,14 @@ public partial class GameController : MonoBehaviour {
 							}
 							if(!IsTouchEnabled){
 								//barra circular dos efeitos do SP
-								float diferenca = (TimeLeft - HoldTime)*100/15;
+								float diferenca = (StarPowerEnd - SongTime)*100/15;
 								float v_dif_y = 102*(diferenca)/100 - 60;
 								float v_dif_x = 206*(diferenca)/100 + 130;
 								ScoreRect.localPosition = new Vector3(ScoreRect.localPosition.x,v_dif_y,ScoreRect.localPosition.z);
 								ScoreRect.sizeDelta = new Vector2(60f, v_dif_x);
 							}else{
 								//barra circular dos efeitos do SP no modo SD
-								float diferenca = (TimeLeft - HoldTime)*100/15;
+								float diferenca = (StarPowerEnd - SongTime)*100/15;
 								float v_dif_y = 2.63f*(diferenca)/100 - 8.01f;
 								float v_dif_x = 2.26f*(diferenca)/100 + 0.12f;
 								TimerTransform.localScale = new Vector3(TimerTransform.localScale.x,v_dif_x,TimerTransform.localScale.z);
@@ -232,7 +232,7 @@ public partial class GameController : MonoBehaviour {
 								multiplicador.text = EmbeddedStringLoader.GetString(23032);
 							}
 							IsStarPowerOn = false;
-							TimeLeft = 0;
+							StarPowerEnd = 0;
 						}
 					}else if(notasc.status == 1){
 						//desativa animação
@@ -280,7 +280,7 @@ public partial class GameController : MonoBehaviour {
 						// before the object goes back to the pool.
 						HitNotes[i].localPosition = new Vector3(100,0,0);
 						notasc.acertada = 1;
-						LaneIndex++;
+						ComboStreak++;
 						if(Difficulty == 1){
 							if(notasc.notaSP > 0){
 								if(!IsStarPowerOn){
@@ -315,7 +315,7 @@ public partial class GameController : MonoBehaviour {
 						}else{
 							ComboCount = ComboCount + 1;
 						}
-						if(LaneIndex == 50){
+						if(ComboStreak == 50){
 							if(gameMode != 3){
 								if(Language == EmbeddedStringLoader.GetString(449038)){
 									PauseTransform.GetComponent<TextMesh>().text = EmbeddedStringLoader.GetString(449033);
@@ -331,18 +331,18 @@ public partial class GameController : MonoBehaviour {
 							}
 							PauseTransform.animation.Play();
 						}
-						if(LaneIndex % 100 == 0){
+						if(ComboStreak % 100 == 0){
 							if(gameMode != 3){
 								if(Language == EmbeddedStringLoader.GetString(449038)){
-									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449078);
+									PauseTransform.GetComponent<TextMesh>().text = ComboStreak + EmbeddedStringLoader.GetString(449078);
 								}else{
-									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449220);
+									PauseTransform.GetComponent<TextMesh>().text = ComboStreak + EmbeddedStringLoader.GetString(449220);
 								}
 							}else{
 								if(Language == EmbeddedStringLoader.GetString(449038)){
-									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449237);
+									PauseTransform.GetComponent<TextMesh>().text = ComboStreak + EmbeddedStringLoader.GetString(449237);
 								}else{
-									PauseTransform.GetComponent<TextMesh>().text = LaneIndex + EmbeddedStringLoader.GetString(449260);
+									PauseTransform.GetComponent<TextMesh>().text = ComboStreak + EmbeddedStringLoader.GetString(449260);
 								}
 							}
 							PauseTransform.animation.Play();
@@ -365,13 +365,13 @@ public partial class GameController : MonoBehaviour {
 						// The four tiers follow the combo: below 11, 11-20, 21-30 and over 30
 						// hits. Each tier adds a larger base value, and during an active phase
 						// every amount is doubled.
-						if(LaneIndex < 11 && NoteIndex + ComboCount < 11){
+						if(ComboStreak < 11 && NoteIndex + ComboCount < 11){
 							if(SpawnCount == 1){
 								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (2 * 1); //2*multiplicador
 									TargetX = TargetX + (3 * 1); //3*multiplicador
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (2 * 2);
 										TargetX = TargetX + (3 * 2);
 									}
@@ -381,7 +381,7 @@ public partial class GameController : MonoBehaviour {
 									FadeAlpha = FadeAlpha + (1 * 1);
 									TargetY = TargetY + (4 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (1 * 2);
 										TargetY = TargetY + (4 * 2);
 									}
@@ -391,26 +391,26 @@ public partial class GameController : MonoBehaviour {
 									TargetX = TargetX + (2 * 1);
 									TargetY = TargetY + (3 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										TargetX = TargetX + (2 * 2);
 										TargetY = TargetY + (3 * 2);
 									}
 								}
 							}
 							if(!IsStarPowerOn){
-								BeatTimer = BeatTimer + 5;
+								Score = Score + 5;
 							}else{
-								if(TimeLeft >= HoldTime && FadeDuration > 0){
-									BeatTimer = BeatTimer + 10;
+								if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
+									Score = Score + 10;
 								}
 							}
-						}else if(LaneIndex < 21 && NoteIndex + ComboCount < 21){
+						}else if(ComboStreak < 21 && NoteIndex + ComboCount < 21){
 							if(SpawnCount == 1){
 								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (4 * 1);
 									TargetX = TargetX + (6 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (4 * 2);
 										TargetX = TargetX + (6 * 2);
 									}
@@ -420,7 +420,7 @@ public partial class GameController : MonoBehaviour {
 									FadeAlpha = FadeAlpha + (7 * 1);
 									TargetY = TargetY + (3 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (7 * 2);
 										TargetY = TargetY + (3 * 2);
 									}
@@ -430,26 +430,26 @@ public partial class GameController : MonoBehaviour {
 									TargetX = TargetX + (5 * 1);
 									TargetY = TargetY + (5 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										TargetX = TargetX + (5 * 2);
 										TargetY = TargetY + (5 * 2);
 									}
 								}
 							}
 							if(!IsStarPowerOn){
-								BeatTimer = BeatTimer + 10;
+								Score = Score + 10;
 							}else{
-								if(TimeLeft >= HoldTime && FadeDuration > 0){
-									BeatTimer = BeatTimer + 20;
+								if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
+									Score = Score + 20;
 								}
 							}
-						}else if(LaneIndex < 31 && NoteIndex + ComboCount < 31){
+						}else if(ComboStreak < 31 && NoteIndex + ComboCount < 31){
 							if(SpawnCount == 1){
 								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (11 * 1);
 									TargetX = TargetX + (4 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (11 * 2);
 										TargetX = TargetX + (4 * 2);
 									}
@@ -459,7 +459,7 @@ public partial class GameController : MonoBehaviour {
 									FadeAlpha = FadeAlpha + (2 * 1);
 									TargetY = TargetY + (13 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (2 * 2);
 										TargetY = TargetY + (13 * 2);
 									}
@@ -469,26 +469,26 @@ public partial class GameController : MonoBehaviour {
 									TargetX = TargetX + (7 * 1);
 									TargetY = TargetY + (8 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										TargetX = TargetX + (7 * 2);
 										TargetY = TargetY + (8 * 2);
 									}
 								}
 							}
 							if(!IsStarPowerOn){
-								BeatTimer = BeatTimer + 15;
+								Score = Score + 15;
 							}else{
-								if(TimeLeft >= HoldTime && FadeDuration > 0){
-									BeatTimer = BeatTimer + 30;
+								if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
+									Score = Score + 30;
 								}
 							}
-						}else if(LaneIndex > 30 && NoteIndex + ComboCount > 30){
+						}else if(ComboStreak > 30 && NoteIndex + ComboCount > 30){
 							if(SpawnCount == 1){
 								if(!IsStarPowerOn){
 									FadeAlpha = FadeAlpha + (8 * 1);
 									TargetX = TargetX + (12 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (8 * 2);
 										TargetX = TargetX + (12 * 2);
 									}
@@ -498,7 +498,7 @@ public partial class GameController : MonoBehaviour {
 									FadeAlpha = FadeAlpha + (9 * 1);
 									TargetY = TargetY + (11 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										FadeAlpha = FadeAlpha + (9 * 2);
 										TargetY = TargetY + (11 * 2);
 									}
@@ -508,26 +508,26 @@ public partial class GameController : MonoBehaviour {
 									TargetX = TargetX + (16 * 1);
 									TargetY = TargetY + (4 * 1);
 								}else{
-									if(TimeLeft >= HoldTime && FadeDuration > 0){
+									if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
 										TargetX = TargetX + (16 * 2);
 										TargetY = TargetY + (4 * 2);
 									}
 								}
 							}
 							if(!IsStarPowerOn){
-								BeatTimer = BeatTimer + 20;
+								Score = Score + 20;
 							}else{
-								if(TimeLeft >= HoldTime && FadeDuration > 0){
-									BeatTimer = BeatTimer + 40;
+								if(StarPowerEnd >= SongTime && StarPowerLeft > 0){
+									Score = Score + 40;
 								}
 							}
 						}
 						// TouchIndex keeps the best combo reached, limited to the smaller of the
 						// two combo counts.
-						if(TouchIndex < LaneIndex){
-							if(LaneIndex == NoteIndex + ComboCount){
-								TouchIndex = LaneIndex;
-							}else if(LaneIndex > NoteIndex + ComboCount){
+						if(TouchIndex < ComboStreak){
+							if(ComboStreak == NoteIndex + ComboCount){
+								TouchIndex = ComboStreak;
+							}else if(ComboStreak > NoteIndex + ComboCount){
 								TouchIndex = NoteIndex + ComboCount;
 							}
 						}
@@ -557,7 +557,7 @@ public partial class GameController : MonoBehaviour {
 								MissedNotes[i].renderer.material = cinza;
 							}
 							notasc.acertada = 2;
-							LaneIndex = 0;
+							ComboStreak = 0;
 							NoteIndex = 0;
 							ComboCount = 0;
 							ShakeLevel++;
@@ -601,18 +601,18 @@ public partial class GameController : MonoBehaviour {
 													distanciaTemp2 = notasc.rastroQtd;
 												}
 												notasc.rastroQtd = notasc.rastroQtd - distanciaTemp2;
-												if(LaneIndex < 11 && NoteIndex + ComboCount < 11){
+												if(ComboStreak < 11 && NoteIndex + ComboCount < 11){
 													ScrollOffset = distanciaTemp2 * 0.01f;
-													BeatTimer = BeatTimer + (distanciaTemp2 * 0.01f);
-												}else if(LaneIndex < 21 && NoteIndex + ComboCount < 21){
+													Score = Score + (distanciaTemp2 * 0.01f);
+												}else if(ComboStreak < 21 && NoteIndex + ComboCount < 21){
 													ScrollOffset = distanciaTemp2 * 0.02f;
-													BeatTimer = BeatTimer + (distanciaTemp2 * 0.02f);
-												}else if(LaneIndex < 31 && NoteIndex + ComboCount < 31){
+													Score = Score + (distanciaTemp2 * 0.02f);
+												}else if(ComboStreak < 31 && NoteIndex + ComboCount < 31){
 													ScrollOffset = distanciaTemp2 * 0.03f;
-													BeatTimer = BeatTimer + (distanciaTemp2 * 0.03f);
-												}else if(LaneIndex > 30 && NoteIndex + ComboCount > 30){
+													Score = Score + (distanciaTemp2 * 0.03f);
+												}else if(ComboStreak > 30 && NoteIndex + ComboCount > 30){
 													ScrollOffset = distanciaTemp2 * 0.04f;
-													BeatTimer = BeatTimer + (distanciaTemp2 * 0.04f);
+													Score = Score + (distanciaTemp2 * 0.04f);
 												}
 												SpawnTimer += ScrollOffset;
 												if(SpawnCount == 1){
@@ -657,34 +657,34 @@ public partial class GameController : MonoBehaviour {
 					}
 				}
 				//fim da nota
-				if(LaneIndex != ShownCombo && !IsOnline){
-					if(LaneIndex == NoteIndex + ComboCount){
-						combo.text = EmbeddedStringLoader.GetString(102276) + LaneIndex;
-					}else if(LaneIndex > NoteIndex + ComboCount){
+				if(ComboStreak != ShownCombo && !IsOnline){
+					if(ComboStreak == NoteIndex + ComboCount){
+						combo.text = EmbeddedStringLoader.GetString(102276) + ComboStreak;
+					}else if(ComboStreak > NoteIndex + ComboCount){
 						combo.text = EmbeddedStringLoader.GetString(102276) + (NoteIndex + ComboCount);
 					}
 				}
-				ShownCombo = LaneIndex;
+				ShownCombo = ComboStreak;
 				//pontos hash
-				if(LaneIndex < 11 && NoteIndex + ComboCount < 11){
-					ProgressBarImage.sprite = multTxtr[LaneIndex];
+				if(ComboStreak < 11 && NoteIndex + ComboCount < 11){
+					ProgressBarImage.sprite = multTxtr[ComboStreak];
 					Multiplier = 1;
-					if(LaneIndex == 10){
+					if(ComboStreak == 10){
 						Multiplier = 2;
 					}
-				}else if(LaneIndex < 21 && NoteIndex + ComboCount < 21){
-					ProgressBarImage.sprite = multTxtr[LaneIndex-10];
+				}else if(ComboStreak < 21 && NoteIndex + ComboCount < 21){
+					ProgressBarImage.sprite = multTxtr[ComboStreak-10];
 					Multiplier = 2;
-					if(LaneIndex == 20){
+					if(ComboStreak == 20){
 						Multiplier = 3;
 					}
-				}else if(LaneIndex < 31 && NoteIndex + ComboCount < 31){
-					ProgressBarImage.sprite = multTxtr[LaneIndex-20];
+				}else if(ComboStreak < 31 && NoteIndex + ComboCount < 31){
+					ProgressBarImage.sprite = multTxtr[ComboStreak-20];
 					Multiplier = 3;
-					if(LaneIndex == 30){
+					if(ComboStreak == 30){
 						Multiplier = 4;
 					}
-				}else if(LaneIndex > 30 && NoteIndex + ComboCount > 30 && Multiplier != 4){
+				}else if(ComboStreak > 30 && NoteIndex + ComboCount > 30 && Multiplier != 4){
 					ProgressBarImage.sprite = multTxtr[10];
 					Multiplier = 4;
 				}
@@ -706,27 +706,27 @@ public partial class GameController : MonoBehaviour {
 					}
 				}
 				ShownMultiplier = Multiplier;
-				if(ScoreValue != Mathf.Round(BeatTimer)){
+				if(ScoreValue != Mathf.Round(Score)){
 					if(!IsOnline){
 						// The displayed score is never above the sum of the three parts, even if
-						// BeatTimer has grown past it.
-						if(Mathf.Round(BeatTimer) > Mathf.Round(FadeAlpha+TargetX+TargetY)){
+						// Score has grown past it.
+						if(Mathf.Round(Score) > Mathf.Round(FadeAlpha+TargetX+TargetY)){
 							pontos.text = string.Empty+Mathf.Round(FadeAlpha+TargetX+TargetY);
 						}else{
-							pontos.text = string.Empty+Mathf.Round(BeatTimer);
+							pontos.text = string.Empty+Mathf.Round(Score);
 						}
 					}else{
-						Connection.SendCommand(EmbeddedStringLoader.GetString(449259),(Mathf.Round(BeatTimer)).ToString(),string.Empty,string.Empty,string.Empty,string.Empty);
+						Connection.SendCommand(EmbeddedStringLoader.GetString(449259),(Mathf.Round(Score)).ToString(),string.Empty,string.Empty,string.Empty,string.Empty);
 					}
 				}
-				ScoreValue = (int) Mathf.Round(BeatTimer);
+				ScoreValue = (int) Mathf.Round(Score);
 			}
 			// A lane press still unused when its time window closes counts as a wrong press and
 			// breaks the combo.
 			for(int i=0;i<LaneCount;i++){
 				if(LaneTimes[i] < Time.time){
 					if(LaneHit[i]){
-						LaneIndex = 0;
+						ComboStreak = 0;
 						NoteIndex = 0;
 						ComboCount = 0;
 						CountdownSeconds++;
@@ -793,7 +793,7 @@ public partial class GameController : MonoBehaviour {
 	//ativar SP
 	private void StartStarPower(){
 		// A phase needs at least 2 rewards, the hold input, and a running, unpaused game.
-		if(Rewards <= 1 || !IsHolding || !IsRoundActive){
+		if(StarPowerStock <= 1 || !IsHolding || !IsRoundActive){
 			return;
 		}
 		if(IsPaused || isPaused){
@@ -834,16 +834,16 @@ public partial class GameController : MonoBehaviour {
 		Streak = 0;
 		Attempts = 0;
 		IsPhraseOpened = false;
-		// Rewards stays within 0..4; at the cap no more are added.
-		if(Rewards >= 4 || Rewards < 0){
+		// StarPowerStock stays within 0..4; at the cap no more are added.
+		if(StarPowerStock >= 4 || StarPowerStock < 0){
 			return;
 		}
-		Rewards++;
-		if(Rewards == 2){
+		StarPowerStock++;
+		if(StarPowerStock == 2){
 			ComboAnimator.Play(EmbeddedStringLoader.GetString(449160));
 		}
-		FinalAnimator.Play(EmbeddedStringLoader.GetString(449154) + Rewards);
-		if(Rewards == 1){
+		FinalAnimator.Play(EmbeddedStringLoader.GetString(449154) + StarPowerStock);
+		if(StarPowerStock == 1){
 			FinalAnimator.Play(EmbeddedStringLoader.GetString(449181));
 		}
 	}

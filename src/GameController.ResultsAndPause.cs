@@ -112,11 +112,11 @@ public partial class GameController : MonoBehaviour
 		//Text for the information of the fase
 		GameObject.Find("TextSongName").GetComponent<Text>().text = NoteChart.getSongData();
 
-		// Shows the smaller of BeatTimer and the rounded note total. BeatTimer 530 against a total
+		// Shows the smaller of Score and the rounded note total. Score 530 against a total
 		// of 512 shows 512.
-		if (BeatTimer <= Mathf.Round(FadeAlpha + TargetX + TargetY))
+		if (Score <= Mathf.Round(FadeAlpha + TargetX + TargetY))
 		{
-			GameObject.Find("TextPontosGameOver").GetComponent<Text>().text = "" + Mathf.Round(BeatTimer);
+			GameObject.Find("TextPontosGameOver").GetComponent<Text>().text = "" + Mathf.Round(Score);
 		}
 		else
 		{

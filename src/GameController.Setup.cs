@@ -496,7 +496,7 @@ public partial class GameController : MonoBehaviour
 		
 		SongIndex = 0;
 		Level = 4;
-		HoldTime = 0;
+		SongTime = 0;
 		
 		TouchIndex = 0;
 		HitPercent = 0;

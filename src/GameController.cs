@@ -18,13 +18,13 @@ public partial class GameController : MonoBehaviour {
     private List<Transform> HitNotes;
     private List<Transform> MissedNotes;
 
-    private int LaneIndex;
+    private int ComboStreak;
     private int NoteIndex;
     private int ComboCount;
     private int ShownCombo;
     private int Multiplier;
     private int ShownMultiplier;
-    private float BeatTimer;
+    private float Score;
     private int ScoreValue;
     private int Level;
     private float FadeAlpha;
@@ -36,9 +36,9 @@ public partial class GameController : MonoBehaviour {
     private float SpawnZ;
     private Vector3 StartPosition;
     private Vector3 EndPosition;
-    private float HoldTime;
-    private float ReleaseTime;
-    private float BpmDelay;
+    private float SongTime;
+    private float LastSongTime;
+    private float StarPowerStepTime;
     private float NoteZ;
     private int SongIndex;
     private float PitchSpeed;
@@ -160,11 +160,11 @@ public partial class GameController : MonoBehaviour {
     private int Attempts;
     private int Streak;
     private int Rank;
-    private int Rewards;
+    private int StarPowerStock;
     private int Bonus;
     private bool IsStarPowerOn;
-    private float TimeLeft;
-    private float FadeDuration;
+    private float StarPowerEnd;
+    private float StarPowerLeft;
     private float Volume;
     private bool IsMuted;
     private bool IsRestarting;
