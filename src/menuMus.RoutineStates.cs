@@ -253,7 +253,7 @@ public partial class menuMus : MonoBehaviour
             {
                 // -1 is SleepTimeout.NeverSleep, so the screen stays on during the download; the
                 // close routine sets a timeout again.
-                Screen.sleepTimeout = -1;
+                Screen.sleepTimeout = SleepTimeout.NeverSleep;
                 ShowDialog();
                 PrimaryRequest = Request(EmbeddedStringLoader.GetString(452147));
                 // The later blocks are plain ifs, not else-ifs, so a finished step runs straight
